@@ -82,7 +82,7 @@ public class ConnectionStr
 
 
         // strcon_dhdc and strcon_access are fixed here rather than taken from a connect_* field.
-        ConnectionStr.strcon_dhdc = "server=203.0.113.20;user=<db_user>;database=dataforme;password=<db_password>";
+        ConnectionStr.strcon_dhdc = System.Configuration.ConfigurationManager.AppSettings["strcon_dhdc"];
         // The Jet 4.0 OLE DB provider loads only in a 32-bit process.
         ConnectionStr.strcon_access = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\Users\\user\\Desktop\\att2000.mdb";
 
@@ -468,6 +468,10 @@ public class ConnectionStr
 
         return dtn;
     }
+    public static DataTable execut_q_seltabex(string sql)
+    {
+        return execut_q_bangboa(sql);
+    }
     /// <summary>
     /// Fails quietly, writing only to the console, and returns null.
     /// </summary>
@@ -608,7 +612,7 @@ public class ConnectionStr
         return dtn;
     }
 
-    public static DataTable executsql_intra(string sql_i)
+    public static DataTable executsql_intra(string sql_i, Dictionary<string, object> parameters = null)
     {
         MySqlDataAdapter ada = null;
         MySqlConnection myCon = new MySqlConnection();
@@ -619,6 +623,7 @@ public class ConnectionStr
             myCon.ConnectionString = ConnectionStr.strcon_intra;
             myCon.Open();
             ada = new MySqlDataAdapter(sql_i, myCon);
+            foreach (var p in parameters ?? new Dictionary<string, object>()) ada.SelectCommand.Parameters.AddWithValue(p.Key, p.Value);
             ada.Fill(dtn);
             myCon.Close();
             myCon = null;

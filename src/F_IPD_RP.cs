@@ -1,5 +1,3 @@
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using PharMS.f_criteria;
 using PharMS.oi;
 using System;

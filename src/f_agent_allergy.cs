@@ -41,7 +41,7 @@ namespace PharMS
                             "opd_allergy\n" +
                             "GROUP BY agent\n" +
                             "ORDER BY agent";
-            MySqlConnector.MySqlDataReader dt = PharMS.ConnectionStr.HosxpReader(sql);
+            MySqlConnector.MySqlDataReader dt = ConnectionStr.HosxpReader(sql);
             if (dt.HasRows)
             {
                 var i = 0;
@@ -50,7 +50,7 @@ namespace PharMS
                     i++;
                     var xx = EscapeSql(dt["agent"].ToString());
                     sql = "select * from pt_allergy where agent = '" + xx + "'";
-                    DataTable dt2 = PharMS.ConnectionStr.executsql_intra(sql);
+                    DataTable dt2 = ConnectionStr.executsql_intra(sql);
                     if (dt2.Rows.Count > 0)
                     {
                         dataGridView1.Rows.Add(i.ToString(), dt["agent"].ToString(), dt2.Rows[0]["tpu"].ToString(), "");

@@ -2,7 +2,6 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 
 namespace PharMS {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.ReportSource;
 using MySql.Data.MySqlClient;
 
 namespace PharMS

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using TwainDotNet;
-using TwainDotNet.WinFroms;
 using static PharMS.oi.ipd;
 
 namespace PharMS

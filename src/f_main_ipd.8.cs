@@ -9,10 +9,8 @@ using System.Linq;
 using System.Windows.Forms;
 using MySqlConnector;
 using System.Net.Http;
-using PharMS.report_P;
 using System.Runtime.InteropServices.ComTypes;
 using PharMS.frm_pop;
-using PharMS.clinic;
 
 namespace PharMS
 {

@@ -4,12 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using Zen.Barcode;
 using Microsoft.VisualBasic;
 using System.Threading;
-using PharMS.oi.lib;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace PharMS
 {

@@ -1,6 +1,4 @@
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using MySqlConnector;
 using Newtonsoft.Json;
 using PharMS.oi;
@@ -13,8 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using TwainDotNet;
-using TwainDotNet.WinFroms;
 using Zen.Barcode;
 
 namespace PharMS

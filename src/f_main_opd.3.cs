@@ -7,7 +7,7 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using PharMS.oi;
-using static PharMS.ConnectionStr;
+using static ConnectionStr;
 using static PharMS.f_main;
 
 namespace PharMS

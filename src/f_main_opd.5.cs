@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 using PharMS.class_;
 using PharMS.oi;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 
 using System.Net.Http;
 using System.Net.Http.Headers;

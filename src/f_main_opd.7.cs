@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using PharMS.oi;
-using CrystalDecisions.CrystalReports.Engine;
 using Zen.Barcode;
 using System.IO;
 

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Security.Cryptography;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Zen.Barcode;

@@ -9,14 +9,8 @@ namespace PharMS
     using System.IO.Compression;
     using System.Net;
     using System.Resources;
-    using System.Speech.Synthesis;
     using System.Threading;
     using System.Windows.Forms;
-    using TwainDotNet;
-    using TwainDotNet.Win32;
-    using TwainDotNet.WinFroms;
-    using WIA;
-    using Zen.Barcode;
     using Npgsql;
     using System.Net.Http;
 

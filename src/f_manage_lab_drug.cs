@@ -1628,7 +1628,7 @@ FROM
 	lab_drug_manager
 WHERE
 	DATE_FORMAT(last_update,'%Y-%m-%d') BETWEEN '" + esc(Convert.ToString(f_criteria.f_date.d1)) +"' AND '"+ esc(Convert.ToString(f_criteria.f_date.d2)) + @"' ";
-            DataTable dt_his = PharMS.ConnectionStr.executsql_intra(sql_er);
+            DataTable dt_his = ConnectionStr.executsql_intra(sql_er);
             if (dt_his.Rows.Count > 0)
             {
                 

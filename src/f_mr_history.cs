@@ -1,5 +1,4 @@
 using PharMS.oi;
-using CrystalDecisions.CrystalReports.Engine;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,7 +1,6 @@
 using MySql.Data.MySqlClient;
 using Npgsql;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -12,8 +11,6 @@ using System.Media;
 using System.Windows.Forms;
 using Zen.Barcode;
 using System.Windows.Forms.DataVisualization.Charting;
-using TwainDotNet;
-using TwainDotNet.WinFroms;
 using System.Globalization;
 
 namespace PharMS

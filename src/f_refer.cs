@@ -4,7 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using static PharMS.oi;
+using PharMS.oi;
 using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
 using CrystalDecisions.CrystalReports.Engine;
@@ -158,7 +158,7 @@ namespace PharMS
                                , dt2.Rows[j]["hospcode"].ToString()
                                ,hosname
                                , dt2.Rows[j]["date_"].ToString(),""
-                               ,drugallergy.gettpu(dt2.Rows[j]["DRUGITEMS"].ToString()));
+                               ,oi.drugallergy.gettpu(dt2.Rows[j]["DRUGITEMS"].ToString()));
                 }
 
 
@@ -177,7 +177,7 @@ namespace PharMS
                     // The stock check uses the hospital currently chosen in the combo box, not the
                     // hospcode saved on the row. Red with "มียา" means the active ingredient is on
                     // that hospital's list; Aqua means it is not.
-                    string s1 = drugallergy.getdrugnamefrommastertmt(dataGridView1.Rows[i].Cells["C_tpu"].Value.ToString());
+                    string s1 = oi.drugallergy.getdrugnamefrommastertmt(dataGridView1.Rows[i].Cells["C_tpu"].Value.ToString());
 
                     string sck = "select *  from drug_injection_hos where active_ingredient = '"+esc(s1)+"'  and hospcode = '"+ esc(hospname.SelectedValue) + "' ";
                     DataTable dtck = ConnectionStr.execut_internet(sck);
@@ -242,7 +242,7 @@ namespace PharMS
 
                         for (int i = 0; i < dataGridView1.Rows.Count; i++)
                         {
-                            string s1 = drugallergy.getdrugnamefrommastertmt(dataGridView1.Rows[i].Cells["C_tpu"].Value.ToString());
+                            string s1 = oi.drugallergy.getdrugnamefrommastertmt(dataGridView1.Rows[i].Cells["C_tpu"].Value.ToString());
 
                             string sck = "select *  from drug_injection_hos where active_ingredient = '" + esc(s1) + "'  and hospcode = '" + esc(hospname.SelectedValue) + "' ";
                             DataTable dtck = ConnectionStr.execut_internet(sck);

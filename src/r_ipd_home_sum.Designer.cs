@@ -7,7 +7,6 @@ using System.Media;
 using System.IO.Ports;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
-using System.Speech.Synthesis;
 namespace PharMS
 {
     partial class r_ipd_home_sum

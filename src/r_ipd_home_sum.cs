@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO;
-using Zen.Barcode;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 

@@ -4,9 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 using System.Drawing.Printing;
-using Zen.Barcode;
 using System.Globalization;
 
 namespace IVstockWard

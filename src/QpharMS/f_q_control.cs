@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using System.Collections.Generic;
 using NAudio.Wave;
-using WMPLib;
 using DataTable = System.Data.DataTable;
 using Application = System.Windows.Forms.Application;
 

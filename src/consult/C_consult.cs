@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using PharMS.oi;
-using CrystalDecisions.CrystalReports.Engine;
 using System.IO;
 
 namespace PharMS.consult

@@ -1,7 +1,6 @@
 namespace PharMS.cr_ipd {
     using CrystalDecisions.Shared;
     using CrystalDecisions.CrystalReports.Engine;
-    using CrystalDecisions.ReportSource;
     using System.ComponentModel;
     
     

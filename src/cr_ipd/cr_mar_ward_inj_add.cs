@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace PharMS.cr_ipd

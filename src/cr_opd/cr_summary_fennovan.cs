@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using CrystalDecisions.Shared;
 
 namespace PharMS.cr_opd {
     /// <summary>

@@ -1,4 +1,3 @@
-using PharMS.f_drug;
 using System;
 using System.Data;
 using System.Linq;

@@ -745,7 +745,7 @@ where l.order_date between '"+f_criteria.f_date.d1+"' and '"+f_criteria.f_date.d
                 {
                     
                 	        f_dgv.dataGridView1.Rows.Add(row[0].ToString(),
-                                PharMS.opdipd.namept(row[0].ToString()),
+                                PharMS.oi.opdipd.namept(row[0].ToString()),
                                 row[1].ToString(),row[2].ToString(),
                             row[3].ToString(),row[4].ToString(),
                             row[5].ToString(),row[6].ToString(),

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Data;
 using System.Data.Common;
-using CrystalDecisions.CrystalReports.Engine;
 using Npgsql;
 
 

@@ -1,0 +1,11 @@
+#!/bin/bash
+# Starts the program: local MariaDB and databases, build, then PharMS.exe under Mono.
+# Under no display: xvfb-run -a bash scripts/start.sh
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/db.sh
+dotnet build src/PharMS.csproj -nologo -v q
+cd src/bin/Debug/net48
+# C:\ConfigPharMS\... paths resolve under this folder: MONO_IOMAP maps the backslashes, and c: is C:.
+mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+MONO_IOMAP=all exec mono PharMS.exe

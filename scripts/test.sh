@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds src/, stubs/ and tests/, loads fresh local databases, runs the tests under Mono and
+# prints "N passed, N failed".
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/db.sh --fresh
+dotnet build tests/PharMS.Tests.csproj -nologo -v q
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -1)
+out=$(mktemp)
+cd tests/bin/Debug/net48
+mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+set +e
+MONO_IOMAP=all xvfb-run -a mono "$runner/xunit.console.exe" PharMS.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
+set -e
+line=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
+total=$(echo "$line" | grep -oP 'Total: \K[0-9]+')
+failed=$(( $(echo "$line" | grep -oP 'Failed: \K[0-9]+') + $(echo "$line" | grep -oP 'Errors: \K[0-9]+') ))
+skipped=$(echo "$line" | grep -oP 'Skipped: \K[0-9]+')
+passed=$(( total - failed - skipped ))
+echo "$passed passed, $failed failed"
+[ -n "$line" ] && [ "$failed" -eq 0 ] && [ "$total" -gt 0 ]

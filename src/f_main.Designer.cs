@@ -1,0 +1,174 @@
+namespace PharMS
+{
+    partial class f_main
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mn_opd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_ipd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_report = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_setting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_exit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_nurse_drugstroe = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_rp_screen_drugstroe = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_patient_dx = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugcatalog = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_set_hospcode = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_function_set = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_login_group = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_opd,
+            this.mn_ipd,
+            this.mn_report,
+            this.mn_setting,
+            this.mn_exit});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
+            // 
+            // mn_opd
+            // 
+            this.mn_opd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_nurse_drugstroe,
+            this.mn_rp_screen_drugstroe});
+            this.mn_opd.Name = "mn_opd";
+            this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
+            // 
+            // mn_ipd
+            // 
+            this.mn_ipd.Name = "mn_ipd";
+            this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
+            // 
+            // mn_report
+            // 
+            this.mn_report.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_patient_dx,
+            this.mn_drugcatalog});
+            this.mn_report.Name = "mn_report";
+            this.mn_report.Text = "รายงาน";
+            // 
+            // mn_setting
+            // 
+            this.mn_setting.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_set_hospcode,
+            this.mn_function_set,
+            this.mn_login_group});
+            this.mn_setting.Name = "mn_setting";
+            this.mn_setting.Text = "ตั้งค่า";
+            // 
+            // mn_exit
+            // 
+            this.mn_exit.Name = "mn_exit";
+            this.mn_exit.Text = "ออกจากระบบ";
+            this.mn_exit.Click += new System.EventHandler(this.mn_exit_Click);
+            // 
+            // mn_nurse_drugstroe
+            // 
+            this.mn_nurse_drugstroe.Name = "mn_nurse_drugstroe";
+            this.mn_nurse_drugstroe.Text = "บันทึกข้อมูลส่งต่อรับยาร้านขายยา";
+            this.mn_nurse_drugstroe.Click += new System.EventHandler(this.mn_nurse_drugstroe_Click);
+            // 
+            // mn_rp_screen_drugstroe
+            // 
+            this.mn_rp_screen_drugstroe.Name = "mn_rp_screen_drugstroe";
+            this.mn_rp_screen_drugstroe.Text = "คัดกรองผู้ป่วยรับยาใกล้บ้าน (Goal)";
+            this.mn_rp_screen_drugstroe.Click += new System.EventHandler(this.mn_rp_screen_drugstroe_Click);
+            // 
+            // mn_patient_dx
+            // 
+            this.mn_patient_dx.Name = "mn_patient_dx";
+            this.mn_patient_dx.Text = "ค้นหาผู้ป่วยตามการวินิจฉัย";
+            this.mn_patient_dx.Click += new System.EventHandler(this.mn_patient_dx_Click);
+            // 
+            // mn_drugcatalog
+            // 
+            this.mn_drugcatalog.Name = "mn_drugcatalog";
+            this.mn_drugcatalog.Text = "ยาเปลี่ยนราคา";
+            this.mn_drugcatalog.Click += new System.EventHandler(this.mn_drugcatalog_Click);
+            // 
+            // mn_set_hospcode
+            // 
+            this.mn_set_hospcode.Name = "mn_set_hospcode";
+            this.mn_set_hospcode.Text = "รหัสโรงพยาบาล";
+            this.mn_set_hospcode.Click += new System.EventHandler(this.mn_set_hospcode_Click);
+            // 
+            // mn_function_set
+            // 
+            this.mn_function_set.Name = "mn_function_set";
+            this.mn_function_set.Text = "กำหนด Function การใช้งาน";
+            this.mn_function_set.Click += new System.EventHandler(this.mn_function_set_Click);
+            // 
+            // mn_login_group
+            // 
+            this.mn_login_group.Name = "mn_login_group";
+            this.mn_login_group.Text = "ตั้งค่าสิทธิ์การเข้าถึง";
+            this.mn_login_group.Click += new System.EventHandler(this.mn_login_group_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.status_user});
+            this.statusStrip1.Name = "statusStrip1";
+            // 
+            // status_user
+            // 
+            this.status_user.Name = "status_user";
+            // 
+            // f_main
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "f_main";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "PharMS";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.f_main_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mn_opd;
+        private System.Windows.Forms.ToolStripMenuItem mn_ipd;
+        private System.Windows.Forms.ToolStripMenuItem mn_report;
+        private System.Windows.Forms.ToolStripMenuItem mn_setting;
+        private System.Windows.Forms.ToolStripMenuItem mn_exit;
+        private System.Windows.Forms.ToolStripMenuItem mn_nurse_drugstroe;
+        private System.Windows.Forms.ToolStripMenuItem mn_rp_screen_drugstroe;
+        private System.Windows.Forms.ToolStripMenuItem mn_patient_dx;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugcatalog;
+        private System.Windows.Forms.ToolStripMenuItem mn_set_hospcode;
+        private System.Windows.Forms.ToolStripMenuItem mn_function_set;
+        private System.Windows.Forms.ToolStripMenuItem mn_login_group;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel status_user;
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PharMS
+{
+    /// <summary>
+    /// Main menu: opened after a good login. Holds the hospital-wide statics that the other
+    /// forms read and opens the forms that nothing else opens.
+    /// </summary>
+    public partial class f_main : Form
+    {
+        public static string hospcode = "";
+        public static string hosname = "";
+        public static string vhos = "";
+        public static DataTable dtusage;
+        public static bool runtrigger = true;
+
+        public f_main()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The value of the first "hospcode=" line of C:\ConfigPharMS\Config.txt (the file that
+        /// f_set_hospcode writes), or "" when the file or the line is missing.
+        /// </summary>
+        public static string readhospcode()
+        {
+            string[] lines;
+            try { lines = File.ReadAllLines(@"c:\ConfigPharMS\Config.txt"); }
+            catch (IOException) { return ""; }
+            foreach (string line in lines)
+            {
+                if (line.StartsWith("hospcode=")) return line.Substring("hospcode=".Length).Trim();
+            }
+            return "";
+        }
+
+        private void f_main_Load(object sender, EventArgs e)
+        {
+            hospcode = readhospcode();
+            if (hospcode == "")
+            {
+                new f_set_hospcode().ShowDialog();
+                hospcode = readhospcode();
+            }
+            hosname = ConnectionStr.hosxp_scalar("select hospitalname from opdconfig");
+            vhos = ConfigurationManager.AppSettings["vhos"] ?? "";
+            dtusage = ConnectionStr.executsql("select drugusage as usesage, shortlist from drugusage order by shortlist");
+            Text = "PharMS " + hospcode + " " + hosname;
+            status_user.Text = f_login.nameuser_st + " | " + f_login.namedepcode_st + " | " + f_login.ot_st;
+        }
+
+        /// <summary>
+        /// Sends yesterday's OPD waiting time (prescriptions and the mean minutes from start to
+        /// dispensing, db_phar rx_dispensing_101) to the LINE group kept in pct under 'wait_time'.
+        /// </summary>
+        public static void linewt()
+        {
+            string day = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-US"));
+            DataTable dt = ConnectionStr.executsql_intra("select count(*) as n, round(avg(timestampdiff(minute, rx_start, rx_dispens)), 0) as wt from rx_dispensing_101 where rx_date = @d and rx_dispens is not null",
+                new System.Collections.Generic.Dictionary<string, object> { { "@d", day } });
+            DataTable token = ConnectionStr.executsql_intra("select linetxt from pct where ward = 'wait_time'");
+            if (dt == null || token == null || token.Rows.Count == 0) return;
+            oi.opdipd.line_send("ระยะเวลารอรับยา OPD " + day + "\nจำนวนใบสั่งยา " + dt.Rows[0]["n"] + "\nเวลารอเฉลี่ย " + dt.Rows[0]["wt"] + " นาที", token.Rows[0][0].ToString());
+        }
+
+        /// <summary>
+        /// Sounds the new-admission alert (mr.wav in the working folder), when the file is there.
+        /// </summary>
+        public static void tt()
+        {
+            string wav = Path.Combine(Directory.GetCurrentDirectory(), "mr.wav");
+            if (File.Exists(wav)) new System.Media.SoundPlayer(wav).Play();
+        }
+
+        private void mn_nurse_drugstroe_Click(object sender, EventArgs e)
+        {
+            new f_nurse_drugstroe().Show();
+        }
+
+        private void mn_rp_screen_drugstroe_Click(object sender, EventArgs e)
+        {
+            new f_rp_screen_drugstroe().Show();
+        }
+
+        private void mn_patient_dx_Click(object sender, EventArgs e)
+        {
+            new f_patient_dx().Show();
+        }
+
+        private void mn_drugcatalog_Click(object sender, EventArgs e)
+        {
+            new f_drugcatalog().Show();
+        }
+
+        private void mn_set_hospcode_Click(object sender, EventArgs e)
+        {
+            new f_set_hospcode().Show();
+        }
+
+        private void mn_function_set_Click(object sender, EventArgs e)
+        {
+            new f_function_set().Show();
+        }
+
+        private void mn_login_group_Click(object sender, EventArgs e)
+        {
+            new f_login_group().Show();
+        }
+
+        private void mn_exit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}

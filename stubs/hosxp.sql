@@ -1,0 +1,250 @@
+-- Stand-in schema of the hospital information system's database (HOSxP-style, strcon): only the tables and columns the code uses.
+-- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
+CREATE DATABASE IF NOT EXISTS hos CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+USE hos;
+
+CREATE TABLE IF NOT EXISTS allergy_relation (
+  allergy_relation_id int NOT NULL,
+  relation_name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (allergy_relation_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS clinic (
+  clinic varchar(3) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (clinic)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- clinics (chronic diseases) a patient is registered in
+CREATE TABLE IF NOT EXISTS clinicmember (
+  clinicmember_id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  clinic varchar(3) DEFAULT NULL,
+  regdate date DEFAULT NULL,
+  PRIMARY KEY (clinicmember_id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS doctor (
+  code varchar(7) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  licenseno varchar(20) DEFAULT NULL,
+  position_id int DEFAULT NULL,
+  active varchar(1) DEFAULT 'Y',
+  PRIMARY KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drugitems (
+  icode varchar(7) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
+  units varchar(50) DEFAULT NULL,
+  generic_name varchar(200) DEFAULT NULL,
+  ename varchar(200) DEFAULT NULL,
+  istatus varchar(1) DEFAULT 'Y',
+  sticker_short_name varchar(100) DEFAULT NULL,
+  gfmiscode varchar(30) DEFAULT NULL,
+  pregnancy varchar(10) DEFAULT NULL,
+  drugcategory varchar(100) DEFAULT NULL,
+  therapeutic_eng varchar(200) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drugusage (
+  drugusage varchar(7) NOT NULL,
+  shortlist varchar(200) DEFAULT NULL,
+  name1 varchar(200) DEFAULT NULL,
+  name2 varchar(200) DEFAULT NULL,
+  name3 varchar(200) DEFAULT NULL,
+  PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- health facilities of the country
+CREATE TABLE IF NOT EXISTS hospcode (
+  hospcode varchar(5) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  chwpart varchar(2) DEFAULT NULL,
+  amppart varchar(2) DEFAULT NULL,
+  hospital_type_id int DEFAULT NULL,
+  PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- admissions
+CREATE TABLE IF NOT EXISTS ipt (
+  an varchar(9) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  regdate date DEFAULT NULL,
+  regtime time DEFAULT NULL,
+  dchdate date DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  PRIMARY KEY (an),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS kskdepartment (
+  depcode varchar(3) NOT NULL,
+  department varchar(150) DEFAULT NULL,
+  PRIMARY KEY (depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- appointments
+CREATE TABLE IF NOT EXISTS oapp (
+  oapp_id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  nextdate date DEFAULT NULL,
+  nexttime time DEFAULT NULL,
+  clinic varchar(3) DEFAULT NULL,
+  depcode varchar(3) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  PRIMARY KEY (oapp_id),
+  KEY hn (hn),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug allergies recorded at this hospital
+CREATE TABLE IF NOT EXISTS opd_allergy (
+  hn varchar(9) NOT NULL,
+  agent varchar(150) NOT NULL,
+  report_date date DEFAULT NULL,
+  symptom varchar(255) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  reporter varchar(100) DEFAULT NULL,
+  allergy_result_id int DEFAULT NULL,
+  PRIMARY KEY (hn, agent)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS opdconfig (
+  hospitalcode varchar(5) NOT NULL,
+  hospitalname varchar(250) DEFAULT NULL,
+  PRIMARY KEY (hospitalcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- OPD screening (vital signs) per visit
+CREATE TABLE IF NOT EXISTS opdscreen (
+  vn varchar(13) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  bw decimal(6,2) DEFAULT NULL,
+  height decimal(6,2) DEFAULT NULL,
+  bps int DEFAULT NULL,
+  bpd int DEFAULT NULL,
+  pulse int DEFAULT NULL,
+  temperature decimal(4,1) DEFAULT NULL,
+  cc text,
+  PRIMARY KEY (vn),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- users; passweb is the MD5 hex of the password
+CREATE TABLE IF NOT EXISTS opduser (
+  loginname varchar(50) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  groupname varchar(100) DEFAULT NULL,
+  doctorcode varchar(7) DEFAULT NULL,
+  passweb varchar(64) DEFAULT NULL,
+  entryposition varchar(100) DEFAULT NULL,
+  PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- usage text locked at dispensing (HOSxP 4)
+CREATE TABLE IF NOT EXISTS opi_dispense (
+  hos_guid varchar(38) NOT NULL,
+  usage_lock varchar(1) DEFAULT NULL,
+  usage_line1 varchar(200) DEFAULT NULL,
+  usage_line2 varchar(200) DEFAULT NULL,
+  usage_line3 varchar(200) DEFAULT NULL,
+  PRIMARY KEY (hos_guid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ordered items
+CREATE TABLE IF NOT EXISTS opitemrece (
+  hos_guid varchar(38) NOT NULL,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  drugusage varchar(7) DEFAULT NULL,
+  sp_use varchar(38) DEFAULT NULL,
+  PRIMARY KEY (hos_guid),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- OPD diagnoses
+CREATE TABLE IF NOT EXISTS ovstdiag (
+  ovst_diag_id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  icd10 varchar(9) DEFAULT NULL,
+  diagtype varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ovst_diag_id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS patient (
+  hn varchar(9) NOT NULL,
+  pname varchar(25) DEFAULT NULL,
+  fname varchar(100) DEFAULT NULL,
+  lname varchar(100) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
+  birthday date DEFAULT NULL,
+  drugallergy varchar(250) DEFAULT NULL,
+  addrpart varchar(50) DEFAULT NULL,
+  moopart varchar(3) DEFAULT NULL,
+  chwpart varchar(2) DEFAULT NULL,
+  amppart varchar(2) DEFAULT NULL,
+  tmbpart varchar(2) DEFAULT NULL,
+  PRIMARY KEY (hn),
+  KEY cid (cid),
+  KEY fname (fname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs and supplies together
+CREATE TABLE IF NOT EXISTS s_drugitems (
+  icode varchar(7) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
+  units varchar(50) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- special usage text
+CREATE TABLE IF NOT EXISTS sp_use (
+  sp_use varchar(38) NOT NULL,
+  name1 varchar(200) DEFAULT NULL,
+  name2 varchar(200) DEFAULT NULL,
+  name3 varchar(200) DEFAULT NULL,
+  PRIMARY KEY (sp_use)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- addressid = chwpart + amppart + tmbpart
+CREATE TABLE IF NOT EXISTS thaiaddress (
+  addressid varchar(6) NOT NULL,
+  name varchar(100) DEFAULT NULL,
+  full_name varchar(250) DEFAULT NULL,
+  chwpart varchar(2) DEFAULT NULL,
+  amppart varchar(2) DEFAULT NULL,
+  tmbpart varchar(2) DEFAULT NULL,
+  codetype varchar(1) DEFAULT NULL,
+  PRIMARY KEY (addressid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- visits
+CREATE TABLE IF NOT EXISTS vn_stat (
+  vn varchar(13) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  PRIMARY KEY (vn),
+  KEY hn (hn),
+  KEY vstdate (vstdate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS ward (
+  ward varchar(4) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (ward)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
