@@ -28,6 +28,8 @@ namespace PharMS
             this.mn_set_hospcode = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_function_set = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_login_group = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_ipd_home_sum = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_hos_config = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -56,6 +58,8 @@ namespace PharMS
             // 
             // mn_ipd
             // 
+            this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_ipd_home_sum});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -72,7 +76,8 @@ namespace PharMS
             this.mn_setting.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_set_hospcode,
             this.mn_function_set,
-            this.mn_login_group});
+            this.mn_login_group,
+            this.mn_hos_config});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -124,6 +129,18 @@ namespace PharMS
             this.mn_login_group.Text = "ตั้งค่าสิทธิ์การเข้าถึง";
             this.mn_login_group.Click += new System.EventHandler(this.mn_login_group_Click);
             // 
+            // mn_ipd_home_sum
+            // 
+            this.mn_ipd_home_sum.Name = "mn_ipd_home_sum";
+            this.mn_ipd_home_sum.Text = "สรุปยากลับบ้านผู้ป่วยใน (Home Med)";
+            this.mn_ipd_home_sum.Click += new System.EventHandler(this.mn_ipd_home_sum_Click);
+            // 
+            // mn_hos_config
+            // 
+            this.mn_hos_config.Name = "mn_hos_config";
+            this.mn_hos_config.Text = "ตั้งค่าระบบ";
+            this.mn_hos_config.Click += new System.EventHandler(this.mn_hos_config_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -168,6 +185,8 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_set_hospcode;
         private System.Windows.Forms.ToolStripMenuItem mn_function_set;
         private System.Windows.Forms.ToolStripMenuItem mn_login_group;
+        private System.Windows.Forms.ToolStripMenuItem mn_ipd_home_sum;
+        private System.Windows.Forms.ToolStripMenuItem mn_hos_config;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -112,6 +112,16 @@ namespace PharMS
             new f_login_group().Show();
         }
 
+        private void mn_ipd_home_sum_Click(object sender, EventArgs e)
+        {
+            new r_ipd_home_sum().Show();
+        }
+
+        private void mn_hos_config_Click(object sender, EventArgs e)
+        {
+            new f_hos_config().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
