@@ -38,6 +38,17 @@ CREATE TABLE IF NOT EXISTS hos_config (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs dispensed one patient at a time (f_individual_disp; counted per day in f_rp_opd1)
+CREATE TABLE IF NOT EXISTS individual_disp (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  date_dispens date DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- shifts (login combo; opdipd.dtconsult)
 CREATE TABLE IF NOT EXISTS ot (
   ot varchar(2) NOT NULL,
@@ -50,6 +61,61 @@ CREATE TABLE IF NOT EXISTS pct (
   id int NOT NULL AUTO_INCREMENT,
   ward varchar(50) DEFAULT NULL,
   linetxt varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- OPD prescriptions through the pharmacy: one row per visit (vn) and queue number (q)
+CREATE TABLE IF NOT EXISTS rx_dispensing_101 (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  q int DEFAULT NULL,
+  line int DEFAULT NULL,
+  ch varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  ot varchar(2) DEFAULT NULL,
+  rx_date date DEFAULT NULL,
+  rx_start datetime DEFAULT NULL,
+  user_start varchar(50) DEFAULT NULL,
+  rx_screen datetime DEFAULT NULL,
+  screen varchar(50) DEFAULT NULL,
+  rx_print datetime DEFAULT NULL,
+  user_rx_print varchar(50) DEFAULT NULL,
+  rx_sticker datetime DEFAULT NULL,
+  user_rx_sticker varchar(50) DEFAULT NULL,
+  rx_prepare_1 datetime DEFAULT NULL,
+  user_rx_prepare_1 varchar(50) DEFAULT NULL,
+  rx_prepare_2 datetime DEFAULT NULL,
+  user_rx_prepare_2 varchar(50) DEFAULT NULL,
+  rx_precheck datetime DEFAULT NULL,
+  user_rx_precheck varchar(50) DEFAULT NULL,
+  rx_call datetime DEFAULT NULL,
+  user_rx_call varchar(50) DEFAULT NULL,
+  rx_dispens datetime DEFAULT NULL,
+  user_rx_dispens varchar(50) DEFAULT NULL,
+  rx_dispens_c datetime DEFAULT NULL,
+  user_rx_dispens_c varchar(50) DEFAULT NULL,
+  reason int DEFAULT NULL,
+  pay varchar(1) DEFAULT NULL,
+  rx_dispens_icode text,
+  dispens_icode text,
+  orderdoctor int DEFAULT NULL,
+  doctorcommand varchar(255) DEFAULT NULL,
+  itemcount int DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  work_instead varchar(50) DEFAULT NULL,
+  money_room varchar(1) DEFAULT NULL,
+  not_watime varchar(1) DEFAULT NULL,
+  not_watime_note varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY vn (vn),
+  KEY hn_date (hn, rx_date)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- reasons a prescription is left waiting, not dispensed (f_reason; rx_dispensing_101.reason)
+CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
+  id int NOT NULL AUTO_INCREMENT,
+  non_dispensing varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -29,7 +29,8 @@ namespace PharMS
 
         /// <summary>
         /// Fills every ConnectionStr.connect_* field from the settings file (App.config) and copies
-        /// them to the strcon* fields, then starts the SQL list that ConnectionStr.addsql writes.
+        /// them to the strcon* fields, notes whether the DHDC database answers (ConnectionStr.dhdcconn),
+        /// then starts the SQL list that ConnectionStr.addsql writes.
         /// </summary>
         public static void setconnection()
         {
@@ -38,6 +39,7 @@ namespace PharMS
                 if (f.Name.StartsWith("connect_")) f.SetValue(null, ConfigurationManager.AppSettings[f.Name]);
             }
             ConnectionStr.connnectsql();
+            ConnectionStr.testconnectmysqldhdc();
             dtsql = new DataTable();
             dtsql.Columns.Add("id");
             dtsql.Columns.Add("time");

@@ -100,6 +100,8 @@ CREATE TABLE IF NOT EXISTS oapp (
   depcode varchar(3) DEFAULT NULL,
   doctor varchar(7) DEFAULT NULL,
   note varchar(255) DEFAULT NULL,
+  note1 varchar(255) DEFAULT NULL,
+  note2 varchar(255) DEFAULT NULL,
   PRIMARY KEY (oapp_id),
   KEY hn (hn),
   KEY vn (vn)
@@ -172,6 +174,29 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- visits as registered (queue number oqueue, time, where the patient is now)
+CREATE TABLE IF NOT EXISTS ovst (
+  vn varchar(13) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  vsttime time DEFAULT NULL,
+  oqueue int DEFAULT NULL,
+  spclty varchar(2) DEFAULT NULL,
+  main_dep varchar(3) DEFAULT NULL,
+  last_dep varchar(3) DEFAULT NULL,
+  cur_dep varchar(3) DEFAULT NULL,
+  cur_dep_busy varchar(1) DEFAULT NULL,
+  ovstost varchar(4) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  command_doctor varchar(7) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  visit_type varchar(1) DEFAULT NULL,
+  PRIMARY KEY (vn),
+  KEY hn (hn),
+  KEY vstdate (vstdate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- OPD diagnoses
 CREATE TABLE IF NOT EXISTS ovstdiag (
   ovst_diag_id int NOT NULL AUTO_INCREMENT,
@@ -221,6 +246,13 @@ CREATE TABLE IF NOT EXISTS sp_use (
   PRIMARY KEY (sp_use)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- specialties (clinics of a visit)
+CREATE TABLE IF NOT EXISTS spclty (
+  spclty varchar(2) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (spclty)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- addressid = chwpart + amppart + tmbpart
 CREATE TABLE IF NOT EXISTS thaiaddress (
   addressid varchar(6) NOT NULL,
@@ -238,6 +270,7 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vn varchar(13) NOT NULL,
   hn varchar(9) DEFAULT NULL,
   vstdate date DEFAULT NULL,
+  spclty varchar(2) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
