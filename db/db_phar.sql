@@ -3,11 +3,108 @@ USE db_phar;
 -- Schema of the pharmacy's own database db_phar (strcon_intra): the tables and columns the code reads and writes.
 -- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
 
+-- the pharmacy's clinic notes of a patient (f_clinic_note; chkclinicnote of the OPD screen)
+CREATE TABLE IF NOT EXISTS clinic_note (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  note text,
+  note_user varchar(50) DEFAULT NULL,
+  note_datetime datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- pharmacy service points (login combo; opdipd.GetDepCode)
 CREATE TABLE IF NOT EXISTS depart_phar (
   dep_code varchar(10) NOT NULL,
   depart_phar varchar(150) DEFAULT NULL,
   PRIMARY KEY (dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
+CREATE TABLE IF NOT EXISTS drug_combine_group_log (
+  id int NOT NULL,
+  icode_c varchar(255) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  date_alert varchar(30) DEFAULT NULL,
+  confirm varchar(1) DEFAULT 'N',
+  user_confirm varchar(50) DEFAULT NULL,
+  drug_group_combine_id varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of one group ordered together; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "1")
+CREATE TABLE IF NOT EXISTS drug_combine_log (
+  id int NOT NULL,
+  icode_c varchar(255) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  date_alert varchar(30) DEFAULT NULL,
+  confirm varchar(1) DEFAULT 'N',
+  user_confirm varchar(50) DEFAULT NULL,
+  drug_group_id varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs ordered with a disease of the patient; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "3")
+CREATE TABLE IF NOT EXISTS drug_icd_log (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  icd10 varchar(10) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  drug_icd_id varchar(10) DEFAULT NULL,
+  user_confirm varchar(50) DEFAULT NULL,
+  date_alert varchar(30) DEFAULT NULL,
+  confirm varchar(1) DEFAULT 'N',
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
+CREATE TABLE IF NOT EXISTS drugcounselling (
+  id int NOT NULL AUTO_INCREMENT,
+  drugcounselling int DEFAULT NULL,
+  icode varchar(255) DEFAULT NULL,
+  seq varchar(255) DEFAULT NULL,
+  hn varchar(255) DEFAULT NULL,
+  date_counselling date DEFAULT NULL,
+  time_counselling datetime DEFAULT NULL,
+  type_person_counselling varchar(255) DEFAULT NULL,
+  result1 int DEFAULT NULL,
+  note_result1 varchar(255) DEFAULT NULL,
+  result1_user varchar(255) DEFAULT NULL,
+  resul1t_datetime datetime DEFAULT NULL,
+  result2 int DEFAULT NULL,
+  note_result2 varchar(255) DEFAULT NULL,
+  result2_user varchar(255) DEFAULT NULL,
+  resul2t_datetime datetime DEFAULT NULL,
+  result3 int DEFAULT NULL,
+  note_result3 varchar(255) DEFAULT NULL,
+  result3_user varchar(255) DEFAULT NULL,
+  resul3t_datetime datetime DEFAULT NULL,
+  follow varchar(255) DEFAULT NULL,
+  history_recieve varchar(255) DEFAULT NULL,
+  type_patient varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- counselling topics (drugcounselling.drugcounselling)
+CREATE TABLE IF NOT EXISTS drugcounselling_head (
+  drugcounselling int NOT NULL AUTO_INCREMENT,
+  drugcounsellingname varchar(255) DEFAULT NULL,
+  st varchar(1) DEFAULT NULL,
+  PRIMARY KEY (drugcounselling)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- counselling results (drugcounselling.result1 to result3)
+CREATE TABLE IF NOT EXISTS drugcounselling_result (
+  idresult int NOT NULL AUTO_INCREMENT,
+  result varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idresult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
@@ -16,6 +113,29 @@ CREATE TABLE IF NOT EXISTS drugsetting (
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergy drug groups (oi.drugallergy, group check)
+CREATE TABLE IF NOT EXISTS group_drug_alg (
+  groupdrugid int NOT NULL AUTO_INCREMENT,
+  groupdrugname varchar(255) DEFAULT NULL,
+  PRIMARY KEY (groupdrugid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- generic names in each allergy drug group
+CREATE TABLE IF NOT EXISTS group_drug_alg_genericname (
+  id int NOT NULL AUTO_INCREMENT,
+  groupdrugid int DEFAULT NULL,
+  genericname varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY groupdrugid (groupdrugid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- earlier counselling of the patient (drugcounselling.history_recieve)
+CREATE TABLE IF NOT EXISTS history_recieve (
+  idhistory int NOT NULL AUTO_INCREMENT,
+  history varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idhistory)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- hospital settings, one row id = 1 (f_hos_config; hn_count read by opdipd.len_hn)
@@ -51,6 +171,20 @@ CREATE TABLE IF NOT EXISTS pct (
   ward varchar(50) DEFAULT NULL,
   linetxt varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergy agent names mapped to a TMT TPU code (oi.drugallergy, f_agent_allergy)
+CREATE TABLE IF NOT EXISTS pt_allergy (
+  agent varchar(150) NOT NULL,
+  tpu varchar(20) DEFAULT NULL,
+  PRIMARY KEY (agent)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- who was counselled (drugcounselling.type_person_counselling)
+CREATE TABLE IF NOT EXISTS recipient (
+  idrecipient int NOT NULL AUTO_INCREMENT,
+  recipient varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idrecipient)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- assessments; idassessment from opdipd.id_auto
@@ -172,6 +306,23 @@ CREATE TABLE IF NOT EXISTS t_drugallergy (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the pharmacy's lab groups (eGFR, Creatinine, INR ...; oi.lab, f_lab_pharms)
+CREATE TABLE IF NOT EXISTS t_lab_group (
+  lab_group varchar(50) NOT NULL,
+  lab_group_short varchar(50) DEFAULT NULL,
+  i_last_lab int DEFAULT 0,
+  PRIMARY KEY (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- HOSxP lab item codes of each lab group
+CREATE TABLE IF NOT EXISTS t_lab_group_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_group varchar(50) DEFAULT NULL,
+  lab_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- SQL statements that failed (opdipd.sqlprofile)
 CREATE TABLE IF NOT EXISTS t_sql_profile (
   id int NOT NULL AUTO_INCREMENT,
@@ -181,4 +332,23 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
+CREATE TABLE IF NOT EXISTS tmt_drug (
+  TPUCode varchar(20) NOT NULL,
+  ActiveIngredient varchar(500) DEFAULT NULL,
+  Strength varchar(255) DEFAULT NULL,
+  dosageform varchar(100) DEFAULT NULL,
+  contvalue varchar(50) DEFAULT NULL,
+  contunit varchar(50) DEFAULT NULL,
+  DispUnit varchar(50) DEFAULT NULL,
+  PRIMARY KEY (TPUCode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- TMT TP code to TPU code (oi.drugallergy, oi.C_tmt)
+CREATE TABLE IF NOT EXISTS tptotpu (
+  tp varchar(20) NOT NULL,
+  tpu varchar(20) DEFAULT NULL,
+  PRIMARY KEY (tp)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -47,6 +47,17 @@ CREATE TABLE IF NOT EXISTS drugitems (
   pregnancy varchar(10) DEFAULT NULL,
   drugcategory varchar(100) DEFAULT NULL,
   therapeutic_eng varchar(200) DEFAULT NULL,
+  tpu_code_list varchar(255) DEFAULT NULL,
+  sks_drug_code varchar(30) DEFAULT NULL,
+  sks_product_category_id int DEFAULT NULL,
+  print_sticker_pq varchar(1) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug pictures (oi.hosxp.showdrugimage)
+CREATE TABLE IF NOT EXISTS drugitems_picture (
+  icode varchar(7) NOT NULL,
+  image1 longblob,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -69,6 +80,13 @@ CREATE TABLE IF NOT EXISTS hospcode (
   PRIMARY KEY (hospcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- charge groups (opitemrece.income; class_main.finance_disp)
+CREATE TABLE IF NOT EXISTS income (
+  income varchar(2) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (income)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- admissions
 CREATE TABLE IF NOT EXISTS ipt (
   an varchar(9) NOT NULL,
@@ -82,10 +100,59 @@ CREATE TABLE IF NOT EXISTS ipt (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- IPD order sheets of an admission
+CREATE TABLE IF NOT EXISTS ipt_order_no (
+  order_no varchar(12) NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  PRIMARY KEY (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS kskdepartment (
   depcode varchar(3) NOT NULL,
   department varchar(150) DEFAULT NULL,
   PRIMARY KEY (depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- lab orders (vn holds the AN for admitted patients)
+CREATE TABLE IF NOT EXISTS lab_head (
+  lab_order_number int NOT NULL,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  department varchar(10) DEFAULT NULL,
+  form_name varchar(150) DEFAULT NULL,
+  order_date date DEFAULT NULL,
+  order_time time DEFAULT NULL,
+  report_date date DEFAULT NULL,
+  report_time time DEFAULT NULL,
+  result_rtf longtext,
+  PRIMARY KEY (lab_order_number),
+  KEY hn (hn),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- results of each lab order
+CREATE TABLE IF NOT EXISTS lab_order (
+  lab_order_number int NOT NULL,
+  lab_items_code int NOT NULL,
+  lab_items_name_ref varchar(200) DEFAULT NULL,
+  lab_order_result varchar(255) DEFAULT NULL,
+  lab_items_normal_value_ref varchar(200) DEFAULT NULL,
+  PRIMARY KEY (lab_order_number, lab_items_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- continuing drug plan of an admission; offdate is set when the drug is stopped
+CREATE TABLE IF NOT EXISTS medplan_ipd (
+  med_plan_number int NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  drugusage varchar(7) DEFAULT NULL,
+  sp_use varchar(38) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  orderdate date DEFAULT NULL,
+  offdate date DEFAULT NULL,
+  PRIMARY KEY (med_plan_number),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- appointments
@@ -168,6 +235,16 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   icode varchar(7) DEFAULT NULL,
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  order_no varchar(12) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  qty int DEFAULT NULL,
+  unitprice double DEFAULT NULL,
+  sum_price double DEFAULT NULL,
+  finance_number varchar(20) DEFAULT NULL,
+  income varchar(2) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -238,6 +315,7 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vn varchar(13) NOT NULL,
   hn varchar(9) DEFAULT NULL,
   vstdate date DEFAULT NULL,
+  paid_money double DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
