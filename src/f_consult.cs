@@ -41,19 +41,13 @@ namespace PharMS
 
         void showconsult()
         {
-            dgv_consult.DataSource = dtconsult;
             if (dtconsult == null) return;
             string[] shown = { "consult_id", "c_date_c", "consultname", "c_detail", "c_user", "a_type_name", "a_type_re_name", "a_detail", "a_user" };
             string[] header = { "ID", "วันที่", "หัวข้อ", "รายละเอียด", "ผู้ consult", "การตอบ", "ช่องทาง", "รายละเอียดการตอบ", "ผู้ตอบ" };
-            foreach (DataGridViewColumn c in dgv_consult.Columns)
+            dgv_consult.DataSource = dtconsult.DefaultView.ToTable(false, shown);
+            for (int i = 0; i < shown.Length; i++)
             {
-                int i = Array.IndexOf(shown, c.Name);
-                c.Visible = i >= 0;
-                if (i >= 0)
-                {
-                    c.HeaderText = header[i];
-                    c.DisplayIndex = i;
-                }
+                dgv_consult.Columns[i].HeaderText = header[i];
             }
         }
 
