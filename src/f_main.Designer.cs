@@ -30,6 +30,7 @@ namespace PharMS
             this.mn_login_group = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_ipd_home_sum = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_hos_config = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_recieve_cri = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -52,7 +53,8 @@ namespace PharMS
             // 
             this.mn_opd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_nurse_drugstroe,
-            this.mn_rp_screen_drugstroe});
+            this.mn_rp_screen_drugstroe,
+            this.mn_recieve_cri});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -141,6 +143,12 @@ namespace PharMS
             this.mn_hos_config.Text = "ตั้งค่าระบบ";
             this.mn_hos_config.Click += new System.EventHandler(this.mn_hos_config_Click);
             // 
+            // mn_recieve_cri
+            // 
+            this.mn_recieve_cri.Name = "mn_recieve_cri";
+            this.mn_recieve_cri.Text = "ออกบัตรคิวรับยา (ตู้คิว)";
+            this.mn_recieve_cri.Click += new System.EventHandler(this.mn_recieve_cri_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -187,6 +195,7 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_login_group;
         private System.Windows.Forms.ToolStripMenuItem mn_ipd_home_sum;
         private System.Windows.Forms.ToolStripMenuItem mn_hos_config;
+        private System.Windows.Forms.ToolStripMenuItem mn_recieve_cri;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -122,6 +122,11 @@ namespace PharMS
             new f_hos_config().Show();
         }
 
+        private void mn_recieve_cri_Click(object sender, EventArgs e)
+        {
+            new f_recieve_cri().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
