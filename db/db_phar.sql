@@ -38,6 +38,50 @@ CREATE TABLE IF NOT EXISTS hos_config (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- other hospitals a favipiravir row may name (f_stock_drug; HOSPITALID is shown after the patient name)
+CREATE TABLE IF NOT EXISTS hospital (
+  hospcode varchar(5) NOT NULL,
+  HOSPITALID varchar(150) DEFAULT NULL,
+  PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ward IV-fluid requisitions (IVstockWard); iv_user_recieve / iv_date_recieve are set when the store dispenses.
+-- The column order is read by position: 3 = iv_user_recieve, 4 = iv_date_recieve.
+CREATE TABLE IF NOT EXISTS iv_order (
+  iv_order_no varchar(20) NOT NULL,
+  iv_date datetime DEFAULT NULL,
+  iv_user varchar(50) DEFAULT NULL,
+  iv_user_recieve varchar(50) DEFAULT NULL,
+  iv_date_recieve datetime DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  PRIMARY KEY (iv_order_no),
+  KEY ward (ward)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 qty_disp_true given, 8 note).
+-- qty_remain is left empty for items the ward does not ask for.
+CREATE TABLE IF NOT EXISTS iv_order_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  iv_order_no varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  code_stock varchar(20) DEFAULT NULL,
+  qty_remain varchar(10) DEFAULT NULL,
+  qty_max varchar(10) DEFAULT NULL,
+  qty_disp varchar(10) DEFAULT NULL,
+  qty_disp_true int DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY iv_order_no (iv_order_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IV fluids each ward may requisition and the most it keeps (IVstockWard.f_stock); read by position (1 icode, 2 qty_max)
+CREATE TABLE IF NOT EXISTS iv_stock (
+  ward varchar(10) NOT NULL,
+  icode varchar(10) NOT NULL,
+  qty_max int DEFAULT NULL,
+  PRIMARY KEY (ward, icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- shifts (login combo; opdipd.dtconsult)
 CREATE TABLE IF NOT EXISTS ot (
   ot varchar(2) NOT NULL,
@@ -51,6 +95,132 @@ CREATE TABLE IF NOT EXISTS pct (
   ward varchar(50) DEFAULT NULL,
   linetxt varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD dispensing by order (f_stock_drug.chkdisp reads who dispensed an order)
+CREATE TABLE IF NOT EXISTS rx_dispens_ipd (
+  order_no varchar(20) NOT NULL,
+  rx_dispens varchar(50) DEFAULT NULL,
+  KEY order_no (order_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
+CREATE TABLE IF NOT EXISTS stock_code (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  st varchar(1) DEFAULT 'Y',
+  type_drug varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled-drug stock cuts; id_stock_cut from opdipd.autoid. datetime_pre is text: the first cut
+-- stores the date/time boxes as they stand (their placeholder text).
+CREATE TABLE IF NOT EXISTS stock_cut (
+  id_stock_cut int NOT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  datetime_cut datetime DEFAULT NULL,
+  datetime_pre varchar(50) DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id_stock_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled drugs keyed for patients (IPD dispensing), counted until a cut sets id_stock_cut
+CREATE TABLE IF NOT EXISTS stock_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  hos_guid varchar(38) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  id_stock_cut int DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  timekey datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, id_stock_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- kinds of controlled-drug receipt/issue (group_inout 1 = from the drug store)
+CREATE TABLE IF NOT EXISTS stock_group_inout (
+  group_inout int NOT NULL,
+  group_inout_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (group_inout)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled-drug receipts (inout 1) and issues (inout 2) (f_stock_drug_add); remark_cut 'Y' once cut
+CREATE TABLE IF NOT EXISTS stock_inout (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  `inout` int DEFAULT NULL,
+  qty int DEFAULT NULL,
+  group_inout int DEFAULT NULL,
+  reason varchar(255) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  remark_cut varchar(1) DEFAULT 'N',
+  id_stock_cut int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, remark_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled-drug balance per drug at each cut
+CREATE TABLE IF NOT EXISTS stock_main (
+  id_main int NOT NULL AUTO_INCREMENT,
+  id_stock_cut int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  qty_new int DEFAULT NULL,
+  qty_recieve int DEFAULT NULL,
+  qty_disp int DEFAULT NULL,
+  qty_key int DEFAULT NULL,
+  datetime_last datetime DEFAULT NULL,
+  user_last varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id_main),
+  KEY icode (icode, depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- favipiravir stock rows (f_stock_drug, f_add_stock): stinout 0 in / 1 out; st 0 until saved, then 1
+CREATE TABLE IF NOT EXISTS stockfavipiravir (
+  id int NOT NULL AUTO_INCREMENT,
+  stockorder varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  stinout int DEFAULT NULL,
+  typeinout varchar(2) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  qtystock int DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  st int DEFAULT 0,
+  username varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  reason varchar(255) DEFAULT NULL,
+  hospcode varchar(5) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, st)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one row per favipiravir stock save (f_stock_drug)
+CREATE TABLE IF NOT EXISTS stockfavipiravirhead (
+  stockorder varchar(20) NOT NULL,
+  savedate date DEFAULT NULL,
+  savetime time DEFAULT NULL,
+  prestock int DEFAULT NULL,
+  disp int DEFAULT NULL,
+  recieve int DEFAULT NULL,
+  stock int DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  ot varchar(2) DEFAULT NULL,
+  username varchar(50) DEFAULT NULL,
+  PRIMARY KEY (stockorder)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- assessments; idassessment from opdipd.id_auto

@@ -34,6 +34,7 @@ CREATE TABLE IF NOT EXISTS doctor (
   PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -47,6 +48,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   pregnancy varchar(10) DEFAULT NULL,
   drugcategory varchar(100) DEFAULT NULL,
   therapeutic_eng varchar(200) DEFAULT NULL,
+  a varchar(20) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -80,6 +82,18 @@ CREATE TABLE IF NOT EXISTS ipt (
   ward varchar(4) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD orders
+CREATE TABLE IF NOT EXISTS ipt_order_no (
+  order_no varchar(20) NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  order_type varchar(10) DEFAULT NULL,
+  PRIMARY KEY (order_no),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS kskdepartment (
@@ -168,6 +182,13 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   icode varchar(7) DEFAULT NULL,
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  qty int DEFAULT NULL,
+  dep_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -198,9 +219,21 @@ CREATE TABLE IF NOT EXISTS patient (
   chwpart varchar(2) DEFAULT NULL,
   amppart varchar(2) DEFAULT NULL,
   tmbpart varchar(2) DEFAULT NULL,
+  addr_soi varchar(50) DEFAULT NULL,
+  hometel varchar(50) DEFAULT NULL,
+  informtel varchar(50) DEFAULT NULL,
+  mobile_phone_number varchar(50) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hn),
   KEY cid (cid),
   KEY fname (fname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- patient rights (insurance) types
+CREATE TABLE IF NOT EXISTS pttype (
+  pttype varchar(2) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (pttype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs and supplies together
