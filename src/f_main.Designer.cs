@@ -31,6 +31,9 @@ namespace PharMS
             this.mn_ipd_home_sum = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_hos_config = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_recieve_cri = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_stock_drug = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_stock_summary = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_iv_monitor = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -54,14 +57,17 @@ namespace PharMS
             this.mn_opd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_nurse_drugstroe,
             this.mn_rp_screen_drugstroe,
-            this.mn_recieve_cri});
+            this.mn_recieve_cri,
+            this.mn_stock_drug});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
             // mn_ipd
             // 
             this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mn_ipd_home_sum});
+            this.mn_ipd_home_sum,
+            this.mn_stock_summary,
+            this.mn_iv_monitor});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -149,6 +155,24 @@ namespace PharMS
             this.mn_recieve_cri.Text = "ออกบัตรคิวรับยา (ตู้คิว)";
             this.mn_recieve_cri.Click += new System.EventHandler(this.mn_recieve_cri_Click);
             // 
+            // mn_stock_drug
+            // 
+            this.mn_stock_drug.Name = "mn_stock_drug";
+            this.mn_stock_drug.Text = "Stock ยา Favipiravir";
+            this.mn_stock_drug.Click += new System.EventHandler(this.mn_stock_drug_Click);
+            // 
+            // mn_stock_summary
+            // 
+            this.mn_stock_summary.Name = "mn_stock_summary";
+            this.mn_stock_summary.Text = "Stock ยาเสพติด";
+            this.mn_stock_summary.Click += new System.EventHandler(this.mn_stock_summary_Click);
+            // 
+            // mn_iv_monitor
+            // 
+            this.mn_iv_monitor.Name = "mn_iv_monitor";
+            this.mn_iv_monitor.Text = "เบิกจ่ายน้ำเกลือหอผู้ป่วย";
+            this.mn_iv_monitor.Click += new System.EventHandler(this.mn_iv_monitor_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -196,6 +220,9 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_ipd_home_sum;
         private System.Windows.Forms.ToolStripMenuItem mn_hos_config;
         private System.Windows.Forms.ToolStripMenuItem mn_recieve_cri;
+        private System.Windows.Forms.ToolStripMenuItem mn_stock_drug;
+        private System.Windows.Forms.ToolStripMenuItem mn_stock_summary;
+        private System.Windows.Forms.ToolStripMenuItem mn_iv_monitor;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

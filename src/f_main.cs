@@ -127,6 +127,21 @@ namespace PharMS
             new f_recieve_cri().Show();
         }
 
+        private void mn_stock_drug_Click(object sender, EventArgs e)
+        {
+            new f_stock_drug().Show();
+        }
+
+        private void mn_stock_summary_Click(object sender, EventArgs e)
+        {
+            new f_stock_summary().Show();
+        }
+
+        private void mn_iv_monitor_Click(object sender, EventArgs e)
+        {
+            new IVstockWard.f_monitor().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
