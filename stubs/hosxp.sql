@@ -69,6 +69,13 @@ CREATE TABLE IF NOT EXISTS hospcode (
   PRIMARY KEY (hospcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- expense categories of ordered items
+CREATE TABLE IF NOT EXISTS income (
+  income varchar(2) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (income)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- admissions
 CREATE TABLE IF NOT EXISTS ipt (
   an varchar(9) NOT NULL,
@@ -166,6 +173,7 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   vn varchar(13) DEFAULT NULL,
   hn varchar(9) DEFAULT NULL,
   icode varchar(7) DEFAULT NULL,
+  qty int DEFAULT NULL,
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
