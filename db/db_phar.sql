@@ -172,6 +172,27 @@ CREATE TABLE IF NOT EXISTS t_drugallergy (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- lab groups; smartno <> 0 puts the group in f_lab_smart_opd, in smartno order
+CREATE TABLE IF NOT EXISTS t_lab_group (
+  lab_group varchar(50) NOT NULL,
+  smartno int DEFAULT 0,
+  PRIMARY KEY (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the hospital lab item codes (hos lab_items) in each lab group
+CREATE TABLE IF NOT EXISTS t_lab_group_detail (
+  lab_group varchar(50) NOT NULL,
+  lab_code int NOT NULL,
+  PRIMARY KEY (lab_group, lab_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- labs chosen in f_lab_smart_setting, with the name to show and their order
+CREATE TABLE IF NOT EXISTS t_setting_lab_sm (
+  lab_items_code int NOT NULL,
+  lab_name varchar(100) DEFAULT NULL,
+  id_lab_smart int DEFAULT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- SQL statements that failed (opdipd.sqlprofile)
 CREATE TABLE IF NOT EXISTS t_sql_profile (
   id int NOT NULL AUTO_INCREMENT,
@@ -181,4 +202,11 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- suggested schedules for a total weekly warfarin dose (f_cal_warfarin)
+CREATE TABLE IF NOT EXISTS twd_warfarin (
+  twd varchar(10) NOT NULL,
+  twdusage varchar(255) DEFAULT NULL,
+  KEY twd (twd)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

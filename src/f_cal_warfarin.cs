@@ -400,10 +400,9 @@ namespace PharMS
                 return;
             }
             int daycount = (int)d1.Value.DayOfWeek;
-            // The dd/MM/yyyy text has no time of day, so both dates fall at midnight and Days
-            // counts whole calendar days.
-            DateTime date1 = Convert.ToDateTime(d1.Text);
-            DateTime date2 = Convert.ToDateTime(d2.Text);
+            // The picked days at midnight, so Days counts whole calendar days.
+            DateTime date1 = d1.Value.Date;
+            DateTime date2 = d2.Value.Date;
             int days = 0;
             // If the end date is before the start date, nothing is computed and txtqty keeps its
             // old value.
@@ -426,7 +425,7 @@ namespace PharMS
             double v5 = double.Parse(n_mg4.Text) * double.Parse(ntd4.Text);
             double v6 = double.Parse(n_mg5.Text) * double.Parse(ntd5.Text);
             double v7 = double.Parse(n_mg6.Text) * double.Parse(ntd6.Text);
-            DateTime date3 = Convert.ToDateTime(d1.Text);
+            DateTime date3 = d1.Value.Date;
             // Runs days + 1 times so the end date is counted. The same start and end date counts
             // one day.
             for (int b = 0; b < days + 1; b++)

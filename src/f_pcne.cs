@@ -356,7 +356,7 @@ namespace PharMS {
 				",drp_intervention_type_id_3,intervention_note\n" +
 				",drp_datetime,need_follow_up,drp_outcome_type_id,staff,icode,drp_cause_group_code) \n" +
 				"VALUES ('" + drp_problem_list_id + "','" + drp_regist_id + "',0\n" +
-				",NULL,NULL,NULL\n" +
+				",'" + sqltext(txtreason.Text) + "',NULL,NULL\n" +
 				",'" + cb_cause.SelectedValue?.ToString() + "'" + int1 + int2 + int3 + ",'" + sqltext(txtreason.Text) + "'\n" +
 				",'" + dt + "','" + fol + "'" + outcome + ",'" + f_login.loginname_st + "','" + cbdrug.SelectedValue?.ToString() + "','" + cb_cause_group.SelectedValue?.ToString() + "')";
 

@@ -34,6 +34,96 @@ CREATE TABLE IF NOT EXISTS doctor (
   PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug-related problems (PCNE): causes, their groups, the other lists, and the records (f_pcne)
+CREATE TABLE IF NOT EXISTS drp_cause (
+  drp_cause_id int NOT NULL,
+  drp_cause_name varchar(250) DEFAULT NULL,
+  drp_cause_group_code varchar(10) DEFAULT NULL,
+  std_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drp_cause_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_cause_group (
+  drp_cause_group_code varchar(10) NOT NULL,
+  drp_cause_group_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_cause_group_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_discover_type (
+  drp_discover_type_id int NOT NULL,
+  drp_discover_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_discover_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_intervention_type (
+  drp_intervention_type_id int NOT NULL,
+  drp_intervention_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_intervention_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_outcome_type (
+  drp_outcome_type_id int NOT NULL,
+  drp_outcome_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_outcome_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the PCNE problem codes (P1.1 ...); std_code of drp_cause follows it in a join, as std_code1
+CREATE TABLE IF NOT EXISTS drp_problem (
+  drp_problem_id int NOT NULL,
+  drp_problem_name varchar(250) DEFAULT NULL,
+  std_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_problem_list (
+  drp_problem_list_id int NOT NULL,
+  drp_regist_id int DEFAULT NULL,
+  drp_problem_id int DEFAULT NULL,
+  drp_problem_note text,
+  drp_problem_type_id int DEFAULT NULL,
+  drp_discover_type_id int DEFAULT NULL,
+  drp_cause_id int DEFAULT NULL,
+  drp_intervention_type_id_1 int DEFAULT NULL,
+  drp_intervention_type_id_2 int DEFAULT NULL,
+  drp_intervention_type_id_3 int DEFAULT NULL,
+  intervention_note text,
+  drp_datetime datetime DEFAULT NULL,
+  need_follow_up varchar(1) DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  drp_cause_group_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_list_id),
+  KEY drp_regist_id (drp_regist_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_problem_type (
+  drp_problem_type_id int NOT NULL,
+  drp_problem_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one per visit (vn) or admission (an, kept in vn by f_pcne)
+CREATE TABLE IF NOT EXISTS drp_regist (
+  drp_regist_id int NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  department varchar(3) DEFAULT NULL,
+  officer_id int DEFAULT NULL,
+  intervention_time_min int DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
+  medication_name varchar(250) DEFAULT NULL,
+  medication_active_substance varchar(250) DEFAULT NULL,
+  drp_problem_type_id int DEFAULT NULL,
+  drp_discover_type_id int DEFAULT NULL,
+  drp_regist_date date DEFAULT NULL,
+  drp_description_text text,
+  PRIMARY KEY (drp_regist_id),
+  KEY hn (hn),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -86,6 +176,32 @@ CREATE TABLE IF NOT EXISTS kskdepartment (
   depcode varchar(3) NOT NULL,
   department varchar(150) DEFAULT NULL,
   PRIMARY KEY (depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- lab orders (one per order number) and their results
+CREATE TABLE IF NOT EXISTS lab_head (
+  lab_order_number int NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  order_date date DEFAULT NULL,
+  report_date date DEFAULT NULL,
+  report_time time DEFAULT NULL,
+  PRIMARY KEY (lab_order_number),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS lab_items (
+  lab_items_code int NOT NULL,
+  lab_items_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (lab_items_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS lab_order (
+  lab_order_number int NOT NULL,
+  lab_items_code int NOT NULL,
+  lab_items_name_ref varchar(150) DEFAULT NULL,
+  lab_order_result varchar(255) DEFAULT NULL,
+  PRIMARY KEY (lab_order_number, lab_items_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- appointments
@@ -168,8 +284,20 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   icode varchar(7) DEFAULT NULL,
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  qty int DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- visits (an is set when the visit led to an admission)
+CREATE TABLE IF NOT EXISTS ovst (
+  vn varchar(13) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  vstdate date DEFAULT NULL,
+  PRIMARY KEY (vn),
+  KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- OPD diagnoses
@@ -210,6 +338,13 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   strength varchar(100) DEFAULT NULL,
   units varchar(50) DEFAULT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- last number issued per id name (oi.getserial)
+CREATE TABLE IF NOT EXISTS serial (
+  name varchar(150) NOT NULL,
+  serial_no int DEFAULT NULL,
+  PRIMARY KEY (name)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- special usage text
