@@ -691,6 +691,7 @@ CREATE TABLE IF NOT EXISTS t_lab_group (
   lab_group_short varchar(50) DEFAULT NULL,
   i_last_lab int DEFAULT 0,
   mr_no int DEFAULT 0,
+  smartno int DEFAULT 0,
   PRIMARY KEY (lab_group)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -701,6 +702,13 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   lab_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- labs chosen in f_lab_smart_setting, with the name to show and their order
+CREATE TABLE IF NOT EXISTS t_setting_lab_sm (
+  lab_items_code int NOT NULL,
+  lab_name varchar(100) DEFAULT NULL,
+  id_lab_smart int DEFAULT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- SQL statements that failed (opdipd.sqlprofile)
@@ -731,6 +739,13 @@ CREATE TABLE IF NOT EXISTS tptotpu (
   tp varchar(20) NOT NULL,
   tpu varchar(20) DEFAULT NULL,
   PRIMARY KEY (tp)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- suggested schedules for a total weekly warfarin dose (f_cal_warfarin)
+CREATE TABLE IF NOT EXISTS twd_warfarin (
+  twd varchar(10) NOT NULL,
+  twdusage varchar(255) DEFAULT NULL,
+  KEY twd (twd)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin care record, one row per visit (f_warfarin_profile; f_main_opd.bt_save_disp_Click, f_recive.check_post_warfarin)
