@@ -34,6 +34,11 @@ namespace PharMS
             this.mn_stock_drug = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_stock_summary = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_iv_monitor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_cal_warfarin = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugprofile_all = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_lab_smart_opd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_pcne = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_lab_smart_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -58,7 +63,11 @@ namespace PharMS
             this.mn_nurse_drugstroe,
             this.mn_rp_screen_drugstroe,
             this.mn_recieve_cri,
-            this.mn_stock_drug});
+            this.mn_stock_drug,
+            this.mn_cal_warfarin,
+            this.mn_drugprofile_all,
+            this.mn_lab_smart_opd,
+            this.mn_pcne});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -85,7 +94,8 @@ namespace PharMS
             this.mn_set_hospcode,
             this.mn_function_set,
             this.mn_login_group,
-            this.mn_hos_config});
+            this.mn_hos_config,
+            this.mn_lab_smart_setting});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -173,6 +183,36 @@ namespace PharMS
             this.mn_iv_monitor.Text = "เบิกจ่ายน้ำเกลือหอผู้ป่วย";
             this.mn_iv_monitor.Click += new System.EventHandler(this.mn_iv_monitor_Click);
             // 
+            // mn_cal_warfarin
+            // 
+            this.mn_cal_warfarin.Name = "mn_cal_warfarin";
+            this.mn_cal_warfarin.Text = "คำนวณขนาดยา warfarin";
+            this.mn_cal_warfarin.Click += new System.EventHandler(this.mn_cal_warfarin_Click);
+            // 
+            // mn_drugprofile_all
+            // 
+            this.mn_drugprofile_all.Name = "mn_drugprofile_all";
+            this.mn_drugprofile_all.Text = "Drug Profile (ประวัติการใช้ยา)";
+            this.mn_drugprofile_all.Click += new System.EventHandler(this.mn_drugprofile_all_Click);
+            // 
+            // mn_lab_smart_opd
+            // 
+            this.mn_lab_smart_opd.Name = "mn_lab_smart_opd";
+            this.mn_lab_smart_opd.Text = "Lab Smart";
+            this.mn_lab_smart_opd.Click += new System.EventHandler(this.mn_lab_smart_opd_Click);
+            // 
+            // mn_pcne
+            // 
+            this.mn_pcne.Name = "mn_pcne";
+            this.mn_pcne.Text = "บันทึก DRP (PCNE)";
+            this.mn_pcne.Click += new System.EventHandler(this.mn_pcne_Click);
+            // 
+            // mn_lab_smart_setting
+            // 
+            this.mn_lab_smart_setting.Name = "mn_lab_smart_setting";
+            this.mn_lab_smart_setting.Text = "ตั้งค่า Lab Smart";
+            this.mn_lab_smart_setting.Click += new System.EventHandler(this.mn_lab_smart_setting_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -223,6 +263,11 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_stock_drug;
         private System.Windows.Forms.ToolStripMenuItem mn_stock_summary;
         private System.Windows.Forms.ToolStripMenuItem mn_iv_monitor;
+        private System.Windows.Forms.ToolStripMenuItem mn_cal_warfarin;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugprofile_all;
+        private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_opd;
+        private System.Windows.Forms.ToolStripMenuItem mn_pcne;
+        private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_setting;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -142,6 +142,49 @@ namespace PharMS
             new IVstockWard.f_monitor().Show();
         }
 
+        private void mn_cal_warfarin_Click(object sender, EventArgs e)
+        {
+            new f_cal_warfarin().Show();
+        }
+
+        private void mn_drugprofile_all_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            f_drugprofile_all f = new f_drugprofile_all();
+            f.hn.Text = hn;
+            f.Show();
+        }
+
+        private void mn_lab_smart_opd_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            f_lab_smart_opd.hnlab = hn;
+            new f_lab_smart_opd().Show();
+        }
+
+        private void mn_pcne_Click(object sender, EventArgs e)
+        {
+            new f_pcne().Show();
+        }
+
+        private void mn_lab_smart_setting_Click(object sender, EventArgs e)
+        {
+            new f_lab_smart_setting().Show();
+        }
+
+        /// <summary>
+        /// Asks for the HN of the patient a tool opened from the menu works on ("" when cancelled).
+        /// </summary>
+        private static string askhn()
+        {
+            f_criteria.f_text f = new f_criteria.f_text();
+            f.Text = "HN";
+            f.ShowDialog();
+            return f_criteria.f_text.txtsearch.Trim() == "" ? "" : oi.opdipd.hn_return(f_criteria.f_text.txtsearch);
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
