@@ -511,13 +511,13 @@ VALUES ( " + new_id + " , '" + date_save.Value.ToString("yyyy-MM-dd", new System
                         ", `drugtype`='H', `druguse_f`='" + sql_escape(druguse_f.Text) + "', `druguse_t`='" + sql_escape(druguse_t.Text) + "'" +
                         ", `qty`=" + qty.Value + ", `hn_f`='" + sql_escape(hn_f.Text) + "', `hn_t`='" + sql_escape(hn_t.Text) + "'" +
                         ", `event`='" + sql_escape(txt_event.Text) + "'" +
-                        ", `undo_event`='" + sql_escape(undo_event.Text) + "', `severity`='" + sql_escape(severity.Text) + "'" +
+                        ", `undo_event`='" + sql_escape(undo_event.Text) + "', `severity`='" + sql_escape(severity.Text.Substring(0, 1)) + "'" +
                         ", `had`='" + had1 + "', `edit`='1'" +
                         ", `useredit`='" + f_login.loginname_st + "', `casetype1`='" + case_type1 + "',me = " + me_flag + ", me_process = " + me_prs + "  , time_error = '" + time_error.Value.ToString("HH:mm:ss") + "'  , vn_wrong_appointment =  '" + sql_escape(vn_wrong_appointment) + @"' 
-,userkey = '" + sql_escape(txtkey.Text) + @"' 
-,userprepare = '" + sql_escape(txtprepare.Text) + @"' 
-,userdispens = '" + sql_escape(txtdispens.Text) + @"' 
-,doctor =  '" + sql_escape(txtdoctor.Text) + @"' 
+,userkey = '" + sql_escape(PharMS.oi.opdipd.doctorcodefromname(txtkey.Text)) + @"' 
+,userprepare = '" + sql_escape(PharMS.oi.opdipd.doctorcodefromname(txtprepare.Text)) + @"' 
+,userdispens = '" + sql_escape(PharMS.oi.opdipd.doctorcodefromname(txtdispens.Text)) + @"' 
+,doctor =  '" + sql_escape(PharMS.oi.opdipd.doctorcodefromname(txtdoctor.Text)) + @"' 
   
  WHERE (`id`='" + sql_escape(mederrorid.Text) + "')";
                         ConnectionStr.executsql_intra(sql);

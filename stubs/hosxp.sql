@@ -233,6 +233,19 @@ CREATE TABLE IF NOT EXISTS thaiaddress (
   PRIMARY KEY (addressid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TMT trade products (f_mederror drug name lists by generic or trade name)
+CREATE TABLE IF NOT EXISTS tmt_tpu_code (
+  tpu_code varchar(10) NOT NULL,
+  active_ingredient varchar(255) DEFAULT NULL,
+  trade_name varchar(255) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
+  dosage_form varchar(100) DEFAULT NULL,
+  cont_value varchar(20) DEFAULT NULL,
+  cont_unit varchar(50) DEFAULT NULL,
+  disp_unit varchar(50) DEFAULT NULL,
+  PRIMARY KEY (tpu_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- visits
 CREATE TABLE IF NOT EXISTS vn_stat (
   vn varchar(13) NOT NULL,
