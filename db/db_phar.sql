@@ -14,11 +14,37 @@ CREATE TABLE IF NOT EXISTS clinic_note (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- causes of medication errors under each error type (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS cuase_error (
+  idcuase_error varchar(10) NOT NULL,
+  cuase_error varchar(255) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  PRIMARY KEY (idcuase_error)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- hospital departments that report or cause medication errors; ward_id and cid (head of the
+-- department) are the risk database's codes (f_mederror)
+CREATE TABLE IF NOT EXISTS depart (
+  depart varchar(10) NOT NULL,
+  departname varchar(150) DEFAULT NULL,
+  depart_group varchar(20) DEFAULT NULL,
+  ward_id varchar(10) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (depart)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- pharmacy service points (login combo; opdipd.GetDepCode)
 CREATE TABLE IF NOT EXISTS depart_phar (
   dep_code varchar(10) NOT NULL,
   depart_phar varchar(150) DEFAULT NULL,
   PRIMARY KEY (dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug codes and names (f_mederror button4 turns codes in mederror.drugcode_f into names)
+CREATE TABLE IF NOT EXISTS drug (
+  drugcode varchar(10) NOT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  PRIMARY KEY (drugcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
@@ -156,7 +182,25 @@ CREATE TABLE IF NOT EXISTS drugsetting (
   icode varchar(10) NOT NULL,
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
+  had varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication errors under each cause; incident_code is the risk database's code
+CREATE TABLE IF NOT EXISTS error (
+  iderror varchar(10) NOT NULL,
+  error varchar(255) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  PRIMARY KEY (iderror)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication error types; 1 to 6 are medication errors (ME), others not (f_mederror.bt_save)
+CREATE TABLE IF NOT EXISTS errortype (
+  iderrortype varchar(10) NOT NULL,
+  errortype varchar(100) DEFAULT NULL,
+  thaierrortype varchar(255) DEFAULT NULL,
+  PRIMARY KEY (iderrortype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- allergy drug groups (oi.drugallergy, group check)
@@ -284,6 +328,80 @@ CREATE TABLE IF NOT EXISTS iv_stock (
   icode varchar(10) NOT NULL,
   qty_max int DEFAULT NULL,
   PRIMARY KEY (ward, icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- per-login admin rights (f_login_group; adminmederror = 'Y' in f_mederror)
+CREATE TABLE IF NOT EXISTS login_group (
+  loginname varchar(50) NOT NULL,
+  adminopd varchar(1) DEFAULT NULL,
+  adminipd varchar(1) DEFAULT NULL,
+  adminmederror varchar(1) DEFAULT NULL,
+  admintrigger varchar(1) DEFAULT NULL,
+  PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- where in the work a medication error was found (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS me_process (
+  idprocess varchar(10) NOT NULL,
+  process_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idprocess)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication errors; id from opdipd.autoid, severity the idseverity, had and casetype1 '0'/'1',
+-- userkey/userprepare/userdispens/doctor doctor codes, risk_id once sent to the risk database
+CREATE TABLE IF NOT EXISTS mederror (
+  id int NOT NULL,
+  date_save date DEFAULT NULL,
+  time_save time DEFAULT NULL,
+  date_error date DEFAULT NULL,
+  time_error time DEFAULT NULL,
+  depart_save varchar(10) DEFAULT NULL,
+  depart_error varchar(10) DEFAULT NULL,
+  ot_save varchar(2) DEFAULT NULL,
+  ot_error varchar(2) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  iderror varchar(10) DEFAULT NULL,
+  idsyncontra varchar(10) DEFAULT NULL,
+  text_ab text,
+  drugcode_f varchar(255) DEFAULT NULL,
+  drugcode_t varchar(255) DEFAULT NULL,
+  drugtype varchar(1) DEFAULT NULL,
+  druguse_f varchar(255) DEFAULT NULL,
+  druguse_t varchar(255) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  hn_f varchar(15) DEFAULT NULL,
+  hn_t varchar(15) DEFAULT NULL,
+  event text,
+  undo_event text,
+  severity varchar(1) DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  lock_me varchar(1) DEFAULT '0',
+  user_lock varchar(50) DEFAULT NULL,
+  me int DEFAULT NULL,
+  had varchar(1) DEFAULT NULL,
+  casetype1 varchar(1) DEFAULT NULL,
+  me_process varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  vn_wrong_appointment varchar(15) DEFAULT NULL,
+  userkey varchar(50) DEFAULT NULL,
+  userprepare varchar(50) DEFAULT NULL,
+  userdispens varchar(50) DEFAULT NULL,
+  doctor varchar(50) DEFAULT NULL,
+  edit varchar(1) DEFAULT NULL,
+  useredit varchar(50) DEFAULT NULL,
+  risk_id varchar(20) DEFAULT NULL,
+  risk_confirm varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY date_save (date_save)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- incident rows linked to a medication error (deleted with it, f_mederror button1)
+CREATE TABLE IF NOT EXISTS mederror_incident_srp (
+  id int NOT NULL AUTO_INCREMENT,
+  idmederror int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY idmederror (idmederror)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin assessments of f_main_opd's warfarin tab (f_r_as_warfarin)
@@ -428,6 +546,13 @@ CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- severity levels of medication errors, A to I (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS severity (
+  idseverity varchar(1) NOT NULL,
+  severity varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idseverity)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
 CREATE TABLE IF NOT EXISTS stock_code (
   id int NOT NULL AUTO_INCREMENT,
@@ -545,6 +670,13 @@ CREATE TABLE IF NOT EXISTS stockfavipiravirhead (
   ot varchar(2) DEFAULT NULL,
   username varchar(50) DEFAULT NULL,
   PRIMARY KEY (stockorder)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- further descriptions of a medication error (f_mederror syncontra)
+CREATE TABLE IF NOT EXISTS syncontra (
+  idsyncontra varchar(10) NOT NULL,
+  textcontra varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idsyncontra)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- assessments; idassessment from opdipd.id_auto
@@ -746,6 +878,14 @@ CREATE TABLE IF NOT EXISTS twd_warfarin (
   twd varchar(10) NOT NULL,
   twdusage varchar(255) DEFAULT NULL,
   KEY twd (twd)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- hospital login linked to the personnel database's user name and cid (f_mederror, risk sending)
+CREATE TABLE IF NOT EXISTS user_match (
+  user_hos varchar(50) NOT NULL,
+  user_person varchar(50) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (user_hos)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin care record, one row per visit (f_warfarin_profile; f_main_opd.bt_save_disp_Click, f_recive.check_post_warfarin)
