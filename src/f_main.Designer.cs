@@ -39,6 +39,8 @@ namespace PharMS
             this.mn_lab_smart_opd = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_pcne = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_lab_smart_setting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_mederror = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_search_me = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -67,7 +69,8 @@ namespace PharMS
             this.mn_cal_warfarin,
             this.mn_drugprofile_all,
             this.mn_lab_smart_opd,
-            this.mn_pcne});
+            this.mn_pcne,
+            this.mn_mederror});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -84,7 +87,8 @@ namespace PharMS
             // 
             this.mn_report.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_patient_dx,
-            this.mn_drugcatalog});
+            this.mn_drugcatalog,
+            this.mn_search_me});
             this.mn_report.Name = "mn_report";
             this.mn_report.Text = "รายงาน";
             // 
@@ -213,6 +217,18 @@ namespace PharMS
             this.mn_lab_smart_setting.Text = "ตั้งค่า Lab Smart";
             this.mn_lab_smart_setting.Click += new System.EventHandler(this.mn_lab_smart_setting_Click);
             // 
+            // mn_mederror
+            // 
+            this.mn_mederror.Name = "mn_mederror";
+            this.mn_mederror.Text = "บันทึกความคลาดเคลื่อนทางยา (Medication Error)";
+            this.mn_mederror.Click += new System.EventHandler(this.mn_mederror_Click);
+            // 
+            // mn_search_me
+            // 
+            this.mn_search_me.Name = "mn_search_me";
+            this.mn_search_me.Text = "ตรวจสอบและสรุปความคลาดเคลื่อนทางยา";
+            this.mn_search_me.Click += new System.EventHandler(this.mn_search_me_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -268,6 +284,8 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_opd;
         private System.Windows.Forms.ToolStripMenuItem mn_pcne;
         private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_setting;
+        private System.Windows.Forms.ToolStripMenuItem mn_mederror;
+        private System.Windows.Forms.ToolStripMenuItem mn_search_me;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

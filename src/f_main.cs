@@ -185,6 +185,16 @@ namespace PharMS
             return f_criteria.f_text.txtsearch.Trim() == "" ? "" : oi.opdipd.hn_return(f_criteria.f_text.txtsearch);
         }
 
+        private void mn_mederror_Click(object sender, EventArgs e)
+        {
+            new f_mederror().Show();
+        }
+
+        private void mn_search_me_Click(object sender, EventArgs e)
+        {
+            new f_search_me().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
