@@ -93,6 +93,15 @@ CREATE TABLE IF NOT EXISTS drug_warfarin (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug allergies recorded at other hospitals, by citizen id (f_allergy_other; f_main_opd.allergy_other_hos)
+CREATE TABLE IF NOT EXISTS drugallergy_kls (
+  hospcode varchar(5) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  daterecord date DEFAULT NULL,
+  dname varchar(255) DEFAULT NULL,
+  KEY cid (cid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
 CREATE TABLE IF NOT EXISTS drugcounselling (
   id int NOT NULL AUTO_INCREMENT,
@@ -578,7 +587,7 @@ CREATE TABLE IF NOT EXISTS t_autoid (
 -- checks of allergy records from other facilities (f_drugallergy, f_allergy_other)
 CREATE TABLE IF NOT EXISTS t_chk_all (
   id int NOT NULL AUTO_INCREMENT,
-  idhead varchar(2) DEFAULT NULL,
+  idhead varchar(2) DEFAULT '0',
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   date_chk date DEFAULT NULL,

@@ -141,6 +141,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   tpu_code_list varchar(255) DEFAULT NULL,
   sks_drug_code varchar(30) DEFAULT NULL,
   sks_product_category_id int DEFAULT NULL,
+  did varchar(30) DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
   a varchar(20) DEFAULT NULL,
   PRIMARY KEY (icode)
@@ -151,6 +152,12 @@ CREATE TABLE IF NOT EXISTS drugitems_picture (
   icode varchar(7) NOT NULL,
   image1 longblob,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- registered drug products (f_agent_allergy.button1_Click: std_code = drugitems.did)
+CREATE TABLE IF NOT EXISTS drugitems_register (
+  std_code varchar(30) NOT NULL,
+  KEY std_code (std_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS drugusage (
