@@ -41,6 +41,9 @@ namespace PharMS
             this.mn_lab_smart_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_mederror = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_search_me = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugallergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_allergy_other = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_agent_allergy = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -70,7 +73,9 @@ namespace PharMS
             this.mn_drugprofile_all,
             this.mn_lab_smart_opd,
             this.mn_pcne,
-            this.mn_mederror});
+            this.mn_mederror,
+            this.mn_drugallergy,
+            this.mn_allergy_other});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -99,7 +104,8 @@ namespace PharMS
             this.mn_function_set,
             this.mn_login_group,
             this.mn_hos_config,
-            this.mn_lab_smart_setting});
+            this.mn_lab_smart_setting,
+            this.mn_agent_allergy});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -229,6 +235,24 @@ namespace PharMS
             this.mn_search_me.Text = "ตรวจสอบและสรุปความคลาดเคลื่อนทางยา";
             this.mn_search_me.Click += new System.EventHandler(this.mn_search_me_Click);
             // 
+            // mn_drugallergy
+            // 
+            this.mn_drugallergy.Name = "mn_drugallergy";
+            this.mn_drugallergy.Text = "ตรวจสอบแพ้ยาจาก รพช.";
+            this.mn_drugallergy.Click += new System.EventHandler(this.mn_drugallergy_Click);
+            // 
+            // mn_allergy_other
+            // 
+            this.mn_allergy_other.Name = "mn_allergy_other";
+            this.mn_allergy_other.Text = "ประวัติแพ้ยาจากโรงพยาบาลอื่น";
+            this.mn_allergy_other.Click += new System.EventHandler(this.mn_allergy_other_Click);
+            // 
+            // mn_agent_allergy
+            // 
+            this.mn_agent_allergy.Name = "mn_agent_allergy";
+            this.mn_agent_allergy.Text = "จับคู่ยาที่แพ้กับรหัส TMT";
+            this.mn_agent_allergy.Click += new System.EventHandler(this.mn_agent_allergy_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -286,6 +310,9 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_setting;
         private System.Windows.Forms.ToolStripMenuItem mn_mederror;
         private System.Windows.Forms.ToolStripMenuItem mn_search_me;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugallergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_allergy_other;
+        private System.Windows.Forms.ToolStripMenuItem mn_agent_allergy;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

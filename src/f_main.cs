@@ -195,6 +195,43 @@ namespace PharMS
             new f_search_me().Show();
         }
 
+        private void mn_drugallergy_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            oi.opdipd.drugallergy(hn, oi.opdipd.cidpt(hn), hospcode, todayvn(hn));
+        }
+
+        private void mn_allergy_other_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            DataTable dt = ConnectionStr.executsql_intra("select hospcode, cid, daterecord, dname from drugallergy_kls where cid = @cid group by hospcode, cid, daterecord, dname",
+                new System.Collections.Generic.Dictionary<string, object> { { "@cid", oi.opdipd.cidpt(hn) } });
+            if (dt == null) return;
+            if (dt.Rows.Count == 0)
+            {
+                MessageBox.Show("ไม่พบข้อมูล");
+                return;
+            }
+            new f_allergy_other(dt, todayvn(hn), hn, f_login.loginname_st).Show();
+        }
+
+        /// <summary>
+        /// Today's latest visit of the patient, or "".
+        /// </summary>
+        private static string todayvn(string hn)
+        {
+            DataTable dt = oi.C_hos.table("select vn from ovst where hn = @hn and vstdate = curdate() order by vsttime desc limit 1",
+                new System.Collections.Generic.Dictionary<string, object> { { "@hn", hn } });
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+        }
+
+        private void mn_agent_allergy_Click(object sender, EventArgs e)
+        {
+            new f_agent_allergy().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
