@@ -226,6 +226,23 @@ CREATE TABLE IF NOT EXISTS individual_drug (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the text printed under the queue ticket of a service point (f_recive, f_recieve_cri); read by position: 2 = txt
+CREATE TABLE IF NOT EXISTS information_butq (
+  id int NOT NULL AUTO_INCREMENT,
+  depcode varchar(10) DEFAULT NULL,
+  txt text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs the patient does not take at the prescription receipt, for one patient type or all ('') (f_recive.chk_drug_recieve)
+CREATE TABLE IF NOT EXISTS item_chk_recieve (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  pttype varchar(2) DEFAULT '',
+  reason varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- groups of drugs checked together (f_itemunion; f_main_opd.item_union)
 CREATE TABLE IF NOT EXISTS item_union (
   id int NOT NULL AUTO_INCREMENT,
@@ -358,6 +375,48 @@ CREATE TABLE IF NOT EXISTS pt_allergy (
   PRIMARY KEY (agent)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- clinics (main_dep) whose prescriptions get a ticket on a queue line (group_q) (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_dep_code (
+  group_q varchar(2) NOT NULL,
+  dep_code varchar(10) NOT NULL,
+  PRIMARY KEY (group_q, dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tickets called at a counter and waiting for the announcer (f_main_opd.q_call; QpharMS.f_q_control moves them to queue_q1)
+CREATE TABLE IF NOT EXISTS queue_q (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tickets already announced (QpharMS.f_q_control, shown by QpharMS.f_show; f_main_opd.sendq)
+CREATE TABLE IF NOT EXISTS queue_q1 (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  recall varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- rules that give a received prescription its queue line (group_q) by itself: by clinic (queue_dep_code), by its
+-- number of items (item_min..item_max), for money still to pay (check_pay) or as the last resort (check_last)
+-- (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_recieve_auto (
+  group_q varchar(2) NOT NULL,
+  check_depcode varchar(1) DEFAULT 'N',
+  check_item varchar(1) DEFAULT 'N',
+  item_min int DEFAULT 0,
+  item_max int DEFAULT 0,
+  check_pay varchar(1) DEFAULT 'N',
+  check_last varchar(1) DEFAULT 'N',
+  PRIMARY KEY (group_q)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- who was counselled (drugcounselling.type_person_counselling)
 CREATE TABLE IF NOT EXISTS recipient (
   idrecipient int NOT NULL AUTO_INCREMENT,
@@ -404,7 +463,7 @@ CREATE TABLE IF NOT EXISTS rx_dispensing_101 (
   rx_dispens_c datetime DEFAULT NULL,
   user_rx_dispens_c varchar(50) DEFAULT NULL,
   reason int DEFAULT NULL,
-  pay varchar(1) DEFAULT NULL,
+  pay varchar(1) DEFAULT 'N',
   rx_dispens_icode text,
   dispens_icode text,
   orderdoctor int DEFAULT NULL,
@@ -592,6 +651,14 @@ CREATE TABLE IF NOT EXISTS t_chk_all (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the alert text of a drug and on which OPD page it shows (page_recieve = 'Y': f_recive.chk_drugalert through f_opd.dt_chk_drug_alert)
+CREATE TABLE IF NOT EXISTS t_chk_drug_alert (
+  icode varchar(10) NOT NULL,
+  txt_alert text,
+  page_recieve varchar(1) DEFAULT 'N',
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- pharmacy consults (opdipd.dtconsult, consult/C_consult, F_IPD_RP)
 CREATE TABLE IF NOT EXISTS t_consult (
   consult_id int NOT NULL AUTO_INCREMENT,
@@ -701,6 +768,16 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   lab_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the first queue number of each line (1-6) of a service point; read by position: 1 = number (f_recive, oi.c_q)
+CREATE TABLE IF NOT EXISTS t_q_start (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  line int DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- SQL statements that failed (opdipd.sqlprofile)

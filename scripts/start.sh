@@ -8,4 +8,8 @@ dotnet build src/PharMS.csproj -nologo -v q
 cd src/bin/Debug/net48
 # C:\ConfigPharMS\... paths resolve under this folder: MONO_IOMAP maps the backslashes, and c: is C:.
 mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+# The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
+# backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
+mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../sound/*.wav 'C:/ConfigPharMS/sound/'
+for f in C:/ConfigPharMS/sound/*.wav; do ln -sf "$f" "C:\\ConfigPharMS\\sound\\${f##*/}"; ln -sf "$f" "C:\\ConfigPharMS\\sound\\\\${f##*/}"; done
 MONO_IOMAP=all exec mono PharMS.exe

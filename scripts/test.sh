@@ -9,6 +9,10 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -
 out=$(mktemp)
 cd tests/bin/Debug/net48
 mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+# The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
+# backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
+mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../../src/sound/*.wav 'C:/ConfigPharMS/sound/'
+for f in C:/ConfigPharMS/sound/*.wav; do ln -sf "$f" "C:\\ConfigPharMS\\sound\\${f##*/}"; ln -sf "$f" "C:\\ConfigPharMS\\sound\\\\${f##*/}"; done
 set +e
 MONO_IOMAP=all xvfb-run -a mono "$runner/xunit.console.exe" PharMS.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 set -e

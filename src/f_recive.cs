@@ -1294,6 +1294,7 @@ namespace PharMS
         }
         public static byte[] ImageToByte(Image img)
         {
+            if (img == null) return null; // Mono's ImageConverter gives the text "(none)" for no image
             ImageConverter converter = new ImageConverter();
             return (byte[])converter.ConvertTo(img, typeof(byte[]));
         }

@@ -254,6 +254,8 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   finance_number varchar(20) DEFAULT NULL,
   income varchar(2) DEFAULT NULL,
   dep_code varchar(3) DEFAULT NULL,
+  paidst varchar(2) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -291,6 +293,13 @@ CREATE TABLE IF NOT EXISTS ovstdiag (
   diagtype varchar(1) DEFAULT NULL,
   PRIMARY KEY (ovst_diag_id),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- payment states of a charged item (opitemrece.paidst; '01' and '03' are still to be paid at f_recive)
+CREATE TABLE IF NOT EXISTS paidst (
+  paidst varchar(2) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (paidst)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS patient (
@@ -368,6 +377,10 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)

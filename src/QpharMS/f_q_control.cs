@@ -45,13 +45,13 @@ namespace PharMS.QpharMS
         }
 
         /// <summary>
-        /// Calls at most one ticket per run. It reads the two newest rows so that the second row
-        /// shows whether another entry is still waiting.
+        /// Calls at most one ticket per run, the oldest waiting. It reads two rows so that the second
+        /// row shows whether another entry is still waiting.
         /// </summary>
         private static  void readq() {
             string selectsql, q_no, q_chanel, q_id, q_line;
           
-            selectsql = "select * from queue_q  where dep_code = '" + SqlText(f_login.depcode_st) + "' order by id desc limit 2 ";
+            selectsql = "select * from queue_q  where dep_code = '" + SqlText(f_login.depcode_st) + "' order by id asc limit 2 ";
             
             DataTable readtb = ConnectionStr.executsql_intra(selectsql);
             if (readtb.Rows.Count > 0)
