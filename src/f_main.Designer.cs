@@ -44,6 +44,9 @@ namespace PharMS
             this.mn_drugallergy = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_allergy_other = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_agent_allergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_recive = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_control = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -75,7 +78,10 @@ namespace PharMS
             this.mn_pcne,
             this.mn_mederror,
             this.mn_drugallergy,
-            this.mn_allergy_other});
+            this.mn_allergy_other,
+            this.mn_recive,
+            this.mn_q_control,
+            this.mn_q_show});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -253,6 +259,24 @@ namespace PharMS
             this.mn_agent_allergy.Text = "จับคู่ยาที่แพ้กับรหัส TMT";
             this.mn_agent_allergy.Click += new System.EventHandler(this.mn_agent_allergy_Click);
             // 
+            // mn_recive
+            // 
+            this.mn_recive.Name = "mn_recive";
+            this.mn_recive.Text = "รับใบสั่งยา / ออกบัตรคิว";
+            this.mn_recive.Click += new System.EventHandler(this.mn_recive_Click);
+            // 
+            // mn_q_control
+            // 
+            this.mn_q_control.Name = "mn_q_control";
+            this.mn_q_control.Text = "เรียกคิวรับยา (เสียงประกาศ)";
+            this.mn_q_control.Click += new System.EventHandler(this.mn_q_control_Click);
+            // 
+            // mn_q_show
+            // 
+            this.mn_q_show.Name = "mn_q_show";
+            this.mn_q_show.Text = "จอแสดงคิวรับยา";
+            this.mn_q_show.Click += new System.EventHandler(this.mn_q_show_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -313,6 +337,9 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_drugallergy;
         private System.Windows.Forms.ToolStripMenuItem mn_allergy_other;
         private System.Windows.Forms.ToolStripMenuItem mn_agent_allergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_recive;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_control;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_show;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

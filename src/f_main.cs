@@ -48,10 +48,36 @@ namespace PharMS
                 hospcode = readhospcode();
             }
             hosname = ConnectionStr.hosxp_scalar("select hospitalname from opdconfig");
+            loadconfig();
             vhos = ConfigurationManager.AppSettings["vhos"] ?? "";
             dtusage = ConnectionStr.executsql("select drugusage as usesage, shortlist from drugusage order by shortlist");
             Text = "PharMS " + hospcode + " " + hosname;
             status_user.Text = f_login.nameuser_st + " | " + f_login.namedepcode_st + " | " + f_login.ot_st;
+        }
+
+        /// <summary>
+        /// Takes the hospital's settings (db_phar hos_config, saved by f_hos_config) into the
+        /// class_main statics that the dispensing screens read.
+        /// </summary>
+        public static void loadconfig()
+        {
+            DataTable dt = ConnectionStr.executsql_intra("select * from hos_config");
+            if (dt == null || dt.Rows.Count == 0) return;
+            DataRow r = dt.Rows[0];
+            class_.class_main.hn_count = r["hn_count"].ToString();
+            class_.class_main.version_hos = r["version_hos"].ToString();
+            class_.class_main.lock_order_hos = r["lock_order"].ToString();
+            class_.class_main.disp_hos = r["dispens"].ToString();
+            class_.class_main.send_home_hos = r["send_home"].ToString();
+            class_.class_main.finance_disp_hos = r["finance_disp"].ToString();
+            class_.class_main.finance_recive_hos = r["finance_recive"].ToString();
+            class_.class_main.dicheck_month = r["dicheck_month"].ToString();
+            class_.class_main.day_cal = r["day_cal"].ToString();
+            class_.class_main.day_cal2 = r["day_cal2"].ToString();
+            class_.class_main.dispens_auto = r["dispens_auto"].ToString();
+            class_.class_main.updateservicetime16 = r["service16"].ToString();
+            class_.class_main.mr = r["mr"].ToString();
+            class_.class_main.warfarin_profile = r["warfarin_profile"].ToString();
         }
 
         /// <summary>
@@ -230,6 +256,21 @@ namespace PharMS
         private void mn_agent_allergy_Click(object sender, EventArgs e)
         {
             new f_agent_allergy().Show();
+        }
+
+        private void mn_recive_Click(object sender, EventArgs e)
+        {
+            new f_recive().Show();
+        }
+
+        private void mn_q_control_Click(object sender, EventArgs e)
+        {
+            new QpharMS.f_q_control().Show();
+        }
+
+        private void mn_q_show_Click(object sender, EventArgs e)
+        {
+            new QpharMS.f_show().Show();
         }
 
         private void mn_exit_Click(object sender, EventArgs e)

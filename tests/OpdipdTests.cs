@@ -73,6 +73,19 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void StartTakesTheHospitalSettingsThatTheScreensRead()
+        {
+            Db.Phar("delete from hos_config");
+            Db.Phar("insert into hos_config (id, hn_count, lock_order, dispens, finance_recive, service16) values (1, 9, '1', '0', 2, '1')");
+            f_main.loadconfig();
+            Assert.Equal("9", class_.class_main.hn_count);
+            Assert.Equal("1", class_.class_main.lock_order_hos);
+            Assert.Equal("0", class_.class_main.disp_hos);
+            Assert.Equal("2", class_.class_main.finance_recive_hos);
+            Assert.Equal("1", class_.class_main.updateservicetime16);
+        }
+
+        [Fact]
         public void HospitalCodeComesFromTheConfigFileLine()
         {
             File.WriteAllText(@"c:\ConfigPharMS\Config.txt", "urlupdate=x\nhospcode=10709\n");
