@@ -37,6 +37,25 @@ CREATE TABLE IF NOT EXISTS hos_config (
   warfarin_profile varchar(1) DEFAULT 'N',
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the row that f_hos_config loads and updates
+INSERT IGNORE INTO hos_config (id) VALUES (1);
+
+-- per-user admin flags Y/N (f_login_group; adminmederror read by f_mederror)
+CREATE TABLE IF NOT EXISTS login_group (
+  loginname varchar(50) NOT NULL,
+  adminopd varchar(1) DEFAULT 'N',
+  adminipd varchar(1) DEFAULT 'N',
+  adminmederror varchar(1) DEFAULT 'N',
+  admintrigger varchar(1) DEFAULT 'N',
+  PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- feature switches, st Y/N (f_function_set, which reads name then st by position; use_function)
+CREATE TABLE IF NOT EXISTS name_function (
+  name_function varchar(255) NOT NULL,
+  st varchar(1) DEFAULT 'N',
+  PRIMARY KEY (name_function)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- shifts (login combo; opdipd.dtconsult)
 CREATE TABLE IF NOT EXISTS ot (
@@ -181,4 +200,16 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)
+CREATE TABLE IF NOT EXISTS tbl_re_insert (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the same for tables filled only when empty (list_re_insert_no_row_table.txt)
+CREATE TABLE IF NOT EXISTS tbl_re_insert_no_row (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

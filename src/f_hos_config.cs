@@ -490,7 +490,7 @@ namespace PharMS
             DataTable dt = ConnectionStr.executsql_intra(strsql);
             if (dt.Rows.Count > 0)
             {
-                WebRequest oFReq = WebRequest.Create("http://pharupdate.example/PharMS/Updatesystem/exporttable/listtable.txt");
+                WebRequest oFReq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/exporttable/listtable.txt");
                 WebResponse oResponse = oFReq.GetResponse();
                 Stream oStream = oResponse.GetResponseStream();
                 StreamReader oReader = new StreamReader(oStream);
@@ -505,14 +505,14 @@ namespace PharMS
                     {
                         if (dr[0].ToString() == tb.Trim())
                         {
-                            updatetable("http://pharupdate.example/PharMS/Updatesystem/columntable/" + dr[0].ToString() + ".txt", tb);
+                            updatetable(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/columntable/" + dr[0].ToString() + ".txt", tb);
                             chk = true;
                             break;
                         }
                     }
                     if (!chk)
                     {
-                        createtable("http://pharupdate.example/PharMS/Updatesystem/createtable/" + tb + ".txt", tb);
+                        createtable(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/createtable/" + tb + ".txt", tb);
 
                     }
                 }
@@ -532,7 +532,7 @@ namespace PharMS
             DialogResult dialogResult = MessageBox.Show("ต้องการอัพเดทข้อมูล DrugLAB/DrugTrigger หรือไม่", "", MessageBoxButtons.YesNo,MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                WebRequest oFReq = WebRequest.Create("http://pharupdate.example/PharMS/lab_drug.sql");
+                WebRequest oFReq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "lab_drug.sql");
                 WebResponse oResponse = oFReq.GetResponse();
                 Stream oStream = oResponse.GetResponseStream();
                 StreamReader oReader = new StreamReader(oStream);
@@ -543,7 +543,7 @@ namespace PharMS
         }
         public static void re_insert_table()
         {
-            WebRequest oFReq = WebRequest.Create("http://pharupdate.example/PharMS/Updatesystem/exporttablelistreinsert/listtablereinsert.txt");
+            WebRequest oFReq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/exporttablelistreinsert/listtablereinsert.txt");
             WebResponse oResponse = oFReq.GetResponse();
             Stream oStream = oResponse.GetResponseStream();
             StreamReader oReader = new StreamReader(oStream);
@@ -555,12 +555,12 @@ namespace PharMS
                     continue;
                 string strsqlupdate = " DROP TABLE IF EXISTS " + tb;
                 ConnectionStr.ins_phar(strsqlupdate);
-                readtxtfile_and_execute("http://pharupdate.example/PharMS/Updatesystem/tablereinsert/"+tb+".txt");
+                readtxtfile_and_execute(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/tablereinsert/"+tb+".txt");
             }
         }
         public static void re_new_table()
         {
-            WebRequest oFReq = WebRequest.Create("http://pharupdate.example/PharMS/Updatesystem/exporttablelistreinsert/listtablereinsert.txt");
+            WebRequest oFReq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/exporttablelistreinsert/listtablereinsert.txt");
             WebResponse oResponse = oFReq.GetResponse();
             Stream oStream = oResponse.GetResponseStream();
             StreamReader oReader = new StreamReader(oStream);
@@ -572,12 +572,12 @@ namespace PharMS
                     continue;
                 string strsqlupdate = "delete from  " + tb;
                 ConnectionStr.ins_phar(strsqlupdate);
-                readtxtfile_and_execute("http://pharupdate.example/PharMS/Updatesystem/tablereinsert/" + tb + ".txt");
+                readtxtfile_and_execute(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/tablereinsert/" + tb + ".txt");
             }
         }
         public static void re_insert_exist_table()
         {
-            WebRequest oFReq = WebRequest.Create("http://pharupdate.example/PharMS/Updatesystem/exportexisttable/listexisttable.txt");
+            WebRequest oFReq = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/exportexisttable/listexisttable.txt");
             WebResponse oResponse = oFReq.GetResponse();
             Stream oStream = oResponse.GetResponseStream();
             StreamReader oReader = new StreamReader(oStream);
@@ -591,7 +591,7 @@ namespace PharMS
                 DataTable dt = ConnectionStr.executsql_intra(strsqlupdate);
                 if(dt.Rows[0][0].ToString() == "0")
                 {
-                    readtxtfile_and_execute("http://pharupdate.example/PharMS/Updatesystem/tableexistinsert/" + tb + ".txt");
+                    readtxtfile_and_execute(System.Configuration.ConfigurationManager.AppSettings["update_url"] + "Updatesystem/tableexistinsert/" + tb + ".txt");
                 }
             }
         }
@@ -883,14 +883,14 @@ namespace PharMS
         {
             if (File.Exists(@"C:\ConfigPharMS\pacth.zip"))
             {
-                File.Copy(@"C:\ConfigPharMS\pacth.zip", @"\\172.16.1.55\PharMSsetup\pacth.zip");
+                File.Copy(@"C:\ConfigPharMS\pacth.zip", System.Configuration.ConfigurationManager.AppSettings["patch_share"] + "pacth.zip");
             }
         }
 
         private void button13_Click(object sender, EventArgs e)
         {
             string zipFilePath = @"C:\ConfigPharMS\pacth.zip";
-            string ftpUrl = "ftp://ftpuser@203.0.113.10/domains/pharupdate.example/public_html/PharMS/pacth.zip";
+            string ftpUrl = System.Configuration.ConfigurationManager.AppSettings["patch_ftp_url"];
             string ftpUser = "ftpuser";
             string ftpPass = "<FTP_PASSWORD>";
 
