@@ -21,6 +21,9 @@ CREATE TABLE IF NOT EXISTS cuase_error (
   iderrortype varchar(10) DEFAULT NULL,
   PRIMARY KEY (idcuase_error)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO cuase_error (idcuase_error, cuase_error, iderrortype) VALUES
+('1', 'สั่งใช้ยาผิด', '1'), ('2', 'คัดลอกคำสั่งใช้ยาผิด', '2'), ('3', 'จัดยาผิด', '3'),
+('4', 'จ่ายยาผิด', '4'), ('5', 'ให้ยาผิด', '5'), ('6', 'ไม่ได้ติดตามผลการใช้ยา', '6');
 
 -- hospital departments that report or cause medication errors; ward_id and cid (head of the
 -- department) are the risk database's codes (f_mederror)
@@ -203,6 +206,9 @@ CREATE TABLE IF NOT EXISTS error (
   incident_code varchar(20) DEFAULT NULL,
   PRIMARY KEY (iderror)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO error (iderror, error, idcuase_error) VALUES
+('1', 'ผิดขนาด', '1'), ('2', 'ผิดขนาด', '2'), ('3', 'ผิดชนิด', '3'),
+('4', 'ผิดชนิด', '4'), ('5', 'ผิดขนาด', '5'), ('6', 'ไม่ได้ติดตามระดับยา', '6');
 
 -- medication error types; 1 to 6 are medication errors (ME), others not (f_mederror.bt_save)
 CREATE TABLE IF NOT EXISTS errortype (
@@ -211,6 +217,13 @@ CREATE TABLE IF NOT EXISTS errortype (
   thaierrortype varchar(255) DEFAULT NULL,
   PRIMARY KEY (iderrortype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO errortype (iderrortype, errortype, thaierrortype) VALUES
+('1', 'Prescribing error', 'ความคลาดเคลื่อนในการสั่งใช้ยา'),
+('2', 'Transcribing error', 'ความคลาดเคลื่อนในการคัดลอกคำสั่งใช้ยา'),
+('3', 'Pre-dispensing error', 'ความคลาดเคลื่อนก่อนการจ่ายยา'),
+('4', 'Dispensing error', 'ความคลาดเคลื่อนในการจ่ายยา'),
+('5', 'Administration error', 'ความคลาดเคลื่อนในการให้ยา'),
+('6', 'Monitoring error', 'ความคลาดเคลื่อนในการติดตามการใช้ยา');
 
 -- allergy drug groups (oi.drugallergy, group check)
 CREATE TABLE IF NOT EXISTS group_drug_alg (
@@ -254,6 +267,8 @@ CREATE TABLE IF NOT EXISTS hos_config (
   warfarin_profile varchar(1) DEFAULT 'N',
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the row that f_hos_config loads and updates
+INSERT IGNORE INTO hos_config (id) VALUES (1);
 
 -- other hospitals a favipiravir row may name (f_stock_drug; HOSPITALID is shown after the patient name)
 CREATE TABLE IF NOT EXISTS hospital (
@@ -372,6 +387,8 @@ CREATE TABLE IF NOT EXISTS me_process (
   process_name varchar(255) DEFAULT NULL,
   PRIMARY KEY (idprocess)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO me_process (idprocess, process_name) VALUES
+('1', 'ตรวจสอบก่อนจ่ายยา'), ('2', 'ขณะจ่ายยา'), ('3', 'หลังจ่ายยา');
 
 -- medication errors; id from opdipd.autoid, severity the idseverity, had and casetype1 '0'/'1',
 -- userkey/userprepare/userdispens/doctor doctor codes, risk_id once sent to the risk database
@@ -478,6 +495,13 @@ CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
   idwarfarin int NOT NULL,
   name_warfarin varchar(100) DEFAULT NULL,
   PRIMARY KEY (idwarfarin)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- feature switches, st Y/N (f_function_set, which reads name then st by position; use_function)
+CREATE TABLE IF NOT EXISTS name_function (
+  name_function varchar(255) NOT NULL,
+  st varchar(1) DEFAULT 'N',
+  PRIMARY KEY (name_function)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- shifts (login combo; opdipd.dtconsult)
@@ -620,6 +644,11 @@ CREATE TABLE IF NOT EXISTS severity (
   severity varchar(255) DEFAULT NULL,
   PRIMARY KEY (idseverity)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO severity (idseverity, severity) VALUES
+('A', 'มีเหตุการณ์ที่อาจทำให้เกิดความคลาดเคลื่อน'), ('B', 'เกิดความคลาดเคลื่อนแต่ไม่ถึงผู้ป่วย'),
+('C', 'ถึงผู้ป่วยแต่ไม่เกิดอันตราย'), ('D', 'ถึงผู้ป่วย ต้องเฝ้าระวังว่าไม่เกิดอันตราย'),
+('E', 'เกิดอันตรายชั่วคราว ต้องรักษา'), ('F', 'เกิดอันตรายชั่วคราว ต้องนอนโรงพยาบาลหรือนานขึ้น'),
+('G', 'เกิดอันตรายถาวร'), ('H', 'ต้องช่วยชีวิต'), ('I', 'เสียชีวิต');
 
 -- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
 CREATE TABLE IF NOT EXISTS stock_code (
@@ -938,6 +967,18 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)
+CREATE TABLE IF NOT EXISTS tbl_re_insert (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the same for tables filled only when empty (list_re_insert_no_row_table.txt)
+CREATE TABLE IF NOT EXISTS tbl_re_insert_no_row (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
