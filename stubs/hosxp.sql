@@ -82,6 +82,20 @@ CREATE TABLE IF NOT EXISTS ipt (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- orders of an admission (order_type IRx, Hme ...); their items are the opitemrece rows with the same an and order_no
+CREATE TABLE IF NOT EXISTS ipt_order_no (
+  order_no varchar(15) NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  order_type varchar(10) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  item_count int DEFAULT NULL,
+  PRIMARY KEY (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS kskdepartment (
   depcode varchar(3) NOT NULL,
   department varchar(150) DEFAULT NULL,
@@ -165,11 +179,15 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   hos_guid varchar(38) NOT NULL,
   vn varchar(13) DEFAULT NULL,
   hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
   icode varchar(7) DEFAULT NULL,
+  qty int DEFAULT NULL,
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
-  KEY vn (vn)
+  KEY vn (vn),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- OPD diagnoses
@@ -201,6 +219,14 @@ CREATE TABLE IF NOT EXISTS patient (
   PRIMARY KEY (hn),
   KEY cid (cid),
   KEY fname (fname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- printed receipts; for an admission vn holds the AN (f_main_ipd.chk_finance)
+CREATE TABLE IF NOT EXISTS rcpt_print (
+  rcpno int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  PRIMARY KEY (rcpno),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs and supplies together
