@@ -207,6 +207,8 @@ CREATE TABLE IF NOT EXISTS ipt_order_no (
   rxdate date DEFAULT NULL,
   rxtime time DEFAULT NULL,
   order_type varchar(10) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  item_count int DEFAULT NULL,
   PRIMARY KEY (order_no),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -360,7 +362,8 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   paidst varchar(2) DEFAULT NULL,
   pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
-  KEY vn (vn)
+  KEY vn (vn),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- visits as registered (queue number oqueue, time, where the patient is now)
@@ -434,6 +437,14 @@ CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
   PRIMARY KEY (pttype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- printed receipts; for an admission vn holds the AN (f_main_ipd.chk_finance)
+CREATE TABLE IF NOT EXISTS rcpt_print (
+  rcpno int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  PRIMARY KEY (rcpno),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs and supplies together
