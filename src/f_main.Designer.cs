@@ -47,6 +47,7 @@ namespace PharMS
             this.mn_recive = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_q_control = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -111,7 +112,8 @@ namespace PharMS
             this.mn_login_group,
             this.mn_hos_config,
             this.mn_lab_smart_setting,
-            this.mn_agent_allergy});
+            this.mn_agent_allergy,
+            this.mn_set_drug_robot});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -277,6 +279,12 @@ namespace PharMS
             this.mn_q_show.Text = "จอแสดงคิวรับยา";
             this.mn_q_show.Click += new System.EventHandler(this.mn_q_show_Click);
             // 
+            // mn_set_drug_robot
+            // 
+            this.mn_set_drug_robot.Name = "mn_set_drug_robot";
+            this.mn_set_drug_robot.Text = "ตั้งค่ายาตู้ยาอัตโนมัติ (Robot)";
+            this.mn_set_drug_robot.Click += new System.EventHandler(this.mn_set_drug_robot_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -340,6 +348,7 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_recive;
         private System.Windows.Forms.ToolStripMenuItem mn_q_control;
         private System.Windows.Forms.ToolStripMenuItem mn_q_show;
+        private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

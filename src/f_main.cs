@@ -273,6 +273,11 @@ namespace PharMS
             new QpharMS.f_show().Show();
         }
 
+        private void mn_set_drug_robot_Click(object sender, EventArgs e)
+        {
+            new robot_pelsato.f_set_drug_robot().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
