@@ -340,6 +340,12 @@ CREATE TABLE IF NOT EXISTS login_group (
   PRIMARY KEY (loginname)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TPU codes known to the Thai Medicines Terminology (f_drugstroe sends a drug's TPU code only when it is here)
+CREATE TABLE IF NOT EXISTS mastertmt (
+  TPUCode varchar(20) NOT NULL,
+  PRIMARY KEY (TPUCode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- where in the work a medication error was found (f_mederror, f_search_me)
 CREATE TABLE IF NOT EXISTS me_process (
   idprocess varchar(10) NOT NULL,

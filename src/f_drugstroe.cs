@@ -217,7 +217,6 @@ namespace PharMS
                         dt.Rows[kk][12].ToString(),
                         dt.Rows[kk]["daterecieve"].ToString(),
                         "",
-                        "",
                         "");
                 }
 
@@ -231,7 +230,7 @@ namespace PharMS
             string linetoken = "YOUR_LINE_NOTIFY_TOKEN";
             try
             {
-                var request = (HttpWebRequest)WebRequest.Create("https://notify-api.line.me/api/notify");
+                var request = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["line_notify_url"]);
                 var postData = string.Format("message={0}", msg);
                 var data = System.Text.Encoding.UTF8.GetBytes(postData);
                 request.Method = "POST";
@@ -515,7 +514,7 @@ namespace PharMS
         {
             if (dataGridView1.Rows.Count > 0)
             {
-                ConnectionStr.execut_internet("delete from drugstroe_detail where  where vn = '" + vn?.ToString() + "' and seq = " + seq?.ToString() + "   ");
+                ConnectionStr.execut_internet("delete from drugstroe_detail where vn = '" + sqlText(vn.Text) + "' ");
 
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
@@ -747,7 +746,7 @@ namespace PharMS
                         string drugs = "\"drugs\":";
                         json_send = "{" + authen + authenjason + "," + data + ":" + prescripjason + "," + drugs + prescripdetailjason + "}]}";
                         opdipd.sqllist(json_send);
-                        string result = Post("https://eprescript.nhso.go.th/eprescriptapi/prescription/send", json_send, "application/json", "POST");
+                        string result = Post(System.Configuration.ConfigurationManager.AppSettings["nhso_eprescript_url"] + "prescription/send", json_send, "application/json", "POST");
                         opdipd.sqllist(result);
                         string message, process_result;
                         try
@@ -814,8 +813,8 @@ namespace PharMS
 
             string request_time = DateTime.Now.ToString("yyyyMMddHHmmssfff", new CultureInfo("en-US"));
             string token = "";
-            token = Getfromapi("https://eprescript.nhso.go.th/eprescriptapi/md5/YOUR_NHSO_USER_KEY" + request_time);
-            token = Getfromapi("https://eprescript.nhso.go.th/eprescriptapi/md5/" + f_main.hospcode + token);
+            token = Getfromapi(System.Configuration.ConfigurationManager.AppSettings["nhso_eprescript_url"] + "md5/YOUR_NHSO_USER_KEY" + request_time);
+            token = Getfromapi(System.Configuration.ConfigurationManager.AppSettings["nhso_eprescript_url"] + "md5/" + f_main.hospcode + token);
 
             dt.Rows.Add("00000", request_time, token);
             authenjason = DataTableToJSONWithJSONNet(dt);

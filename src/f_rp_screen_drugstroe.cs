@@ -200,32 +200,32 @@ namespace PharMS
                             {
                                 if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
-                                    okin++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+                                    okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
                                 else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
-                                    notin++;
+                                    notout++;
                                 }
                                 else
                                 {
-                                    okin++;
+                                    okout++;
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
                               
                             }
                             else
                             {
-                                notin++;
+                                notout++;
                             }
                         }
                         else
                         {
-                            notin++;
+                            notout++;
                         }
                     }
                     else
                     {
-                        notin++;
+                        notout++;
                     }
                 }
 
@@ -341,32 +341,32 @@ namespace PharMS
                             {
                                 if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
-                                    okin++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+                                    okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
                                 else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
-                                    notin++;
+                                    notout++;
                                 }
                                 else
                                 {
-                                    okin++;
+                                    okout++;
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
 
                             }
                             else
                             {
-                                notin++;
+                                notout++;
                             }
                         }
                         else
                         {
-                            notin++;
+                            notout++;
                         }
                     }
                     else
                     {
-                        notin++;
+                        notout++;
                     }
                 }
             }
@@ -482,15 +482,15 @@ namespace PharMS
                             {
                                 if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
-                                    okin++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+                                    okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
                                 else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
-                                    notin++;
+                                    notout++;
                                 }
                                 else
                                 {
-                                    okin++;
+                                    okout++;
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
                             }
@@ -499,18 +499,18 @@ namespace PharMS
                                 // In this out-of-district branch a missing or low eGFR still
                                 // counts as meeting the criteria, unlike the in-district branch
                                 // above.
-                                okin++;
+                                okout++;
                                 dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                             }
                         }
                         else
                         {
-                            notin++;
+                            notout++;
                         }
                     }
                     else
                     {
-                        notin++;
+                        notout++;
                     }
                 }
             }

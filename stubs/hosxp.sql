@@ -124,6 +124,13 @@ CREATE TABLE IF NOT EXISTS drp_regist (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- label hints of a drug (drugitems.hintcode)
+CREATE TABLE IF NOT EXISTS drughint (
+  hc varchar(2) NOT NULL,
+  hinttext varchar(255) DEFAULT NULL,
+  PRIMARY KEY (hc)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
@@ -143,6 +150,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   sks_product_category_id int DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
   a varchar(20) DEFAULT NULL,
+  hintcode varchar(2) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -306,6 +314,11 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   pulse int DEFAULT NULL,
   temperature decimal(4,1) DEFAULT NULL,
   cc text,
+  pe text,
+  pmh text,
+  hpi text,
+  fh text,
+  rr int DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -413,10 +426,19 @@ CREATE TABLE IF NOT EXISTS patient (
   KEY fname (fname)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the person registry (patient_hn links a person to the patient)
+CREATE TABLE IF NOT EXISTS person (
+  person_id int NOT NULL,
+  patient_hn varchar(9) DEFAULT NULL,
+  PRIMARY KEY (person_id),
+  KEY patient_hn (patient_hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- patient rights (insurance) types
 CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
+  hipdata_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (pttype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -484,6 +506,8 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  dx_doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)

@@ -1,0 +1,84 @@
+-- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms.
+CREATE DATABASE IF NOT EXISTS internet CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+USE internet;
+-- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
+
+-- community drug stores (pharmcode is the store's NHSO code)
+CREATE TABLE IF NOT EXISTS drugstroe (
+  pharmcode varchar(20) NOT NULL,
+  drugstroename varchar(200) DEFAULT NULL,
+  tel varchar(50) DEFAULT NULL,
+  PRIMARY KEY (pharmcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs sent with each round (vn, seq); f_drugstroe reads the columns by position 3 to 8
+CREATE TABLE IF NOT EXISTS drugstroe_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  seq int DEFAULT NULL,
+  drug_send varchar(255) DEFAULT NULL,
+  drug_use varchar(255) DEFAULT NULL,
+  qty_send varchar(20) DEFAULT NULL,
+  drug_old varchar(255) DEFAULT NULL,
+  drug_use_old varchar(255) DEFAULT NULL,
+  qty_old varchar(20) DEFAULT NULL,
+  tmt varchar(20) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY vn (vn, seq)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the patient's last year of drugs, vitals and labs, for the store
+CREATE TABLE IF NOT EXISTS drugstroe_history (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  bps varchar(10) DEFAULT NULL,
+  bpd varchar(10) DEFAULT NULL,
+  bw varchar(10) DEFAULT NULL,
+  drug varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  egfr varchar(20) DEFAULT NULL,
+  cr varchar(20) DEFAULT NULL,
+  fbs varchar(20) DEFAULT NULL,
+  hba1c varchar(20) DEFAULT NULL,
+  line1 varchar(255) DEFAULT NULL,
+  line2 varchar(255) DEFAULT NULL,
+  line3 varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one row per round of a referral; f_drugstroe and f_drugstroe_monitor read columns 0 to 12 by position
+CREATE TABLE IF NOT EXISTS drugstroe_order (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  ptname varchar(200) DEFAULT NULL,
+  pttel varchar(50) DEFAULT NULL,
+  drugstroeid varchar(20) DEFAULT NULL,
+  drugstroename varchar(200) DEFAULT NULL,
+  format_send varchar(10) DEFAULT NULL,
+  day_interval int DEFAULT NULL,
+  amount int DEFAULT NULL,
+  seq int DEFAULT NULL,
+  dateprepare date DEFAULT NULL,
+  datesend date DEFAULT NULL,
+  daterecieve date DEFAULT NULL,
+  usersend varchar(100) DEFAULT NULL,
+  userrecieve varchar(100) DEFAULT NULL,
+  mr_text text DEFAULT NULL,
+  adr_text text DEFAULT NULL,
+  note_text text DEFAULT NULL,
+  age varchar(50) DEFAULT NULL,
+  drugallergy text DEFAULT NULL,
+  oapp varchar(10) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  result_nhso varchar(255) DEFAULT NULL,
+  datedispens datetime DEFAULT NULL,
+  check_disp varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY vn (vn),
+  KEY drugstroeid (drugstroeid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
