@@ -48,6 +48,7 @@ namespace PharMS
             this.mn_q_control = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugstroe_monitor = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -82,7 +83,8 @@ namespace PharMS
             this.mn_allergy_other,
             this.mn_recive,
             this.mn_q_control,
-            this.mn_q_show});
+            this.mn_q_show,
+            this.mn_drugstroe_monitor});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -285,6 +287,12 @@ namespace PharMS
             this.mn_set_drug_robot.Text = "ตั้งค่ายาตู้ยาอัตโนมัติ (Robot)";
             this.mn_set_drug_robot.Click += new System.EventHandler(this.mn_set_drug_robot_Click);
             // 
+            // mn_drugstroe_monitor
+            // 
+            this.mn_drugstroe_monitor.Name = "mn_drugstroe_monitor";
+            this.mn_drugstroe_monitor.Text = "ติดตามผู้ป่วยรับยาใกล้บ้าน";
+            this.mn_drugstroe_monitor.Click += new System.EventHandler(this.mn_drugstroe_monitor_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -349,6 +357,7 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_q_control;
         private System.Windows.Forms.ToolStripMenuItem mn_q_show;
         private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugstroe_monitor;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

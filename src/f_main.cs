@@ -278,6 +278,11 @@ namespace PharMS
             new robot_pelsato.f_set_drug_robot().Show();
         }
 
+        private void mn_drugstroe_monitor_Click(object sender, EventArgs e)
+        {
+            new f_drugstroe_monitor().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
