@@ -64,6 +64,13 @@ CREATE TABLE IF NOT EXISTS drug_icd_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the NHSO drug catalogue of the hospital: price of each hospital drug code (f_drugcatalog compares it with hos drugitems.unitprice)
+CREATE TABLE IF NOT EXISTS drugcatalog (
+  HOSPDRUGCODE varchar(7) NOT NULL,
+  UNITPRICE double DEFAULT NULL,
+  PRIMARY KEY (HOSPDRUGCODE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
 CREATE TABLE IF NOT EXISTS drugcounselling (
   id int NOT NULL AUTO_INCREMENT,
@@ -557,6 +564,16 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   lab_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- dispensing counters (channel) of a service point, the queue line each serves and its first number (queue screens; f_rp_opd1 counts per channel)
+CREATE TABLE IF NOT EXISTS t_q_start (
+  id int NOT NULL AUTO_INCREMENT,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  number int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- SQL statements that failed (opdipd.sqlprofile)

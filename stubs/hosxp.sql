@@ -9,6 +9,23 @@ CREATE TABLE IF NOT EXISTS allergy_relation (
   PRIMARY KEY (allergy_relation_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- admissions summary with diagnoses (f_patient_dx)
+CREATE TABLE IF NOT EXISTS an_stat (
+  an varchar(9) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  regdate date DEFAULT NULL,
+  dchdate date DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
+  PRIMARY KEY (an),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS clinic (
   clinic varchar(3) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -53,6 +70,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   sks_product_category_id int DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
   a varchar(20) DEFAULT NULL,
+  unitprice double DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -80,6 +98,13 @@ CREATE TABLE IF NOT EXISTS hospcode (
   amppart varchar(2) DEFAULT NULL,
   hospital_type_id int DEFAULT NULL,
   PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ICD-10 codes and names
+CREATE TABLE IF NOT EXISTS icd101 (
+  code varchar(9) NOT NULL,
+  name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- charge groups (opitemrece.income; class_main.finance_disp)
@@ -111,6 +136,17 @@ CREATE TABLE IF NOT EXISTS ipt_order_no (
   rxtime time DEFAULT NULL,
   order_type varchar(10) DEFAULT NULL,
   PRIMARY KEY (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD diagnoses
+CREATE TABLE IF NOT EXISTS iptdiag (
+  ipt_diag_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icd10 varchar(9) DEFAULT NULL,
+  diagtype varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ipt_diag_id),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -333,6 +369,13 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- times a visit passed each service point (service6: prescription printed at the pharmacy)
+CREATE TABLE IF NOT EXISTS service_time (
+  vn varchar(13) NOT NULL,
+  service6 time DEFAULT NULL,
+  PRIMARY KEY (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- special usage text
 CREATE TABLE IF NOT EXISTS sp_use (
   sp_use varchar(38) NOT NULL,
@@ -368,6 +411,13 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)

@@ -75,14 +75,14 @@ namespace PharMS.oi
             finally
             {
                 // ล้าง Resource
-                if (objWorksheet != null)
+                if (objWorksheet != null && Marshal.IsComObject(objWorksheet))
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(objWorksheet);
 
                 // Objects are released child first: worksheet, then workbook, then application.
-                if (objWorkbook != null)
+                if (objWorkbook != null && Marshal.IsComObject(objWorkbook))
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(objWorkbook);
 
-                if (objExcel != null)
+                if (objExcel != null && Marshal.IsComObject(objExcel))
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(objExcel);
 
                 objWorksheet = null;
