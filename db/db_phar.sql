@@ -183,6 +183,13 @@ CREATE TABLE IF NOT EXISTS drugallergy_kls (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the NHSO drug catalogue of the hospital: price of each hospital drug code (f_drugcatalog compares it with hos drugitems.unitprice)
+CREATE TABLE IF NOT EXISTS drugcatalog (
+  HOSPDRUGCODE varchar(7) NOT NULL,
+  UNITPRICE double DEFAULT NULL,
+  PRIMARY KEY (HOSPDRUGCODE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
 CREATE TABLE IF NOT EXISTS drugcounselling (
   id int NOT NULL AUTO_INCREMENT,
