@@ -49,6 +49,7 @@ namespace PharMS
             this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_drugstroe_monitor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_rp_opd1 = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -102,7 +103,8 @@ namespace PharMS
             this.mn_report.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_patient_dx,
             this.mn_drugcatalog,
-            this.mn_search_me});
+            this.mn_search_me,
+            this.mn_rp_opd1});
             this.mn_report.Name = "mn_report";
             this.mn_report.Text = "รายงาน";
             // 
@@ -293,6 +295,12 @@ namespace PharMS
             this.mn_drugstroe_monitor.Text = "ติดตามผู้ป่วยรับยาใกล้บ้าน";
             this.mn_drugstroe_monitor.Click += new System.EventHandler(this.mn_drugstroe_monitor_Click);
             // 
+            // mn_rp_opd1
+            // 
+            this.mn_rp_opd1.Name = "mn_rp_opd1";
+            this.mn_rp_opd1.Text = "สถิติงานบริการจ่ายยาผู้ป่วยนอก";
+            this.mn_rp_opd1.Click += new System.EventHandler(this.mn_rp_opd1_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -358,6 +366,7 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_q_show;
         private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
         private System.Windows.Forms.ToolStripMenuItem mn_drugstroe_monitor;
+        private System.Windows.Forms.ToolStripMenuItem mn_rp_opd1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

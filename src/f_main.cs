@@ -283,6 +283,11 @@ namespace PharMS
             new f_drugstroe_monitor().Show();
         }
 
+        private void mn_rp_opd1_Click(object sender, EventArgs e)
+        {
+            new f_rp_opd1().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
