@@ -82,6 +82,23 @@ CREATE TABLE IF NOT EXISTS drug_group (
   PRIMARY KEY (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug groups (drugitem_group) that make up a combination check list (f_druggroupcombine); day_check: days back to look
+CREATE TABLE IF NOT EXISTS drug_group_combind (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_id int DEFAULT NULL,
+  drug_group_combine_id int DEFAULT NULL,
+  day_check int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_group_combine_id (drug_group_combine_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- names of the drug-group combination check lists (f_druggroupnamecombine)
+CREATE TABLE IF NOT EXISTS drug_group_combine_name (
+  drug_group_combine_id int NOT NULL AUTO_INCREMENT,
+  drug_group_combine_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (drug_group_combine_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs of a drug_group
 CREATE TABLE IF NOT EXISTS drug_group_detail (
   id int NOT NULL AUTO_INCREMENT,
@@ -175,6 +192,14 @@ CREATE TABLE IF NOT EXISTS drugcounselling_result (
   idresult int NOT NULL AUTO_INCREMENT,
   result varchar(255) DEFAULT NULL,
   PRIMARY KEY (idresult)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug groups of the combination checks; std = 'N' for the groups f_druggroupcombine offers
+CREATE TABLE IF NOT EXISTS drugitem_group (
+  drug_group_id int NOT NULL AUTO_INCREMENT,
+  drug_group varchar(255) DEFAULT NULL,
+  std varchar(1) DEFAULT 'N',
+  PRIMARY KEY (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
@@ -330,6 +355,113 @@ CREATE TABLE IF NOT EXISTS iv_stock (
   PRIMARY KEY (ward, icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug-lab rules: a drug (generic_name) with a lab result between lab_min and lab_max makes an alert in
+-- lab_drug_result (trigger_st = 'Y': Drug-Trigger); depart O / I / OI; txt_manage and img_pharms are the
+-- dosing guide and chart shown in f_manage_lab_drug
+CREATE TABLE IF NOT EXISTS lab_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  lab varchar(50) DEFAULT NULL,
+  generic_name varchar(200) DEFAULT NULL,
+  lab_min varchar(20) DEFAULT NULL,
+  lab_max varchar(20) DEFAULT NULL,
+  st varchar(1) DEFAULT 'Y',
+  trigger_st varchar(1) DEFAULT 'N',
+  depart varchar(2) DEFAULT NULL,
+  last_lab varchar(2) DEFAULT NULL,
+  last_day varchar(5) DEFAULT NULL,
+  txt_manage text,
+  img_pharms longblob,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- names of the ratings of an alert (f_manage_lab_drug.loadsend)
+CREATE TABLE IF NOT EXISTS lab_drug_appropriate (
+  appropriate varchar(2) NOT NULL,
+  appropriate_name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (appropriate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS lab_drug_appropriate_y (
+  appropriate varchar(2) NOT NULL,
+  appropriate_name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (appropriate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- follow-up management of an alert (trigger.f_manage); id is the lab_drug_result id
+CREATE TABLE IF NOT EXISTS lab_drug_manager (
+  id_manage int NOT NULL AUTO_INCREMENT,
+  id int DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  drug varchar(200) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  txt_manage text,
+  drp varchar(2) DEFAULT NULL,
+  adr varchar(2) DEFAULT NULL,
+  me varchar(2) DEFAULT NULL,
+  consult varchar(2) DEFAULT NULL,
+  consult_result varchar(2) DEFAULT NULL,
+  last_update datetime DEFAULT NULL,
+  user_last_update varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id_manage),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ADE / Trigger / Drug-Lab alerts made by the OPD and IPD checks and managed in f_manage_lab_drug;
+-- appropriate 1-4 with appropriate_y / appropriate_n and their notes, outcome codes 1-3
+CREATE TABLE IF NOT EXISTS lab_drug_result (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  orderno varchar(20) DEFAULT NULL,
+  med_plan_number varchar(20) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  drug varchar(200) DEFAULT NULL,
+  lab_min varchar(20) DEFAULT NULL,
+  lab_max varchar(20) DEFAULT NULL,
+  lab_now varchar(20) DEFAULT NULL,
+  lab_crcl varchar(20) DEFAULT NULL,
+  drugusage varchar(255) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  drug_event varchar(20) DEFAULT NULL,
+  user_alert varchar(50) DEFAULT NULL,
+  date_alert date DEFAULT NULL,
+  date_time_alert datetime DEFAULT NULL,
+  true_case varchar(1) DEFAULT 'Y',
+  trigger_st varchar(1) DEFAULT NULL,
+  status_follow varchar(1) DEFAULT NULL,
+  manage text,
+  manage_result text,
+  manage_user varchar(50) DEFAULT NULL,
+  manage_datetime datetime DEFAULT NULL,
+  manage_result_user varchar(50) DEFAULT NULL,
+  manage_result_datetime datetime DEFAULT NULL,
+  appropriate varchar(2) DEFAULT NULL,
+  appropriate_y varchar(2) DEFAULT NULL,
+  appropriate_y_3 varchar(255) DEFAULT NULL,
+  appropriate_n varchar(2) DEFAULT NULL,
+  appropriate_n_2 varchar(255) DEFAULT NULL,
+  appropriate_n_3 varchar(255) DEFAULT NULL,
+  user_send varchar(50) DEFAULT NULL,
+  date_time_send datetime DEFAULT NULL,
+  user_follow varchar(50) DEFAULT NULL,
+  date_time_follow datetime DEFAULT NULL,
+  consult varchar(2) DEFAULT NULL,
+  consult_result varchar(2) DEFAULT NULL,
+  consult_st varchar(1) DEFAULT NULL,
+  consult_id int DEFAULT NULL,
+  adr varchar(2) DEFAULT NULL,
+  drp varchar(2) DEFAULT NULL,
+  me varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- per-login admin rights (f_login_group; adminmederror = 'Y' in f_mederror)
 CREATE TABLE IF NOT EXISTS login_group (
   loginname varchar(50) NOT NULL,
@@ -434,6 +566,29 @@ CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   orther_clinic varchar(1) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY savedate (savedate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD Rx notes (f_note_rx, f_add_note_rx): shown while status = 'Y' and note_end is not past; triggerid ties
+-- a note to a trigger (oi.ipd.count_ipd_note_toopd)
+CREATE TABLE IF NOT EXISTS my_tbl_note (
+  idnote int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  note text,
+  note_start date DEFAULT NULL,
+  note_time time DEFAULT NULL,
+  note_end date DEFAULT NULL,
+  depart varchar(10) DEFAULT NULL,
+  user_note varchar(50) DEFAULT NULL,
+  manager_user varchar(50) DEFAULT NULL,
+  triggerid varchar(20) DEFAULT NULL,
+  dc_close varchar(1) DEFAULT NULL,
+  status varchar(1) DEFAULT 'Y',
+  ans_note text,
+  user_ans_note varchar(50) DEFAULT NULL,
+  note_ans_date datetime DEFAULT NULL,
+  PRIMARY KEY (idnote),
+  KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin clinic members; f_main_opd.load_clinic_warfarin reads idwarfarin as column 2 and diag as column 3
@@ -677,6 +832,50 @@ CREATE TABLE IF NOT EXISTS syncontra (
   idsyncontra varchar(10) NOT NULL,
   textcontra varchar(255) DEFAULT NULL,
   PRIMARY KEY (idsyncontra)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of an alert item; f_allert_setting reads icode as column 1
+CREATE TABLE IF NOT EXISTS t_allert_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  id_allert_items int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_allert_items (id_allert_items)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- alert rules (f_allert_setting): groups; the OPD screen reads the fixed groups 3 (duplicate drugs),
+-- 5 (drug and disease, t_allert_items.icd10) and 7 (asthma drugs)
+CREATE TABLE IF NOT EXISTS t_allert_group (
+  id_allert int NOT NULL AUTO_INCREMENT,
+  name_allert varchar(255) DEFAULT NULL,
+  use_status varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_allert)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items of an alert group; f_allert_setting reads them by position (0 id, 1 group, 2 name, 3 comparison,
+-- 4 value, 5 message, 6 status)
+CREATE TABLE IF NOT EXISTS t_allert_items (
+  id_items_allert int NOT NULL AUTO_INCREMENT,
+  id_allert int DEFAULT NULL,
+  items_allert varchar(255) DEFAULT NULL,
+  lab_equation varchar(10) DEFAULT NULL,
+  lab_value varchar(20) DEFAULT NULL,
+  message_allert text,
+  status_items varchar(1) DEFAULT NULL,
+  icd10 varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id_items_allert),
+  KEY id_allert (id_allert)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- lab items of an alert item; f_allert_setting reads them by position (1 lab code, 2 comparison, 3 value)
+CREATE TABLE IF NOT EXISTS t_allert_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_items_code int DEFAULT NULL,
+  lab_equation varchar(10) DEFAULT NULL,
+  lab_value varchar(20) DEFAULT NULL,
+  id_allert_items int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_allert_items (id_allert_items)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- assessments; idassessment from opdipd.id_auto

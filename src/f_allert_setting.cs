@@ -209,9 +209,6 @@ namespace PharMS
 
         private void dgv_2_SelectionChanged(object sender, EventArgs e)
         {
-            // This parse is outside the try. A missing current row or a non-numeric id throws to
-            // the caller instead of being ignored, and the same parse repeats inside the try.
-            id_items_allert = int.Parse(dgv_2.CurrentRow.Cells[0].Value.ToString());
             try
             {
                 txt_items_allert.Text = dgv_2.CurrentRow.Cells[2].Value.ToString();

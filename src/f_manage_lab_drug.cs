@@ -790,12 +790,12 @@ where
                         }
 
                         i++;
-                        dataGridView1.Rows.Add((i.ToString()), mdr["id"].ToString(), mdr["drug_event"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()), mdr["date_time_alert"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
+                        dataGridView1.Rows.Add((i.ToString()), oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()),
                                           mdr["hn"].ToString(), oi.opdipd.namept(mdr["hn"].ToString()),
                                           oi.opdipd.wardname(mdr["ward"].ToString()), mdr["drug"].ToString(), mdr["lab"].ToString(),
-                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(),
+                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(), mdr["id"].ToString(),
+                                      mdr["drug_event"].ToString(), mdr["date_time_alert"].ToString(),
+                                      oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
                                       appropriate, appropriate_y, appropriate_y_3,
                                       mdr["manage"].ToString(), consult,
                                       consult_result, adr, drp, me, mdr["status_follow"].ToString(), mdr["true_case"].ToString(), mdr["trigger_st"].ToString(),
@@ -993,13 +993,13 @@ where
                     }
 
 
-                    dataGridView1.Rows.Add((i.ToString()), mdr["id"].ToString(), mdr["drug_event"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()), mdr["date_time_alert"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
+                    dataGridView1.Rows.Add((i.ToString()), oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()),
                                           mdr["hn"].ToString(), oi.opdipd.namept(mdr["hn"].ToString()),
                                           oi.opdipd.wardname(mdr["ward"].ToString()),
                                           mdr["drug"].ToString(), mdr["lab"].ToString(),
-                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(),
+                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(), mdr["id"].ToString(),
+                                      mdr["drug_event"].ToString(), mdr["date_time_alert"].ToString(),
+                                      oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
                                       appropriate, appropriate_y, appropriate_y_3,
                                       mdr["manage"].ToString(), consult,
                                       consult_result, adr, drp, me, mdr["status_follow"].ToString(), mdr["true_case"].ToString(), mdr["trigger_st"].ToString(),
@@ -1196,12 +1196,12 @@ where
                     }
 
 
-                    dataGridView1.Rows.Add((i.ToString()), mdr["id"].ToString(), mdr["drug_event"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()), mdr["date_time_alert"].ToString(),
-                                          oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
+                    dataGridView1.Rows.Add((i.ToString()), oi.opdipd.nameuserfromlogin(mdr["user_alert"].ToString()),
                                           mdr["hn"].ToString(), oi.opdipd.namept(mdr["hn"].ToString()), oi.opdipd.wardname(mdr["ward"].ToString()),
                                           mdr["drug"].ToString(), mdr["lab"].ToString(),
-                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(),
+                                      mdr["lab_now"].ToString(), mdr["drugusage"].ToString(), mdr["id"].ToString(),
+                                      mdr["drug_event"].ToString(), mdr["date_time_alert"].ToString(),
+                                      oi.opdipd.nameuserfromlogin(mdr["user_follow"].ToString()),
                                       appropriate, appropriate_y, appropriate_y_3,
                                       mdr["manage"].ToString(), consult,
                                       consult_result, adr, drp, me, mdr["status_follow"].ToString(), mdr["true_case"].ToString(), mdr["trigger_st"].ToString(),

@@ -9,6 +9,14 @@ CREATE TABLE IF NOT EXISTS allergy_relation (
   PRIMARY KEY (allergy_relation_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- admissions; dchdate is null while the patient is in (f_manage_lab_drug lists the alerts of current admissions)
+CREATE TABLE IF NOT EXISTS an_stat (
+  an varchar(15) NOT NULL,
+  hn varchar(15) DEFAULT NULL,
+  dchdate date DEFAULT NULL,
+  PRIMARY KEY (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS clinic (
   clinic varchar(3) NOT NULL,
   name varchar(200) DEFAULT NULL,
