@@ -50,6 +50,8 @@ namespace PharMS
             this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_drugstroe_monitor = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_rp_opd1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_allert_setting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_druggroupcombine = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -117,7 +119,9 @@ namespace PharMS
             this.mn_hos_config,
             this.mn_lab_smart_setting,
             this.mn_agent_allergy,
-            this.mn_set_drug_robot});
+            this.mn_set_drug_robot,
+            this.mn_allert_setting,
+            this.mn_druggroupcombine});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -301,6 +305,18 @@ namespace PharMS
             this.mn_rp_opd1.Text = "สถิติงานบริการจ่ายยาผู้ป่วยนอก";
             this.mn_rp_opd1.Click += new System.EventHandler(this.mn_rp_opd1_Click);
             // 
+            // mn_allert_setting
+            // 
+            this.mn_allert_setting.Name = "mn_allert_setting";
+            this.mn_allert_setting.Text = "ตั้งค่า Trigger / แจ้งเตือน";
+            this.mn_allert_setting.Click += new System.EventHandler(this.mn_allert_setting_Click);
+            // 
+            // mn_druggroupcombine
+            // 
+            this.mn_druggroupcombine.Name = "mn_druggroupcombine";
+            this.mn_druggroupcombine.Text = "ตั้งค่ากลุ่มยาที่ใช้ร่วมกัน";
+            this.mn_druggroupcombine.Click += new System.EventHandler(this.mn_druggroupcombine_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -367,6 +383,8 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
         private System.Windows.Forms.ToolStripMenuItem mn_drugstroe_monitor;
         private System.Windows.Forms.ToolStripMenuItem mn_rp_opd1;
+        private System.Windows.Forms.ToolStripMenuItem mn_allert_setting;
+        private System.Windows.Forms.ToolStripMenuItem mn_druggroupcombine;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

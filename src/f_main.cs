@@ -288,6 +288,16 @@ namespace PharMS
             new f_rp_opd1().Show();
         }
 
+        private void mn_allert_setting_Click(object sender, EventArgs e)
+        {
+            new f_allert_setting().Show();
+        }
+
+        private void mn_druggroupcombine_Click(object sender, EventArgs e)
+        {
+            new f_druggroupcombine().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
