@@ -21,6 +21,20 @@ CREATE TABLE IF NOT EXISTS depart_phar (
   PRIMARY KEY (dep_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- doctors' positions for the prescription header (f_main_opd.doctorposition)
+CREATE TABLE IF NOT EXISTS doctor_list (
+  doctorcode varchar(10) NOT NULL,
+  doctor_position varchar(10) DEFAULT NULL,
+  PRIMARY KEY (doctorcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS doctor_position (
+  doctor_position varchar(10) NOT NULL,
+  positionname varchar(150) DEFAULT NULL,
+  doctor_position_sub varchar(150) DEFAULT NULL,
+  PRIMARY KEY (doctor_position)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
 CREATE TABLE IF NOT EXISTS drug_combine_group_log (
   id int NOT NULL,
@@ -32,6 +46,23 @@ CREATE TABLE IF NOT EXISTS drug_combine_group_log (
   confirm varchar(1) DEFAULT 'N',
   user_confirm varchar(50) DEFAULT NULL,
   drug_group_combine_id varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs ordered together that raise a message (f_main_opd.check_drugcombine)
+CREATE TABLE IF NOT EXISTS drug_combine_head (
+  drug_combine_head_id int NOT NULL AUTO_INCREMENT,
+  drug_combine_head_name varchar(150) DEFAULT NULL,
+  txt_alert text,
+  datecheck int DEFAULT NULL,
+  drug_combine_group_id varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drug_combine_head_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_combine_item (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_combine_head_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -49,19 +80,112 @@ CREATE TABLE IF NOT EXISTS drug_combine_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- lots near expiry, shown on the alert day and on the expiry day (f_main_opd.check_drugexpire)
+CREATE TABLE IF NOT EXISTS drug_exp (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  lot varchar(50) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  exp date DEFAULT NULL,
+  date_alert date DEFAULT NULL,
+  exp_count varchar(10) DEFAULT NULL,
+  save_user varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug groups (the warfarin group of f_main_opd.check_amlo_simvas, groups of drug_group_combind)
+CREATE TABLE IF NOT EXISTS drug_group (
+  drug_group_id int NOT NULL AUTO_INCREMENT,
+  drug_group varchar(150) DEFAULT NULL,
+  PRIMARY KEY (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- groups of drug groups checked together (f_main_opd and f_main_ipd check_druggroup_combine)
+CREATE TABLE IF NOT EXISTS drug_group_combind (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_combine_id int DEFAULT NULL,
+  drug_group_id int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_group_combine_name (
+  drug_group_combine_id int NOT NULL AUTO_INCREMENT,
+  drug_group_combine_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (drug_group_combine_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_group_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- a drug with a disease of the patient (chk_drug_icd10): the group, its drugs and its ICD10 codes
+CREATE TABLE IF NOT EXISTS drug_icd (
+  drug_icd_id int NOT NULL AUTO_INCREMENT,
+  drug_icd_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (drug_icd_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_icd_10 (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_icd_id int DEFAULT NULL,
+  icd10 varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_icd_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_icd_id int DEFAULT NULL,
+  drug_icd_icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs ordered with a disease of the patient; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "3")
 CREATE TABLE IF NOT EXISTS drug_icd_log (
   id int NOT NULL AUTO_INCREMENT,
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   an varchar(15) DEFAULT NULL,
-  icd10 varchar(10) DEFAULT NULL,
-  icode varchar(10) DEFAULT NULL,
+  icd10 varchar(255) DEFAULT NULL,
+  icode varchar(255) DEFAULT NULL,
   drug_icd_id varchar(10) DEFAULT NULL,
   user_confirm varchar(50) DEFAULT NULL,
   date_alert varchar(30) DEFAULT NULL,
   confirm varchar(1) DEFAULT 'N',
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- liquid drugs: the dose-calculator button blinks for them (f_main_opd.alertdrugliquid)
+CREATE TABLE IF NOT EXISTS drug_liquid (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs that raise a message on first use (f_main_opd.check_drug_use_first)
+CREATE TABLE IF NOT EXISTS drug_use_first (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- warfarin drugs (f_main_opd.post_warfarin)
+CREATE TABLE IF NOT EXISTS drug_warfarin (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergies recorded at other hospitals (f_main_opd.allergy_other_hos)
+CREATE TABLE IF NOT EXISTS drugallergy_kls (
+  id int NOT NULL AUTO_INCREMENT,
+  hospcode varchar(5) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  daterecord date DEFAULT NULL,
+  dname varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
@@ -100,11 +224,38 @@ CREATE TABLE IF NOT EXISTS drugcounselling_head (
   PRIMARY KEY (drugcounselling)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- counselling orders still to follow (f_main_opd.load_drugconseling)
+CREATE TABLE IF NOT EXISTS drugcounselling_new (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  follow varchar(1) DEFAULT NULL,
+  date_order date DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- counselling results (drugcounselling.result1 to result3)
 CREATE TABLE IF NOT EXISTS drugcounselling_result (
   idresult int NOT NULL AUTO_INCREMENT,
   result varchar(255) DEFAULT NULL,
   PRIMARY KEY (idresult)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug groups checked for use together within day_opd days (f_main_opd.drug_combine_new)
+CREATE TABLE IF NOT EXISTS drugitem_group (
+  drug_group_id int NOT NULL AUTO_INCREMENT,
+  drug_group varchar(150) DEFAULT NULL,
+  std varchar(1) DEFAULT NULL,
+  chek_duplicate varchar(1) DEFAULT NULL,
+  opd varchar(1) DEFAULT NULL,
+  day_opd int DEFAULT 0,
+  PRIMARY KEY (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drugitem_group_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
@@ -113,6 +264,13 @@ CREATE TABLE IF NOT EXISTS drugsetting (
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- groups of drugs for an allergy to one of them (f_main_opd.allergy_duplicate)
+CREATE TABLE IF NOT EXISTS group_drug (
+  groupdrugid int NOT NULL AUTO_INCREMENT,
+  groupdrugname varchar(150) DEFAULT NULL,
+  PRIMARY KEY (groupdrugid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- allergy drug groups (oi.drugallergy, group check)
@@ -129,6 +287,13 @@ CREATE TABLE IF NOT EXISTS group_drug_alg_genericname (
   genericname varchar(255) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY groupdrugid (groupdrugid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS group_drug_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  group_drug_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- earlier counselling of the patient (drugcounselling.history_recieve)
@@ -169,6 +334,192 @@ CREATE TABLE IF NOT EXISTS individual_disp (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs dispensed one patient at a time (f_individual_disp at the save, hospital 10709)
+CREATE TABLE IF NOT EXISTS individual_drug (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- pairs of drugs not to give within 30 days (f_main_opd.item_union): status 1 today's, 2 the earlier
+CREATE TABLE IF NOT EXISTS item_union (
+  id int NOT NULL AUTO_INCREMENT,
+  group_rp varchar(150) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS item_union_icode (
+  item_union_icode_id int NOT NULL AUTO_INCREMENT,
+  item_union int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  status varchar(1) DEFAULT NULL,
+  PRIMARY KEY (item_union_icode_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug-lab rules (generic name, lab group and the range that raises a drug event; depart O/I/OI)
+CREATE TABLE IF NOT EXISTS lab_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  generic_name varchar(150) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  lab_min double DEFAULT NULL,
+  lab_max double DEFAULT NULL,
+  last_lab varchar(1) DEFAULT NULL,
+  last_day int DEFAULT NULL,
+  st varchar(1) DEFAULT NULL,
+  trigger_st varchar(1) DEFAULT NULL,
+  depart varchar(2) DEFAULT NULL,
+  appropriate varchar(1) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  img_pharms longblob,
+  txt_manage text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug events found by the lab-drug rules (f_main_opd.loaddrugevent; followed up in f_manage_lab_drug)
+CREATE TABLE IF NOT EXISTS lab_drug_result (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  drug varchar(150) DEFAULT NULL,
+  lab_min double DEFAULT NULL,
+  lab_max double DEFAULT NULL,
+  lab_now varchar(50) DEFAULT NULL,
+  lab_crcl varchar(50) DEFAULT NULL,
+  manage text,
+  manage_result text,
+  manage_user varchar(50) DEFAULT NULL,
+  manage_result_user varchar(50) DEFAULT NULL,
+  manage_datetime datetime DEFAULT NULL,
+  manage_result_datetime datetime DEFAULT NULL,
+  consult varchar(1) DEFAULT NULL,
+  consult_result text,
+  consult_st varchar(1) DEFAULT NULL,
+  adr varchar(1) DEFAULT NULL,
+  drp varchar(1) DEFAULT NULL,
+  me varchar(1) DEFAULT NULL,
+  status_follow varchar(1) DEFAULT NULL,
+  user_follow varchar(50) DEFAULT NULL,
+  true_case varchar(1) DEFAULT NULL,
+  trigger_st varchar(1) DEFAULT NULL,
+  drugusage varchar(250) DEFAULT NULL,
+  med_plan_number varchar(20) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  orderno varchar(20) DEFAULT NULL,
+  user_alert varchar(50) DEFAULT NULL,
+  date_alert date DEFAULT NULL,
+  date_time_alert datetime DEFAULT NULL,
+  drug_event varchar(50) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  appropriate varchar(1) DEFAULT NULL,
+  appropriate_y varchar(150) DEFAULT NULL,
+  appropriate_y_3 varchar(150) DEFAULT NULL,
+  appropriate_n varchar(150) DEFAULT NULL,
+  appropriate_n_2 varchar(150) DEFAULT NULL,
+  appropriate_n_3 varchar(150) DEFAULT NULL,
+  user_send varchar(50) DEFAULT NULL,
+  date_time_send datetime DEFAULT NULL,
+  date_time_follow datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- asthma assessments (f_main_opd tab Asthma)
+CREATE TABLE IF NOT EXISTS my_tbl_as_asthma (
+  id int NOT NULL AUTO_INCREMENT,
+  date_as date DEFAULT NULL,
+  time_as time DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  user_as varchar(50) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  ot varchar(10) DEFAULT NULL,
+  f1 varchar(5) DEFAULT NULL,
+  f2 varchar(5) DEFAULT NULL,
+  f3 varchar(5) DEFAULT NULL,
+  f4 varchar(5) DEFAULT NULL,
+  f5 varchar(5) DEFAULT NULL,
+  f1t varchar(250) DEFAULT NULL,
+  f2t varchar(250) DEFAULT NULL,
+  f3t varchar(250) DEFAULT NULL,
+  f4t varchar(250) DEFAULT NULL,
+  f5t varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- warfarin assessments (f_main_opd tab ประเมิน warfarin, button11)
+CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  savedate date DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  inr varchar(20) DEFAULT NULL,
+  targetinr varchar(20) DEFAULT NULL,
+  q1a1 varchar(5) DEFAULT NULL,
+  q1a2 varchar(250) DEFAULT NULL,
+  q1a3 varchar(250) DEFAULT NULL,
+  q2a1 varchar(5) DEFAULT NULL,
+  q2a2 varchar(250) DEFAULT NULL,
+  q2a3 varchar(250) DEFAULT NULL,
+  q3a1 varchar(5) DEFAULT NULL,
+  q3a2 varchar(250) DEFAULT NULL,
+  q4a1 varchar(5) DEFAULT NULL,
+  q4a2 varchar(250) DEFAULT NULL,
+  q5a1 varchar(5) DEFAULT NULL,
+  q5a2 varchar(250) DEFAULT NULL,
+  q5a3 varchar(250) DEFAULT NULL,
+  q6a1 varchar(5) DEFAULT NULL,
+  q6a2 varchar(250) DEFAULT NULL,
+  twd_old varchar(20) DEFAULT NULL,
+  twd_new varchar(20) DEFAULT NULL,
+  chang varchar(5) DEFAULT NULL,
+  orther_clinic varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- patients in a warfarin clinic (column order: the screen reads idwarfarin and diag as columns 2 and 3)
+CREATE TABLE IF NOT EXISTS my_tbl_on_warfarin (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  idwarfarin int DEFAULT NULL,
+  diag varchar(250) DEFAULT NULL,
+  date_on date DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
+  idwarfarin int NOT NULL AUTO_INCREMENT,
+  name_warfarin varchar(150) DEFAULT NULL,
+  PRIMARY KEY (idwarfarin)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- feature switches, st Y/N (f_function_set, which reads name then st by position; use_function)
+CREATE TABLE IF NOT EXISTS name_function (
+  name_function varchar(255) NOT NULL,
+  st varchar(1) DEFAULT 'N',
+  PRIMARY KEY (name_function)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- non-fatal drug interactions (f_main_opd.nonfatal_di lists columns 1 to 3 by position)
+CREATE TABLE IF NOT EXISTS nonfatal_di (
+  id int NOT NULL AUTO_INCREMENT,
+  objectdrug varchar(250) DEFAULT NULL,
+  precipitatedrug varchar(250) DEFAULT NULL,
+  note text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items whose RDU summary sticker was printed (f_main_opd.insert_pirint)
+CREATE TABLE IF NOT EXISTS opd_print (
+  id int NOT NULL AUTO_INCREMENT,
+  hos_guid varchar(38) DEFAULT NULL,
+  print_status varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- shifts (login combo; opdipd.dtconsult)
 CREATE TABLE IF NOT EXISTS ot (
   ot varchar(2) NOT NULL,
@@ -176,11 +527,39 @@ CREATE TABLE IF NOT EXISTS ot (
   PRIMARY KEY (ot)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- palliative-care patients (st_dead 'Y' in care)
+CREATE TABLE IF NOT EXISTS patient_palative (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  st_dead varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- LINE group tokens by ward or purpose ('wait_time' f_main.linewt, 'me' opdipd.line_me)
 CREATE TABLE IF NOT EXISTS pct (
   id int NOT NULL AUTO_INCREMENT,
   ward varchar(50) DEFAULT NULL,
   linetxt varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- queue numbers waiting to be announced (called at a channel), and those announced
+CREATE TABLE IF NOT EXISTS queue_q (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel int DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS queue_q1 (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel int DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  recall varchar(1) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -253,6 +632,90 @@ CREATE TABLE IF NOT EXISTS recipient (
   PRIMARY KEY (idrecipient)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- prescriptions sent by post (f_main_opd address menu)
+CREATE TABLE IF NOT EXISTS rxsystem (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  rxdate datetime DEFAULT NULL,
+  rxsystem varchar(20) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- clinics for which a check is on (namecheck 'lostoapp': missed or early appointments)
+CREATE TABLE IF NOT EXISTS spcltycheck (
+  id int NOT NULL AUTO_INCREMENT,
+  namecheck varchar(50) DEFAULT NULL,
+  spcltyname varchar(150) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
+CREATE TABLE IF NOT EXISTS stock_code (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  st varchar(1) DEFAULT 'Y',
+  type_drug varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled drugs keyed for patients (IPD dispensing), counted until a cut sets id_stock_cut
+CREATE TABLE IF NOT EXISTS stock_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  hos_guid varchar(38) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  id_stock_cut int DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  timekey datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, id_stock_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- alert rules (f_allert_setting): drugs of an item (column 1 is icode)
+CREATE TABLE IF NOT EXISTS t_allert_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  id_allert_items int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- alert rule groups (3 duplicate drugs, 5 drug with ICD10, 7 asthma RDU ...), use_status Y/N
+CREATE TABLE IF NOT EXISTS t_allert_group (
+  id_allert int NOT NULL AUTO_INCREMENT,
+  name_allert varchar(150) DEFAULT NULL,
+  use_status varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_allert)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- alert rule items in the column order f_allert_setting reads them; lab_equation < <= > >= = lab_value
+CREATE TABLE IF NOT EXISTS t_allert_items (
+  id_items_allert int NOT NULL AUTO_INCREMENT,
+  id_allert int DEFAULT NULL,
+  items_allert varchar(150) DEFAULT NULL,
+  lab_equation varchar(5) DEFAULT NULL,
+  lab_value varchar(20) DEFAULT NULL,
+  message_allert text,
+  status_items varchar(1) DEFAULT NULL,
+  icd10 varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id_items_allert)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- labs of an alert rule item (column 1 is the lab code)
+CREATE TABLE IF NOT EXISTS t_allert_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_items_code int DEFAULT NULL,
+  id_allert_items int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- assessments; idassessment from opdipd.id_auto
 CREATE TABLE IF NOT EXISTS t_assessment (
   idassessment int NOT NULL,
@@ -281,6 +744,14 @@ CREATE TABLE IF NOT EXISTS t_autoid (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- dispensing channels of a service point
+CREATE TABLE IF NOT EXISTS t_ch (
+  id int NOT NULL AUTO_INCREMENT,
+  ch varchar(5) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- checks of allergy records from other facilities (f_drugallergy, f_allergy_other)
 CREATE TABLE IF NOT EXISTS t_chk_all (
   id int NOT NULL AUTO_INCREMENT,
@@ -296,6 +767,29 @@ CREATE TABLE IF NOT EXISTS t_chk_all (
   txtnote text,
   PRIMARY KEY (id),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug with a lab result in a range, or containing a text (f_main_opd.druglab_opd)
+CREATE TABLE IF NOT EXISTS t_chk_drug_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_group varchar(50) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  labmin double DEFAULT NULL,
+  labmax double DEFAULT NULL,
+  lab_txt varchar(50) DEFAULT NULL,
+  msg text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug with a vital sign in a range (vts: bps, bpd, pulse, temperature; f_main_opd.drugvts_opd)
+CREATE TABLE IF NOT EXISTS t_chk_drug_vts (
+  id int NOT NULL AUTO_INCREMENT,
+  vts varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  min_value double DEFAULT NULL,
+  max_value double DEFAULT NULL,
+  msg text,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- pharmacy consults (opdipd.dtconsult, consult/C_consult, F_IPD_RP)
@@ -358,6 +852,12 @@ CREATE TABLE IF NOT EXISTS t_consult_name (
   PRIMARY KEY (idconsult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- epoetin drugs (f_main_opd.check_epo)
+CREATE TABLE IF NOT EXISTS t_drug_epoetin (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- allergy records from other facilities by citizen id (opdipd.drugallergy, f_drugallergy)
 CREATE TABLE IF NOT EXISTS t_drugallergy (
   id int NOT NULL AUTO_INCREMENT,
@@ -372,11 +872,24 @@ CREATE TABLE IF NOT EXISTS t_drugallergy (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- chronic drugs whose quantity is checked against the appointment (load_mr)
+CREATE TABLE IF NOT EXISTS t_drugcode_continuous (
+  drugcode varchar(10) NOT NULL,
+  PRIMARY KEY (drugcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- income groups shown on the dispensing screen (load_mr; none set stops it with a message)
+CREATE TABLE IF NOT EXISTS t_income (
+  income varchar(3) NOT NULL,
+  PRIMARY KEY (income)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- the pharmacy's lab groups (eGFR, Creatinine, INR ...; oi.lab, f_lab_pharms)
 CREATE TABLE IF NOT EXISTS t_lab_group (
   lab_group varchar(50) NOT NULL,
   lab_group_short varchar(50) DEFAULT NULL,
   i_last_lab int DEFAULT 0,
+  mr_no int DEFAULT NULL,
   PRIMARY KEY (lab_group)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -389,6 +902,25 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   KEY lab_group (lab_group)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- first queue number of each line of a service point (oi.c_q.q_start_mainopd)
+CREATE TABLE IF NOT EXISTS t_q_start (
+  id int NOT NULL AUTO_INCREMENT,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  number int DEFAULT NULL,
+  channel int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- dispensing notes written to the hospital's rx_operator (mndelnote deletes both)
+CREATE TABLE IF NOT EXISTS t_rx_operator (
+  id int NOT NULL AUTO_INCREMENT,
+  rx_operator_id int DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  loginname varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- SQL statements that failed (opdipd.sqlprofile)
 CREATE TABLE IF NOT EXISTS t_sql_profile (
   id int NOT NULL AUTO_INCREMENT,
@@ -398,6 +930,26 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- a patient's sticky note on the OPD screen
+CREATE TABLE IF NOT EXISTS t_stickynote_opd (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  stickynote text,
+  date_time datetime DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tablets a day of a usage code (load_mr reads column 1)
+CREATE TABLE IF NOT EXISTS t_usage_cal (
+  usage_code varchar(10) NOT NULL,
+  tab_per_day double DEFAULT NULL,
+  PRIMARY KEY (usage_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
@@ -417,4 +969,13 @@ CREATE TABLE IF NOT EXISTS tptotpu (
   tp varchar(20) NOT NULL,
   tpu varchar(20) DEFAULT NULL,
   PRIMARY KEY (tp)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- warfarin assessments by visit (needed before saving for a clinic patient, hospital 10709)
+CREATE TABLE IF NOT EXISTS warfarin_profile (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  date_chk date DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

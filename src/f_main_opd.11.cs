@@ -19,6 +19,8 @@ namespace PharMS
     {
         #region Define
 
+        // repeats f_main_opd.cs: built once there
+#if SPLIT_REPEAT
         private string an;
         public string ot;
         private string doctorcode;
@@ -57,7 +59,11 @@ namespace PharMS
         private Label user_sticky;
         private string orderdoctortype;
         private int c_drugliquid;
+#endif
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string sex;
+#endif
         #endregion Define
 
 

@@ -17,7 +17,10 @@ namespace PharMS
 {
     public partial class f_main_opd : Form
     {
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string sex;
+#endif
 
         private static string esc(string value)
         {

@@ -11,7 +11,10 @@ namespace PharMS
 {
     public partial class f_main_opd : Form
     {
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string sex;
+#endif
 
         void druglab_opd()
         {
@@ -814,7 +817,7 @@ where vn = '" + vn.Text + "' and icode_c = '" + icodez.Substring(0, icodez.Lengt
                                 sql = @"INSERT INTO `db_phar`.`drug_combine_log` 
 (`id`, `icode_c`, `vn`, `hn`, `an`
 , `date_alert`, `confirm`, `user_confirm`,drug_group_id ) 
-VALUES (" + idx + ", '" + icodez.Substring(0, icodez.Length - 1) + "', '" + vn.Text + "', '" + f_main_ipd.hn_ipd_st + "', NULL " +
+VALUES (" + idx + ", '" + icodez.Substring(0, icodez.Length - 1) + "', '" + vn.Text + "', '" + hn_st + "', NULL " +
                                     ", '" + dt + "', 'N', '" + f_login.loginname_st + "', '" + dr1["drug_group_id"].ToString() + "');";
                                 ConnectionStr.executsql_intra(sql);
                             }

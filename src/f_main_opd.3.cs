@@ -131,7 +131,10 @@ namespace PharMS
 
         }//จบ function ค้นหา
 
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string vn_in_day;
+#endif
         /// <summary>
         /// Builds a quoted, comma-separated VN list for the chosen date, ready to drop into an IN
         /// clause. For example two visits give '660101080001','660101080002'.
@@ -184,7 +187,10 @@ namespace PharMS
 
 
 
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string sex;
+#endif
         public void vn_now()
         {
             // An empty list means no visit today. The query is skipped because IN () would be a

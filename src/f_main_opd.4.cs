@@ -11,7 +11,10 @@ namespace PharMS
 {
     public partial class f_main_opd : Form
     {
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string vn_in_day;
+#endif
 
         public void load_mr()
         {

@@ -13,10 +13,13 @@ namespace PharMS
     public partial class f_main_opd : Form
     {
 
+        // repeats f_main_opd.cs: built once there
+#if SPLIT_REPEAT
         private static string sql_text(string value)
         {
             return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value ?? "");
         }
+#endif
 
         private void bt_lab_Click(object sender, EventArgs e)
         {

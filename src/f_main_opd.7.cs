@@ -618,8 +618,9 @@ namespace PharMS
         public static byte[] ImageToByte_qr(System.Drawing.Image img)
         {           
             ImageConverter converter = new ImageConverter();
-            // A null image, as when no QR was drawn for an item, gives null from ImageConverter,
-            // so the byte column is left empty.
+            // A null image, as when no QR was drawn for an item, leaves the byte column empty
+            // (Mono's ImageConverter gives the text "(none)" for it, not a byte array).
+            if (img == null) return null;
             return (byte[])converter.ConvertTo(img, typeof(byte[]));
 
         }

@@ -621,7 +621,10 @@ namespace PharMS
             f_drugoapp.ShowDialog();
         }
 
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string vn_in_day;
+#endif
         private void button10_Click(object sender, EventArgs e)
         {
                 if (ch.SelectedIndex == -1)
@@ -843,6 +846,8 @@ and pay = 'Y'";
 
         }
 
+        // repeats f_main_opd.cs: built once there
+#if SPLIT_REPEAT
         private static string sql_text(string value)
         {
             if (value == null)
@@ -851,5 +856,6 @@ and pay = 'Y'";
             }
             return value.Replace("\\", "\\\\").Replace("'", "''");
         }
+#endif
     }
 }

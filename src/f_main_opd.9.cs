@@ -19,7 +19,10 @@ namespace PharMS
 {
     public partial class f_main_opd : Form
     {
+        // repeats f_main_opd.15.cs: built once there
+#if SPLIT_REPEAT
         public static string sex;
+#endif
 
         /// <summary>
         /// Null becomes an empty string, so a missing value is compared against '' rather than

@@ -9,6 +9,22 @@ CREATE TABLE IF NOT EXISTS allergy_relation (
   PRIMARY KEY (allergy_relation_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- admissions' diagnoses (chk_drug_icd10 of the dispensing screens)
+CREATE TABLE IF NOT EXISTS an_stat (
+  an varchar(9) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
+  PRIMARY KEY (an),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS clinic (
   clinic varchar(3) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -34,6 +50,132 @@ CREATE TABLE IF NOT EXISTS doctor (
   PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS doctor_position (
+  id int NOT NULL,
+  name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug-related problems recorded in the hospital system (f_main_opd.drphosxp)
+CREATE TABLE IF NOT EXISTS drp_cause (
+  drp_cause_id int NOT NULL,
+  drp_cause_name varchar(250) DEFAULT NULL,
+  drp_cause_group_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drp_cause_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_cause_group (
+  drp_cause_group_code varchar(10) NOT NULL,
+  drp_cause_group_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_cause_group_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_discover_type (
+  drp_discover_type_id int NOT NULL,
+  drp_discover_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_discover_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_intervention_type (
+  drp_intervention_type_id int NOT NULL,
+  drp_intervention_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_intervention_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_outcome_type (
+  drp_outcome_type_id int NOT NULL,
+  drp_outcome_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_outcome_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_problem (
+  drp_problem_id int NOT NULL,
+  drp_problem_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_problem_list (
+  drp_problem_list_id int NOT NULL,
+  drp_regist_id int DEFAULT NULL,
+  drp_problem_id int DEFAULT NULL,
+  drp_problem_type_id int DEFAULT NULL,
+  drp_discover_type_id int DEFAULT NULL,
+  drp_cause_id int DEFAULT NULL,
+  drp_cause_group_code varchar(10) DEFAULT NULL,
+  drp_intervention_type_id_1 int DEFAULT NULL,
+  drp_intervention_type_id_2 int DEFAULT NULL,
+  drp_intervention_type_id_3 int DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  need_follow_up varchar(1) DEFAULT NULL,
+  drp_problem_note text,
+  intervention_note text,
+  drp_datetime datetime DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_list_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_problem_type (
+  drp_problem_type_id int NOT NULL,
+  drp_problem_type_name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_type_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drp_regist (
+  drp_regist_id int NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  department varchar(100) DEFAULT NULL,
+  officer_id int DEFAULT NULL,
+  drp_regist_date date DEFAULT NULL,
+  drp_problem_type_id int DEFAULT NULL,
+  drp_discover_type_id int DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
+  intervention_time_min int DEFAULT NULL,
+  medication_name varchar(250) DEFAULT NULL,
+  medication_active_substance varchar(250) DEFAULT NULL,
+  drp_description_text text,
+  PRIMARY KEY (drp_regist_id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug-drug interactions by generic name (check_old_prescription 'Y': against the last months' drugs)
+CREATE TABLE IF NOT EXISTS drug_interaction (
+  drug_interaction_id int NOT NULL AUTO_INCREMENT,
+  drugname1 varchar(150) DEFAULT NULL,
+  drugname2 varchar(150) DEFAULT NULL,
+  note text,
+  severity varchar(50) DEFAULT NULL,
+  check_old_prescription varchar(1) DEFAULT NULL,
+  PRIMARY KEY (drug_interaction_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_monograph (
+  icode varchar(7) NOT NULL,
+  classification varchar(150) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- QR codes printed on drug stickers
+CREATE TABLE IF NOT EXISTS drug_qr (
+  code varchar(20) NOT NULL,
+  url varchar(250) DEFAULT NULL,
+  PRIMARY KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- essential drug list
+CREATE TABLE IF NOT EXISTS drugessential (
+  icode varchar(7) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drughint (
+  hc varchar(10) NOT NULL,
+  hinttext varchar(250) DEFAULT NULL,
+  PRIMARY KEY (hc)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -51,6 +193,19 @@ CREATE TABLE IF NOT EXISTS drugitems (
   sks_drug_code varchar(30) DEFAULT NULL,
   sks_product_category_id int DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
+  hintcode varchar(10) DEFAULT NULL,
+  drugaccount varchar(10) DEFAULT NULL,
+  continuous varchar(1) DEFAULT NULL,
+  therapeutic varchar(250) DEFAULT NULL,
+  thai_name varchar(200) DEFAULT NULL,
+  sks_dfs_text varchar(200) DEFAULT NULL,
+  show_notify varchar(1) DEFAULT NULL,
+  show_notify_text text,
+  show_pregnancy_alert varchar(1) DEFAULT NULL,
+  pregnancy_notify_text text,
+  breast_feeding_alert_text text,
+  unitprice double DEFAULT NULL,
+  oldcode varchar(20) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -67,7 +222,16 @@ CREATE TABLE IF NOT EXISTS drugusage (
   name1 varchar(200) DEFAULT NULL,
   name2 varchar(200) DEFAULT NULL,
   name3 varchar(200) DEFAULT NULL,
+  iperday double DEFAULT NULL,
+  iperdose double DEFAULT NULL,
   PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergy screening results of opdscreen.found_allergy
+CREATE TABLE IF NOT EXISTS found_allergy_type (
+  found_allergy varchar(1) NOT NULL,
+  found_allergy_type_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (found_allergy)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- health facilities of the country
@@ -78,6 +242,12 @@ CREATE TABLE IF NOT EXISTS hospcode (
   amppart varchar(2) DEFAULT NULL,
   hospital_type_id int DEFAULT NULL,
   PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS icd101 (
+  code varchar(9) NOT NULL,
+  name varchar(250) DEFAULT NULL,
+  PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- charge groups (opitemrece.income; class_main.finance_disp)
@@ -104,6 +274,8 @@ CREATE TABLE IF NOT EXISTS ipt (
 CREATE TABLE IF NOT EXISTS ipt_order_no (
   order_no varchar(12) NOT NULL,
   an varchar(9) DEFAULT NULL,
+  order_type varchar(5) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
   PRIMARY KEY (order_no),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -129,6 +301,12 @@ CREATE TABLE IF NOT EXISTS lab_head (
   PRIMARY KEY (lab_order_number),
   KEY hn (hn),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS lab_items (
+  lab_items_code int NOT NULL,
+  lab_items_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (lab_items_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- results of each lab order
@@ -174,6 +352,13 @@ CREATE TABLE IF NOT EXISTS oapp (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS officer (
+  officer_id int NOT NULL AUTO_INCREMENT,
+  officer_doctor_code varchar(7) DEFAULT NULL,
+  officer_name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (officer_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug allergies recorded at this hospital
 CREATE TABLE IF NOT EXISTS opd_allergy (
   hn varchar(9) NOT NULL,
@@ -204,6 +389,15 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   pulse int DEFAULT NULL,
   temperature decimal(4,1) DEFAULT NULL,
   cc text,
+  pe text,
+  hpi text,
+  pmh text,
+  fh text,
+  fbs double DEFAULT NULL,
+  rr int DEFAULT NULL,
+  pregnancy varchar(1) DEFAULT NULL,
+  breast_feeding varchar(1) DEFAULT NULL,
+  found_allergy varchar(1) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -226,7 +420,17 @@ CREATE TABLE IF NOT EXISTS opi_dispense (
   usage_line1 varchar(200) DEFAULT NULL,
   usage_line2 varchar(200) DEFAULT NULL,
   usage_line3 varchar(200) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (hos_guid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- QR code of an item's drug use (RDU) per visit and item number
+CREATE TABLE IF NOT EXISTS opi_dispense_dru (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  item_no int DEFAULT NULL,
+  qr_code varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- ordered items
@@ -247,8 +451,24 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   sum_price double DEFAULT NULL,
   finance_number varchar(20) DEFAULT NULL,
   income varchar(2) DEFAULT NULL,
+  item_no int DEFAULT NULL,
+  paidst varchar(2) DEFAULT NULL,
+  cost double DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  dep_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items marked dispensed, written at the save (hospital write connection)
+CREATE TABLE IF NOT EXISTS opitemrece_pay (
+  hos_guid varchar(38) NOT NULL,
+  pay_staff varchar(7) DEFAULT NULL,
+  pay_datetime datetime DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  hos_guid_ext varchar(38) DEFAULT NULL,
+  PRIMARY KEY (hos_guid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- visits as registered (queue number oqueue, time, where the patient is now)
@@ -274,6 +494,34 @@ CREATE TABLE IF NOT EXISTS ovst (
   KEY vstdate (vstdate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS ovst_doctor_diag (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  doctor_code varchar(7) DEFAULT NULL,
+  diag_text text,
+  PRIMARY KEY (id),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- reasons given for a non-essential drug
+CREATE TABLE IF NOT EXISTS ovst_presc_ned (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  presc_reason varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the room and doctor that keyed a visit's prescription
+CREATE TABLE IF NOT EXISTS ovst_rx_room (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  depcode varchar(3) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- OPD diagnoses
 CREATE TABLE IF NOT EXISTS ovstdiag (
   ovst_diag_id int NOT NULL AUTO_INCREMENT,
@@ -284,6 +532,12 @@ CREATE TABLE IF NOT EXISTS ovstdiag (
   diagtype varchar(1) DEFAULT NULL,
   PRIMARY KEY (ovst_diag_id),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS paidst (
+  paidst varchar(2) NOT NULL,
+  name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (paidst)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS patient (
@@ -300,9 +554,110 @@ CREATE TABLE IF NOT EXISTS patient (
   chwpart varchar(2) DEFAULT NULL,
   amppart varchar(2) DEFAULT NULL,
   tmbpart varchar(2) DEFAULT NULL,
+  road varchar(100) DEFAULT NULL,
+  informaddr varchar(250) DEFAULT NULL,
+  mobile_phone_number varchar(20) DEFAULT NULL,
+  hometel varchar(20) DEFAULT NULL,
+  informtel varchar(20) DEFAULT NULL,
+  addr_soi varchar(100) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hn),
   KEY cid (cid),
   KEY fname (fname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS patient_image (
+  hn varchar(9) NOT NULL,
+  image longblob,
+  PRIMARY KEY (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the doctor of a visit's prescription queue
+CREATE TABLE IF NOT EXISTS pq_doctor (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- notes on a patient
+CREATE TABLE IF NOT EXISTS ptnote (
+  ptnote_id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  ptnote text,
+  plain_text text,
+  note_staff varchar(50) DEFAULT NULL,
+  note_datetime datetime DEFAULT NULL,
+  public_note varchar(1) DEFAULT NULL,
+  groupname varchar(100) DEFAULT NULL,
+  expire_date date DEFAULT NULL,
+  has_expired varchar(1) DEFAULT NULL,
+  noteflag varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ptnote_id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS pttype (
+  pttype varchar(2) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  hipdata_code varchar(10) DEFAULT NULL,
+  pcode varchar(5) DEFAULT NULL,
+  PRIMARY KEY (pttype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tablets per time of day of a usage code (RDU summary sticker)
+CREATE TABLE IF NOT EXISTS rdu_setting_usage (
+  drugusage varchar(7) NOT NULL,
+  qty_per_day double DEFAULT NULL,
+  qty_morning double DEFAULT NULL,
+  qty_midday double DEFAULT NULL,
+  qty_evening double DEFAULT NULL,
+  qty_bedtime double DEFAULT NULL,
+  PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- dispensing record of a visit in the hospital system (written at the save when hos_config.dispens = 1)
+CREATE TABLE IF NOT EXISTS rx_operator (
+  rx_operator_id int NOT NULL,
+  vn varchar(13) DEFAULT NULL,
+  lock_order varchar(1) DEFAULT NULL,
+  login varchar(50) DEFAULT NULL,
+  rx_time time DEFAULT NULL,
+  pay varchar(1) DEFAULT NULL,
+  rx_print varchar(1) DEFAULT NULL,
+  check_staff varchar(50) DEFAULT NULL,
+  pay_staff varchar(50) DEFAULT NULL,
+  print_count int DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  note text,
+  prepare_rx varchar(1) DEFAULT NULL,
+  order_date date DEFAULT NULL,
+  prepare_staff varchar(50) DEFAULT NULL,
+  prepare_date_time datetime DEFAULT NULL,
+  print_rcpt varchar(1) DEFAULT NULL,
+  allow_rx_edit varchar(1) DEFAULT NULL,
+  rx_depcode varchar(3) DEFAULT NULL,
+  pay_depcode varchar(10) DEFAULT NULL,
+  print_depcode varchar(3) DEFAULT NULL,
+  call_time datetime DEFAULT NULL,
+  call_pay varchar(1) DEFAULT NULL,
+  hos_guid varchar(38) DEFAULT NULL,
+  PRIMARY KEY (rx_operator_id),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS rx_operator_log (
+  rx_operator_log_id int NOT NULL,
+  log_datetime datetime DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  log_staff varchar(50) DEFAULT NULL,
+  check_staff varchar(50) DEFAULT NULL,
+  pay_staff varchar(50) DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  prepare_staff varchar(50) DEFAULT NULL,
+  log_type varchar(10) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (rx_operator_log_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs and supplies together
@@ -311,7 +666,26 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   name varchar(200) DEFAULT NULL,
   strength varchar(100) DEFAULT NULL,
   units varchar(50) DEFAULT NULL,
+  ename varchar(200) DEFAULT NULL,
+  cost double DEFAULT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- running numbers by name (rx_operator_id, rx_operator_log_id ...)
+CREATE TABLE IF NOT EXISTS serial (
+  name varchar(50) NOT NULL,
+  serial_no int DEFAULT 0,
+  PRIMARY KEY (name)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- service times of a visit (service16: dispensing)
+CREATE TABLE IF NOT EXISTS service_time (
+  vn varchar(13) NOT NULL,
+  staff varchar(50) DEFAULT NULL,
+  service16 time DEFAULT NULL,
+  service16_dep varchar(10) DEFAULT NULL,
+  last_send_time datetime DEFAULT NULL,
+  PRIMARY KEY (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- special usage text
@@ -349,6 +723,22 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  pttypeno varchar(30) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  age_m int DEFAULT NULL,
+  age_d int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  dx_doctor varchar(7) DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
+  income double DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
