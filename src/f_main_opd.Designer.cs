@@ -820,7 +820,7 @@ namespace PharMS
             // bt_lab_smart
             // 
             this.bt_lab_smart.Location = new System.Drawing.Point(70, 118);
-            this.bt_lab_smart.Size = new System.Drawing.Size(75, 26);
+            this.bt_lab_smart.Size = new System.Drawing.Size(70, 26);
             this.bt_lab_smart.Text = "Lab smart";
             this.bt_lab_smart.UseVisualStyleBackColor = true;
             this.bt_lab_smart.Name = "bt_lab_smart";
@@ -1816,7 +1816,7 @@ namespace PharMS
             // 
             // bt_consult
             // 
-            this.bt_consult.Location = new System.Drawing.Point(149, 118);
+            this.bt_consult.Location = new System.Drawing.Point(144, 118);
             this.bt_consult.Size = new System.Drawing.Size(65, 26);
             this.bt_consult.Text = "Consult";
             this.bt_consult.UseVisualStyleBackColor = true;
@@ -1882,7 +1882,7 @@ namespace PharMS
             // 
             // button7
             // 
-            this.button7.Location = new System.Drawing.Point(873, 118);
+            this.button7.Location = new System.Drawing.Point(858, 118);
             this.button7.Size = new System.Drawing.Size(60, 26);
             this.button7.Text = "การเงิน";
             this.button7.UseVisualStyleBackColor = true;
@@ -2141,7 +2141,7 @@ namespace PharMS
             // txt_ed
             // 
             this.txt_ed.Location = new System.Drawing.Point(50, 6);
-            this.txt_ed.Size = new System.Drawing.Size(70, 23);
+            this.txt_ed.Size = new System.Drawing.Size(55, 23);
             this.txt_ed.Name = "txt_ed";
             // 
             // label36
@@ -2154,7 +2154,7 @@ namespace PharMS
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(6, 34);
+            this.label37.Location = new System.Drawing.Point(109, 6);
             this.label37.Size = new System.Drawing.Size(40, 23);
             this.label37.Text = "NED";
             this.label37.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2162,19 +2162,19 @@ namespace PharMS
             // 
             // txt_ned
             // 
-            this.txt_ned.Location = new System.Drawing.Point(50, 34);
-            this.txt_ned.Size = new System.Drawing.Size(70, 23);
+            this.txt_ned.Location = new System.Drawing.Point(153, 6);
+            this.txt_ned.Size = new System.Drawing.Size(55, 23);
             this.txt_ned.Name = "txt_ned";
             // 
             // txt_nondrug
             // 
-            this.txt_nondrug.Location = new System.Drawing.Point(50, 62);
-            this.txt_nondrug.Size = new System.Drawing.Size(70, 23);
+            this.txt_nondrug.Location = new System.Drawing.Point(50, 34);
+            this.txt_nondrug.Size = new System.Drawing.Size(55, 23);
             this.txt_nondrug.Name = "txt_nondrug";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(6, 62);
+            this.label38.Location = new System.Drawing.Point(6, 34);
             this.label38.Size = new System.Drawing.Size(40, 23);
             this.label38.Text = "ไม่ใช่ยา";
             this.label38.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2182,7 +2182,7 @@ namespace PharMS
             // 
             // bt_hosxp_note
             // 
-            this.bt_hosxp_note.Location = new System.Drawing.Point(218, 118);
+            this.bt_hosxp_note.Location = new System.Drawing.Point(213, 118);
             this.bt_hosxp_note.Size = new System.Drawing.Size(55, 26);
             this.bt_hosxp_note.Text = "Note";
             this.bt_hosxp_note.UseVisualStyleBackColor = true;
@@ -2191,7 +2191,7 @@ namespace PharMS
             // 
             // bt_allergy
             // 
-            this.bt_allergy.Location = new System.Drawing.Point(277, 118);
+            this.bt_allergy.Location = new System.Drawing.Point(272, 118);
             this.bt_allergy.Size = new System.Drawing.Size(55, 26);
             this.bt_allergy.Text = "แพ้ยา";
             this.bt_allergy.UseVisualStyleBackColor = true;
@@ -2200,21 +2200,21 @@ namespace PharMS
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(80, 118);
-            this.label39.Size = new System.Drawing.Size(50, 23);
+            this.label39.Location = new System.Drawing.Point(109, 62);
+            this.label39.Size = new System.Drawing.Size(40, 23);
             this.label39.Text = "รายการ";
             this.label39.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label39.Name = "label39";
             // 
             // txt_item
             // 
-            this.txt_item.Location = new System.Drawing.Point(134, 118);
+            this.txt_item.Location = new System.Drawing.Point(153, 62);
             this.txt_item.Size = new System.Drawing.Size(40, 23);
             this.txt_item.Name = "txt_item";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(178, 118);
+            this.label40.Location = new System.Drawing.Point(197, 62);
             this.label40.Size = new System.Drawing.Size(10, 23);
             this.label40.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label40.Name = "label40";
@@ -2316,7 +2316,7 @@ namespace PharMS
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(6, 90);
+            this.label41.Location = new System.Drawing.Point(109, 34);
             this.label41.Size = new System.Drawing.Size(40, 23);
             this.label41.Text = "รวม";
             this.label41.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2324,13 +2324,13 @@ namespace PharMS
             // 
             // txt_toltal
             // 
-            this.txt_toltal.Location = new System.Drawing.Point(50, 90);
-            this.txt_toltal.Size = new System.Drawing.Size(70, 23);
+            this.txt_toltal.Location = new System.Drawing.Point(153, 34);
+            this.txt_toltal.Size = new System.Drawing.Size(55, 23);
             this.txt_toltal.Name = "txt_toltal";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(124, 90);
+            this.label42.Location = new System.Drawing.Point(6, 62);
             this.label42.Size = new System.Drawing.Size(40, 23);
             this.label42.Text = "ชำระ";
             this.label42.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2338,8 +2338,8 @@ namespace PharMS
             // 
             // txt_paid
             // 
-            this.txt_paid.Location = new System.Drawing.Point(6, 118);
-            this.txt_paid.Size = new System.Drawing.Size(70, 23);
+            this.txt_paid.Location = new System.Drawing.Point(50, 62);
+            this.txt_paid.Size = new System.Drawing.Size(55, 23);
             this.txt_paid.Name = "txt_paid";
             this.txt_paid.TextChanged += new System.EventHandler(this.txt_paid_TextChanged);
             // 
@@ -2353,8 +2353,8 @@ namespace PharMS
             // 
             // bt_refresh_mr
             // 
-            this.bt_refresh_mr.Location = new System.Drawing.Point(937, 118);
-            this.bt_refresh_mr.Size = new System.Drawing.Size(65, 26);
+            this.bt_refresh_mr.Location = new System.Drawing.Point(922, 118);
+            this.bt_refresh_mr.Size = new System.Drawing.Size(60, 26);
             this.bt_refresh_mr.Text = "Refresh";
             this.bt_refresh_mr.UseVisualStyleBackColor = true;
             this.bt_refresh_mr.Name = "bt_refresh_mr";
@@ -2375,8 +2375,8 @@ namespace PharMS
             // 
             // bt_note
             // 
-            this.bt_note.Location = new System.Drawing.Point(336, 118);
-            this.bt_note.Size = new System.Drawing.Size(80, 26);
+            this.bt_note.Location = new System.Drawing.Point(331, 118);
+            this.bt_note.Size = new System.Drawing.Size(75, 26);
             this.bt_note.Text = "Clinic note";
             this.bt_note.UseVisualStyleBackColor = true;
             this.bt_note.Name = "bt_note";
@@ -2495,7 +2495,7 @@ namespace PharMS
             // 
             // bt_cal
             // 
-            this.bt_cal.Location = new System.Drawing.Point(420, 118);
+            this.bt_cal.Location = new System.Drawing.Point(410, 118);
             this.bt_cal.Size = new System.Drawing.Size(50, 26);
             this.bt_cal.Text = "CrCl";
             this.bt_cal.UseVisualStyleBackColor = true;
@@ -2781,7 +2781,7 @@ namespace PharMS
             // 
             // button17
             // 
-            this.button17.Location = new System.Drawing.Point(607, 118);
+            this.button17.Location = new System.Drawing.Point(597, 118);
             this.button17.Size = new System.Drawing.Size(60, 26);
             this.button17.Text = "ยารวม";
             this.button17.UseVisualStyleBackColor = true;
@@ -2866,7 +2866,7 @@ namespace PharMS
             // 
             // button18
             // 
-            this.button18.Location = new System.Drawing.Point(474, 118);
+            this.button18.Location = new System.Drawing.Point(464, 118);
             this.button18.Size = new System.Drawing.Size(65, 26);
             this.button18.Text = "ขนาดยา";
             this.button18.UseVisualStyleBackColor = true;
@@ -2904,7 +2904,7 @@ namespace PharMS
             // 
             // button14
             // 
-            this.button14.Location = new System.Drawing.Point(543, 118);
+            this.button14.Location = new System.Drawing.Point(533, 118);
             this.button14.Size = new System.Drawing.Size(60, 26);
             this.button14.Text = "อนามัย";
             this.button14.UseVisualStyleBackColor = true;
@@ -3177,7 +3177,7 @@ namespace PharMS
             // 
             this.panel2.Controls.Add(this.tableLayoutPanel1);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel2.Size = new System.Drawing.Size(1030, 116);
+            this.panel2.Size = new System.Drawing.Size(1030, 136);
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel2.Name = "panel2";
             // 
@@ -3187,7 +3187,7 @@ namespace PharMS
             this.tableLayoutPanel1.Controls.Add(this.panel4, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.panel5, 2, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(1030, 116);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1030, 136);
             this.tableLayoutPanel1.ColumnCount = 3;
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 46F));
@@ -3304,7 +3304,7 @@ namespace PharMS
             // 
             // button20
             // 
-            this.button20.Location = new System.Drawing.Point(6, 149);
+            this.button20.Location = new System.Drawing.Point(986, 118);
             this.button20.Size = new System.Drawing.Size(50, 26);
             this.button20.Text = "ขยาย";
             this.button20.UseVisualStyleBackColor = true;
@@ -3420,7 +3420,7 @@ namespace PharMS
             // 
             // button21
             // 
-            this.button21.Location = new System.Drawing.Point(671, 118);
+            this.button21.Location = new System.Drawing.Point(661, 118);
             this.button21.Size = new System.Drawing.Size(55, 26);
             this.button21.Text = "ICD10";
             this.button21.UseVisualStyleBackColor = true;
@@ -3836,8 +3836,8 @@ namespace PharMS
             // 
             // button24
             // 
-            this.button24.Location = new System.Drawing.Point(730, 118);
-            this.button24.Size = new System.Drawing.Size(70, 26);
+            this.button24.Location = new System.Drawing.Point(720, 118);
+            this.button24.Size = new System.Drawing.Size(65, 26);
             this.button24.Text = "Lab-Drug";
             this.button24.UseVisualStyleBackColor = true;
             this.button24.Name = "button24";
@@ -3859,7 +3859,7 @@ namespace PharMS
             // 
             // button27
             // 
-            this.button27.Location = new System.Drawing.Point(804, 118);
+            this.button27.Location = new System.Drawing.Point(789, 118);
             this.button27.Size = new System.Drawing.Size(65, 26);
             this.button27.Text = "Walk-in";
             this.button27.UseVisualStyleBackColor = true;

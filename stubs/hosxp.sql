@@ -347,6 +347,7 @@ CREATE TABLE IF NOT EXISTS oapp (
   note varchar(255) DEFAULT NULL,
   note1 varchar(255) DEFAULT NULL,
   note2 varchar(255) DEFAULT NULL,
+  app_cause varchar(255) DEFAULT NULL,
   PRIMARY KEY (oapp_id),
   KEY hn (hn),
   KEY vn (vn)
