@@ -10,8 +10,34 @@ CREATE TABLE IF NOT EXISTS clinic_note (
   note text,
   note_user varchar(50) DEFAULT NULL,
   note_datetime datetime DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  clinic varchar(3) DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  date_time datetime DEFAULT NULL,
   PRIMARY KEY (id),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- causes of medication errors under each error type (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS cuase_error (
+  idcuase_error varchar(10) NOT NULL,
+  cuase_error varchar(255) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  PRIMARY KEY (idcuase_error)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO cuase_error (idcuase_error, cuase_error, iderrortype) VALUES
+('1', 'สั่งใช้ยาผิด', '1'), ('2', 'คัดลอกคำสั่งใช้ยาผิด', '2'), ('3', 'จัดยาผิด', '3'),
+('4', 'จ่ายยาผิด', '4'), ('5', 'ให้ยาผิด', '5'), ('6', 'ไม่ได้ติดตามผลการใช้ยา', '6');
+
+-- hospital departments that report or cause medication errors; ward_id and cid (head of the
+-- department) are the risk database's codes (f_mederror)
+CREATE TABLE IF NOT EXISTS depart (
+  depart varchar(10) NOT NULL,
+  departname varchar(150) DEFAULT NULL,
+  depart_group varchar(20) DEFAULT NULL,
+  ward_id varchar(10) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (depart)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- pharmacy service points (login combo; opdipd.GetDepCode)
@@ -19,6 +45,17 @@ CREATE TABLE IF NOT EXISTS depart_phar (
   dep_code varchar(10) NOT NULL,
   depart_phar varchar(150) DEFAULT NULL,
   PRIMARY KEY (dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- diagnoses of an admission's prescriptions, under rx_diag (rx_diag form; f_main_ipd.load_rxdiag)
+CREATE TABLE IF NOT EXISTS diag (
+  id int NOT NULL AUTO_INCREMENT,
+  id_rx_diag int DEFAULT NULL,
+  diagtext varchar(255) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_rx_diag (id_rx_diag)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- doctors' positions for the prescription header (f_main_opd.doctorposition)
@@ -33,6 +70,20 @@ CREATE TABLE IF NOT EXISTS doctor_position (
   positionname varchar(150) DEFAULT NULL,
   doctor_position_sub varchar(150) DEFAULT NULL,
   PRIMARY KEY (doctor_position)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- MAR administration times of a usage code, e.g. '06:00,14:00,22:00' (f_mar_usage; f_profile_print)
+CREATE TABLE IF NOT EXISTS doctor_usage (
+  drugusage varchar(7) NOT NULL,
+  interval_time varchar(100) DEFAULT NULL,
+  PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug codes and names (f_mederror button4 turns codes in mederror.drugcode_f into names)
+CREATE TABLE IF NOT EXISTS drug (
+  drugcode varchar(10) NOT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  PRIMARY KEY (drugcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
@@ -80,6 +131,13 @@ CREATE TABLE IF NOT EXISTS drug_combine_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- controlled drugs that need a drug use evaluation (f_main_ipd.chk_drug_due -> f_due)
+CREATE TABLE IF NOT EXISTS drug_control (
+  icode varchar(10) NOT NULL,
+  type_drug varchar(50) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- lots near expiry, shown on the alert day and on the expiry day (f_main_opd.check_drugexpire)
 CREATE TABLE IF NOT EXISTS drug_exp (
   id int NOT NULL AUTO_INCREMENT,
@@ -95,10 +153,10 @@ CREATE TABLE IF NOT EXISTS drug_exp (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drug groups (the warfarin group of f_main_opd.check_amlo_simvas, groups of drug_group_combind)
+-- drug groups by name; the group 'warfarin' lists the warfarin drugs (f_main_opd.openwarfarinprofile)
 CREATE TABLE IF NOT EXISTS drug_group (
   drug_group_id int NOT NULL AUTO_INCREMENT,
-  drug_group varchar(150) DEFAULT NULL,
+  drug_group varchar(100) DEFAULT NULL,
   PRIMARY KEY (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -116,11 +174,13 @@ CREATE TABLE IF NOT EXISTS drug_group_combine_name (
   PRIMARY KEY (drug_group_combine_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs of a drug_group
 CREATE TABLE IF NOT EXISTS drug_group_detail (
   id int NOT NULL AUTO_INCREMENT,
   drug_group_id int DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
-  PRIMARY KEY (id)
+  PRIMARY KEY (id),
+  KEY drug_group_id (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- a drug with a disease of the patient (chk_drug_icd10): the group, its drugs and its ICD10 codes
@@ -159,10 +219,34 @@ CREATE TABLE IF NOT EXISTS drug_icd_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- liquid drugs: the dose-calculator button blinks for them (f_main_opd.alertdrugliquid)
+-- liquid drugs and the volume of one bottle in ml (f_main_opd.alertdrugliquid, f_cal_dose)
 CREATE TABLE IF NOT EXISTS drug_liquid (
   icode varchar(10) NOT NULL,
+  volume decimal(8,2) DEFAULT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs that need a licence (f_main_ipd drug_ls, drug_ls_chk -> f_drugls)
+CREATE TABLE IF NOT EXISTS drug_lisenc (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs returned from a ward; id from opdipd.autoid (f_main_ipd drug return, qty from f_txt_insert)
+CREATE TABLE IF NOT EXISTS drug_return (
+  id int NOT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  qty_return varchar(20) DEFAULT NULL,
+  date_return date DEFAULT NULL,
+  date_recieve date DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  user_return varchar(50) DEFAULT NULL,
+  checkreturn varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs that raise a message on first use (f_main_opd.check_drug_use_first)
@@ -177,15 +261,20 @@ CREATE TABLE IF NOT EXISTS drug_warfarin (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- allergies recorded at other hospitals (f_main_opd.allergy_other_hos)
+-- drug allergies recorded at other hospitals, by citizen id (f_allergy_other; f_main_opd.allergy_other_hos)
 CREATE TABLE IF NOT EXISTS drugallergy_kls (
-  id int NOT NULL AUTO_INCREMENT,
   hospcode varchar(5) DEFAULT NULL,
   cid varchar(13) DEFAULT NULL,
   daterecord date DEFAULT NULL,
-  dname varchar(250) DEFAULT NULL,
-  PRIMARY KEY (id),
+  dname varchar(255) DEFAULT NULL,
   KEY cid (cid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the NHSO drug catalogue of the hospital: price of each hospital drug code (f_drugcatalog compares it with hos drugitems.unitprice)
+CREATE TABLE IF NOT EXISTS drugcatalog (
+  HOSPDRUGCODE varchar(7) NOT NULL,
+  UNITPRICE double DEFAULT NULL,
+  PRIMARY KEY (HOSPDRUGCODE)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
@@ -224,13 +313,19 @@ CREATE TABLE IF NOT EXISTS drugcounselling_head (
   PRIMARY KEY (drugcounselling)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- counselling orders still to follow (f_main_opd.load_drugconseling)
+-- drug counselling and its follow-up, follow 'Y' while open (conseling.f_conseling; f_main_opd.load_drugconseling)
 CREATE TABLE IF NOT EXISTS drugcounselling_new (
   id int NOT NULL AUTO_INCREMENT,
   hn varchar(15) DEFAULT NULL,
-  follow varchar(1) DEFAULT NULL,
   date_order date DEFAULT NULL,
-  PRIMARY KEY (id)
+  note text,
+  follow varchar(1) DEFAULT NULL,
+  user_order varchar(50) DEFAULT NULL,
+  result text,
+  date_result date DEFAULT NULL,
+  user_result varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- counselling results (drugcounselling.result1 to result3)
@@ -263,8 +358,58 @@ CREATE TABLE IF NOT EXISTS drugsetting (
   icode varchar(10) NOT NULL,
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
+  had varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug use evaluations of controlled drugs, one row per order and drug (f_due; f_main_ipd.chk_drug_due)
+CREATE TABLE IF NOT EXISTS due (
+  id int NOT NULL AUTO_INCREMENT,
+  orderno varchar(15) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  `usage` varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  type_drug varchar(50) DEFAULT NULL,
+  dx varchar(255) DEFAULT NULL,
+  indication varchar(255) DEFAULT NULL,
+  culture varchar(255) DEFAULT NULL,
+  criteria varchar(10) DEFAULT NULL,
+  doctor varchar(100) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY orderno (orderno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication errors under each cause; incident_code is the risk database's code
+CREATE TABLE IF NOT EXISTS error (
+  iderror varchar(10) NOT NULL,
+  error varchar(255) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  PRIMARY KEY (iderror)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO error (iderror, error, idcuase_error) VALUES
+('1', 'ผิดขนาด', '1'), ('2', 'ผิดขนาด', '2'), ('3', 'ผิดชนิด', '3'),
+('4', 'ผิดชนิด', '4'), ('5', 'ผิดขนาด', '5'), ('6', 'ไม่ได้ติดตามระดับยา', '6');
+
+-- medication error types; 1 to 6 are medication errors (ME), others not (f_mederror.bt_save)
+CREATE TABLE IF NOT EXISTS errortype (
+  iderrortype varchar(10) NOT NULL,
+  errortype varchar(100) DEFAULT NULL,
+  thaierrortype varchar(255) DEFAULT NULL,
+  PRIMARY KEY (iderrortype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO errortype (iderrortype, errortype, thaierrortype) VALUES
+('1', 'Prescribing error', 'ความคลาดเคลื่อนในการสั่งใช้ยา'),
+('2', 'Transcribing error', 'ความคลาดเคลื่อนในการคัดลอกคำสั่งใช้ยา'),
+('3', 'Pre-dispensing error', 'ความคลาดเคลื่อนก่อนการจ่ายยา'),
+('4', 'Dispensing error', 'ความคลาดเคลื่อนในการจ่ายยา'),
+('5', 'Administration error', 'ความคลาดเคลื่อนในการให้ยา'),
+('6', 'Monitoring error', 'ความคลาดเคลื่อนในการติดตามการใช้ยา');
 
 -- groups of drugs for an allergy to one of them (f_main_opd.allergy_duplicate)
 CREATE TABLE IF NOT EXISTS group_drug (
@@ -322,6 +467,15 @@ CREATE TABLE IF NOT EXISTS hos_config (
   warfarin_profile varchar(1) DEFAULT 'N',
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the row that f_hos_config loads and updates
+INSERT IGNORE INTO hos_config (id) VALUES (1);
+
+-- other hospitals a favipiravir row may name (f_stock_drug; HOSPITALID is shown after the patient name)
+CREATE TABLE IF NOT EXISTS hospital (
+  hospcode varchar(5) NOT NULL,
+  HOSPITALID varchar(150) DEFAULT NULL,
+  PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs dispensed one patient at a time (f_individual_disp; counted per day in f_rp_opd1)
 CREATE TABLE IF NOT EXISTS individual_disp (
@@ -334,25 +488,87 @@ CREATE TABLE IF NOT EXISTS individual_disp (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drugs dispensed one patient at a time (f_individual_disp at the save, hospital 10709)
+-- drugs dispensed one patient at a time (f_individual_drug; f_main_opd.bt_save_disp_Click)
 CREATE TABLE IF NOT EXISTS individual_drug (
   icode varchar(10) NOT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- pairs of drugs not to give within 30 days (f_main_opd.item_union): status 1 today's, 2 the earlier
-CREATE TABLE IF NOT EXISTS item_union (
+-- the text printed under the queue ticket of a service point (f_recive, f_recieve_cri); read by position: 2 = txt
+CREATE TABLE IF NOT EXISTS information_butq (
   id int NOT NULL AUTO_INCREMENT,
-  group_rp varchar(150) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  txt text,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs the patient does not take at the prescription receipt, for one patient type or all ('') (f_recive.chk_drug_recieve)
+CREATE TABLE IF NOT EXISTS item_chk_recieve (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  pttype varchar(2) DEFAULT '',
+  reason varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- groups of drugs checked together (f_itemunion; f_main_opd.item_union)
+CREATE TABLE IF NOT EXISTS item_union (
+  id int NOT NULL AUTO_INCREMENT,
+  group_rp varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of an item_union group; status 1 = ordered today, 2 = ordered in the last 30 days
 CREATE TABLE IF NOT EXISTS item_union_icode (
-  item_union_icode_id int NOT NULL AUTO_INCREMENT,
+  id int NOT NULL AUTO_INCREMENT,
   item_union int DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
   status varchar(1) DEFAULT NULL,
-  PRIMARY KEY (item_union_icode_id)
+  PRIMARY KEY (id),
+  KEY item_union (item_union)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items counted as one more item at the prescription receipt (f_items_special; f_recive.count_item_special)
+CREATE TABLE IF NOT EXISTS items_special (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ward IV-fluid requisitions (IVstockWard); iv_user_recieve / iv_date_recieve are set when the store dispenses.
+-- The column order is read by position: 3 = iv_user_recieve, 4 = iv_date_recieve.
+CREATE TABLE IF NOT EXISTS iv_order (
+  iv_order_no varchar(20) NOT NULL,
+  iv_date datetime DEFAULT NULL,
+  iv_user varchar(50) DEFAULT NULL,
+  iv_user_recieve varchar(50) DEFAULT NULL,
+  iv_date_recieve datetime DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  PRIMARY KEY (iv_order_no),
+  KEY ward (ward)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 qty_disp_true given, 8 note).
+-- qty_remain is left empty for items the ward does not ask for.
+CREATE TABLE IF NOT EXISTS iv_order_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  iv_order_no varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  code_stock varchar(20) DEFAULT NULL,
+  qty_remain varchar(10) DEFAULT NULL,
+  qty_max varchar(10) DEFAULT NULL,
+  qty_disp varchar(10) DEFAULT NULL,
+  qty_disp_true int DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY iv_order_no (iv_order_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IV fluids each ward may requisition and the most it keeps (IVstockWard.f_stock); read by position (1 icode, 2 qty_max)
+CREATE TABLE IF NOT EXISTS iv_stock (
+  ward varchar(10) NOT NULL,
+  icode varchar(10) NOT NULL,
+  qty_max int DEFAULT NULL,
+  PRIMARY KEY (ward, icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug-lab rules (generic name, lab group and the range that raises a drug event; depart O/I/OI)
@@ -425,6 +641,155 @@ CREATE TABLE IF NOT EXISTS lab_drug_result (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- per-login admin rights (f_login_group; adminmederror = 'Y' in f_mederror)
+CREATE TABLE IF NOT EXISTS login_group (
+  loginname varchar(50) NOT NULL,
+  adminopd varchar(1) DEFAULT NULL,
+  adminipd varchar(1) DEFAULT NULL,
+  adminmederror varchar(1) DEFAULT NULL,
+  admintrigger varchar(1) DEFAULT NULL,
+  PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- TPU codes known to the Thai Medicines Terminology (f_drugstroe sends a drug's TPU code only when it is here)
+CREATE TABLE IF NOT EXISTS mastertmt (
+  TPUCode varchar(20) NOT NULL,
+  PRIMARY KEY (TPUCode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- where in the work a medication error was found (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS me_process (
+  idprocess varchar(10) NOT NULL,
+  process_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idprocess)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO me_process (idprocess, process_name) VALUES
+('1', 'ตรวจสอบก่อนจ่ายยา'), ('2', 'ขณะจ่ายยา'), ('3', 'หลังจ่ายยา');
+
+-- medication errors; id from opdipd.autoid, severity the idseverity, had and casetype1 '0'/'1',
+-- userkey/userprepare/userdispens/doctor doctor codes, risk_id once sent to the risk database
+CREATE TABLE IF NOT EXISTS mederror (
+  id int NOT NULL,
+  date_save date DEFAULT NULL,
+  time_save time DEFAULT NULL,
+  date_error date DEFAULT NULL,
+  time_error time DEFAULT NULL,
+  depart_save varchar(10) DEFAULT NULL,
+  depart_error varchar(10) DEFAULT NULL,
+  ot_save varchar(2) DEFAULT NULL,
+  ot_error varchar(2) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  iderror varchar(10) DEFAULT NULL,
+  idsyncontra varchar(10) DEFAULT NULL,
+  text_ab text,
+  drugcode_f varchar(255) DEFAULT NULL,
+  drugcode_t varchar(255) DEFAULT NULL,
+  drugtype varchar(1) DEFAULT NULL,
+  druguse_f varchar(255) DEFAULT NULL,
+  druguse_t varchar(255) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  hn_f varchar(15) DEFAULT NULL,
+  hn_t varchar(15) DEFAULT NULL,
+  event text,
+  undo_event text,
+  severity varchar(1) DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  lock_me varchar(1) DEFAULT '0',
+  user_lock varchar(50) DEFAULT NULL,
+  me int DEFAULT NULL,
+  had varchar(1) DEFAULT NULL,
+  casetype1 varchar(1) DEFAULT NULL,
+  me_process varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  vn_wrong_appointment varchar(15) DEFAULT NULL,
+  userkey varchar(50) DEFAULT NULL,
+  userprepare varchar(50) DEFAULT NULL,
+  userdispens varchar(50) DEFAULT NULL,
+  doctor varchar(50) DEFAULT NULL,
+  edit varchar(1) DEFAULT NULL,
+  useredit varchar(50) DEFAULT NULL,
+  risk_id varchar(20) DEFAULT NULL,
+  risk_confirm varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY date_save (date_save)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- incident rows linked to a medication error (deleted with it, f_mederror button1)
+CREATE TABLE IF NOT EXISTS mederror_incident_srp (
+  id int NOT NULL AUTO_INCREMENT,
+  idmederror int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY idmederror (idmederror)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication reconciliation drugs of an admission (f_mr_detail; f_main_ipd MR import, f_mr_history)
+CREATE TABLE IF NOT EXISTS mr_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  id_mr int DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  `usage` varchar(255) DEFAULT NULL,
+  mr_order_status_amr varchar(20) DEFAULT NULL,
+  mr_order_staus_cont varchar(20) DEFAULT NULL,
+  mr_reason_amr varchar(255) DEFAULT NULL,
+  mr_mederror varchar(255) DEFAULT NULL,
+  amr int DEFAULT NULL,
+  cont_amr int DEFAULT NULL,
+  cont_last int DEFAULT NULL,
+  hme int DEFAULT NULL,
+  amr_edit varchar(50) DEFAULT NULL,
+  amr_edit_time datetime DEFAULT NULL,
+  mr_manage varchar(50) DEFAULT NULL,
+  usage_cont_amr varchar(255) DEFAULT NULL,
+  usage_cont_last varchar(255) DEFAULT NULL,
+  mr_order_status_hme varchar(20) DEFAULT NULL,
+  usage_hme varchar(255) DEFAULT NULL,
+  dmr_mederror varchar(255) DEFAULT NULL,
+  dmr_reason varchar(255) DEFAULT NULL,
+  hos_guid varchar(38) DEFAULT NULL,
+  mrdrug varchar(1) DEFAULT NULL,
+  rx_date varchar(10) DEFAULT NULL,
+  recieve_location varchar(255) DEFAULT NULL,
+  oapp varchar(50) DEFAULT NULL,
+  lastdate varchar(10) DEFAULT NULL,
+  out_hos varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication reconciliation of an admission; id_mr from opdipd.autoid (f_main_ipd.check_mr_new, f_mr_cf_drugouthos)
+CREATE TABLE IF NOT EXISTS mr_head (
+  id_mr int NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  date_mr date DEFAULT NULL,
+  datetime_mr datetime DEFAULT NULL,
+  mr_drug_source varchar(10) DEFAULT NULL,
+  in24hr varchar(1) DEFAULT NULL,
+  user_first varchar(50) DEFAULT NULL,
+  user_verifile varchar(50) DEFAULT NULL,
+  user_complete varchar(50) DEFAULT NULL,
+  follow_mr varchar(1) DEFAULT NULL,
+  amr_appropriate varchar(1) DEFAULT NULL,
+  mr_type varchar(1) DEFAULT NULL,
+  mr_manage varchar(50) DEFAULT NULL,
+  userlast_save varchar(50) DEFAULT NULL,
+  userlast_print varchar(50) DEFAULT NULL,
+  follow_drug varchar(1) DEFAULT NULL,
+  amr_verify varchar(1) DEFAULT NULL,
+  amr_verify_user varchar(50) DEFAULT NULL,
+  amr_verify_datetime datetime DEFAULT NULL,
+  hosname_follow varchar(255) DEFAULT NULL,
+  autosave varchar(1) DEFAULT NULL,
+  drp_amr varchar(255) DEFAULT NULL,
+  mr_drug_bring varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_mr),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- asthma assessments (f_main_opd tab Asthma)
 CREATE TABLE IF NOT EXISTS my_tbl_as_asthma (
   id int NOT NULL AUTO_INCREMENT,
@@ -448,51 +813,53 @@ CREATE TABLE IF NOT EXISTS my_tbl_as_asthma (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- warfarin assessments (f_main_opd tab ประเมิน warfarin, button11)
+-- warfarin assessments of f_main_opd's warfarin tab (f_r_as_warfarin)
 CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   id int NOT NULL AUTO_INCREMENT,
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   savedate date DEFAULT NULL,
   user varchar(50) DEFAULT NULL,
-  inr varchar(20) DEFAULT NULL,
-  targetinr varchar(20) DEFAULT NULL,
-  q1a1 varchar(5) DEFAULT NULL,
-  q1a2 varchar(250) DEFAULT NULL,
-  q1a3 varchar(250) DEFAULT NULL,
-  q2a1 varchar(5) DEFAULT NULL,
-  q2a2 varchar(250) DEFAULT NULL,
-  q2a3 varchar(250) DEFAULT NULL,
-  q3a1 varchar(5) DEFAULT NULL,
-  q3a2 varchar(250) DEFAULT NULL,
-  q4a1 varchar(5) DEFAULT NULL,
-  q4a2 varchar(250) DEFAULT NULL,
-  q5a1 varchar(5) DEFAULT NULL,
-  q5a2 varchar(250) DEFAULT NULL,
-  q5a3 varchar(250) DEFAULT NULL,
-  q6a1 varchar(5) DEFAULT NULL,
-  q6a2 varchar(250) DEFAULT NULL,
-  twd_old varchar(20) DEFAULT NULL,
-  twd_new varchar(20) DEFAULT NULL,
-  chang varchar(5) DEFAULT NULL,
+  inr decimal(5,2) DEFAULT NULL,
+  targetinr decimal(5,2) DEFAULT NULL,
+  q1a1 varchar(1) DEFAULT NULL,
+  q1a2 varchar(255) DEFAULT NULL,
+  q1a3 varchar(255) DEFAULT NULL,
+  q2a1 varchar(1) DEFAULT NULL,
+  q2a2 varchar(255) DEFAULT NULL,
+  q2a3 varchar(255) DEFAULT NULL,
+  q3a1 varchar(1) DEFAULT NULL,
+  q3a2 varchar(255) DEFAULT NULL,
+  q4a1 varchar(1) DEFAULT NULL,
+  q4a2 varchar(255) DEFAULT NULL,
+  q5a1 varchar(1) DEFAULT NULL,
+  q5a2 varchar(255) DEFAULT NULL,
+  q5a3 varchar(255) DEFAULT NULL,
+  q6a1 varchar(1) DEFAULT NULL,
+  q6a2 varchar(255) DEFAULT NULL,
+  twd_old decimal(6,2) DEFAULT NULL,
+  twd_new decimal(6,2) DEFAULT NULL,
+  chang varchar(1) DEFAULT NULL,
   orther_clinic varchar(1) DEFAULT NULL,
-  PRIMARY KEY (id)
+  PRIMARY KEY (id),
+  KEY savedate (savedate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- patients in a warfarin clinic (column order: the screen reads idwarfarin and diag as columns 2 and 3)
+-- warfarin clinic members; f_main_opd.load_clinic_warfarin reads idwarfarin as column 2 and diag as column 3
 CREATE TABLE IF NOT EXISTS my_tbl_on_warfarin (
   id int NOT NULL AUTO_INCREMENT,
   hn varchar(15) DEFAULT NULL,
   idwarfarin int DEFAULT NULL,
-  diag varchar(250) DEFAULT NULL,
+  diag varchar(255) DEFAULT NULL,
   date_on date DEFAULT NULL,
   PRIMARY KEY (id),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- warfarin clinic types
 CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
-  idwarfarin int NOT NULL AUTO_INCREMENT,
-  name_warfarin varchar(150) DEFAULT NULL,
+  idwarfarin int NOT NULL,
+  name_warfarin varchar(100) DEFAULT NULL,
   PRIMARY KEY (idwarfarin)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -543,24 +910,90 @@ CREATE TABLE IF NOT EXISTS pct (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- queue numbers waiting to be announced (called at a channel), and those announced
+-- who prepared the drugs of a dispensed IPD order (f_presdispens_person)
+CREATE TABLE IF NOT EXISTS presdispens_person (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  loginname varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY order_no (order_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergy agent names mapped to a TMT TPU code (oi.drugallergy, f_agent_allergy)
+CREATE TABLE IF NOT EXISTS pt_allergy (
+  agent varchar(150) NOT NULL,
+  tpu varchar(20) DEFAULT NULL,
+  PRIMARY KEY (agent)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- clinics (main_dep) whose prescriptions get a ticket on a queue line (group_q) (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_dep_code (
+  group_q varchar(2) NOT NULL,
+  dep_code varchar(10) NOT NULL,
+  PRIMARY KEY (group_q, dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tickets called at a counter and waiting for the announcer (f_main_opd.q_call; QpharMS.f_q_control moves them to queue_q1)
 CREATE TABLE IF NOT EXISTS queue_q (
   id int NOT NULL AUTO_INCREMENT,
   number int DEFAULT NULL,
-  channel int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
   dep_code varchar(10) DEFAULT NULL,
   line int DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- tickets already announced (QpharMS.f_q_control, shown by QpharMS.f_show; f_main_opd.sendq)
 CREATE TABLE IF NOT EXISTS queue_q1 (
   id int NOT NULL AUTO_INCREMENT,
   number int DEFAULT NULL,
-  channel int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
   dep_code varchar(10) DEFAULT NULL,
   line int DEFAULT NULL,
   recall varchar(1) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- rules that give a received prescription its queue line (group_q) by itself: by clinic (queue_dep_code), by its
+-- number of items (item_min..item_max), for money still to pay (check_pay) or as the last resort (check_last)
+-- (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_recieve_auto (
+  group_q varchar(2) NOT NULL,
+  check_depcode varchar(1) DEFAULT 'N',
+  check_item varchar(1) DEFAULT 'N',
+  item_min int DEFAULT 0,
+  item_max int DEFAULT 0,
+  check_pay varchar(1) DEFAULT 'N',
+  check_last varchar(1) DEFAULT 'N',
+  PRIMARY KEY (group_q)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- who was counselled (drugcounselling.type_person_counselling)
+CREATE TABLE IF NOT EXISTS recipient (
+  idrecipient int NOT NULL AUTO_INCREMENT,
+  recipient varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idrecipient)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one row per admission whose prescription diagnoses are recorded, with diag rows under it (rx_diag form)
+CREATE TABLE IF NOT EXISTS rx_diag (
+  id_rx_diag int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  PRIMARY KEY (id_rx_diag),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD dispensing by order (f_stock_drug.chkdisp reads who dispensed an order)
+CREATE TABLE IF NOT EXISTS rx_dispens_ipd (
+  order_no varchar(20) NOT NULL,
+  rx_dispens varchar(50) DEFAULT NULL,
+  KEY order_no (order_no)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- OPD prescriptions through the pharmacy: one row per visit (vn) and queue number (q)
@@ -595,7 +1028,7 @@ CREATE TABLE IF NOT EXISTS rx_dispensing_101 (
   rx_dispens_c datetime DEFAULT NULL,
   user_rx_dispens_c varchar(50) DEFAULT NULL,
   reason int DEFAULT NULL,
-  pay varchar(1) DEFAULT NULL,
+  pay varchar(1) DEFAULT 'N',
   rx_dispens_icode text,
   dispens_icode text,
   orderdoctor int DEFAULT NULL,
@@ -608,7 +1041,8 @@ CREATE TABLE IF NOT EXISTS rx_dispensing_101 (
   not_watime_note varchar(255) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY vn (vn),
-  KEY hn_date (hn, rx_date)
+  KEY hn_date (hn, rx_date),
+  KEY rx_date (rx_date)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- reasons a prescription is left waiting, not dispensed (f_reason; rx_dispensing_101.reason)
@@ -616,20 +1050,6 @@ CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
   id int NOT NULL AUTO_INCREMENT,
   non_dispensing varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
-
--- allergy agent names mapped to a TMT TPU code (oi.drugallergy, f_agent_allergy)
-CREATE TABLE IF NOT EXISTS pt_allergy (
-  agent varchar(150) NOT NULL,
-  tpu varchar(20) DEFAULT NULL,
-  PRIMARY KEY (agent)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
-
--- who was counselled (drugcounselling.type_person_counselling)
-CREATE TABLE IF NOT EXISTS recipient (
-  idrecipient int NOT NULL AUTO_INCREMENT,
-  recipient varchar(255) DEFAULT NULL,
-  PRIMARY KEY (idrecipient)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- prescriptions sent by post (f_main_opd address menu)
@@ -640,6 +1060,36 @@ CREATE TABLE IF NOT EXISTS rxsystem (
   rxsystem varchar(20) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- scanned order pages (f_scan_pic; f_main_ipd.load_scan_pharms, savedispensscan)
+CREATE TABLE IF NOT EXISTS scan_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  id_scan_head int DEFAULT NULL,
+  id_scan_type int DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  image_original longblob,
+  user_dispens varchar(50) DEFAULT NULL,
+  date_dispens date DEFAULT NULL,
+  time_dispens varchar(19) DEFAULT NULL,
+  complete_send varchar(1) DEFAULT NULL,
+  dc varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY order_no (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- severity levels of medication errors, A to I (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS severity (
+  idseverity varchar(1) NOT NULL,
+  severity varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idseverity)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO severity (idseverity, severity) VALUES
+('A', 'มีเหตุการณ์ที่อาจทำให้เกิดความคลาดเคลื่อน'), ('B', 'เกิดความคลาดเคลื่อนแต่ไม่ถึงผู้ป่วย'),
+('C', 'ถึงผู้ป่วยแต่ไม่เกิดอันตราย'), ('D', 'ถึงผู้ป่วย ต้องเฝ้าระวังว่าไม่เกิดอันตราย'),
+('E', 'เกิดอันตรายชั่วคราว ต้องรักษา'), ('F', 'เกิดอันตรายชั่วคราว ต้องนอนโรงพยาบาลหรือนานขึ้น'),
+('G', 'เกิดอันตรายถาวร'), ('H', 'ต้องช่วยชีวิต'), ('I', 'เสียชีวิต');
 
 -- clinics for which a check is on (namecheck 'lostoapp': missed or early appointments)
 CREATE TABLE IF NOT EXISTS spcltycheck (
@@ -660,6 +1110,17 @@ CREATE TABLE IF NOT EXISTS stock_code (
   KEY depcode (depcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- controlled-drug stock cuts; id_stock_cut from opdipd.autoid. datetime_pre is text: the first cut
+-- stores the date/time boxes as they stand (their placeholder text).
+CREATE TABLE IF NOT EXISTS stock_cut (
+  id_stock_cut int NOT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  datetime_cut datetime DEFAULT NULL,
+  datetime_pre varchar(50) DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id_stock_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- controlled drugs keyed for patients (IPD dispensing), counted until a cut sets id_stock_cut
 CREATE TABLE IF NOT EXISTS stock_drug (
   id int NOT NULL AUTO_INCREMENT,
@@ -677,6 +1138,91 @@ CREATE TABLE IF NOT EXISTS stock_drug (
   usersave varchar(50) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY depcode (depcode, id_stock_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- kinds of controlled-drug receipt/issue (group_inout 1 = from the drug store)
+CREATE TABLE IF NOT EXISTS stock_group_inout (
+  group_inout int NOT NULL,
+  group_inout_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (group_inout)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled-drug receipts (inout 1) and issues (inout 2) (f_stock_drug_add); remark_cut 'Y' once cut
+CREATE TABLE IF NOT EXISTS stock_inout (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  `inout` int DEFAULT NULL,
+  qty int DEFAULT NULL,
+  group_inout int DEFAULT NULL,
+  reason varchar(255) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  remark_cut varchar(1) DEFAULT 'N',
+  id_stock_cut int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, remark_cut)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- controlled-drug balance per drug at each cut
+CREATE TABLE IF NOT EXISTS stock_main (
+  id_main int NOT NULL AUTO_INCREMENT,
+  id_stock_cut int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  qty_new int DEFAULT NULL,
+  qty_recieve int DEFAULT NULL,
+  qty_disp int DEFAULT NULL,
+  qty_key int DEFAULT NULL,
+  datetime_last datetime DEFAULT NULL,
+  user_last varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id_main),
+  KEY icode (icode, depcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- favipiravir stock rows (f_stock_drug, f_add_stock): stinout 0 in / 1 out; st 0 until saved, then 1
+CREATE TABLE IF NOT EXISTS stockfavipiravir (
+  id int NOT NULL AUTO_INCREMENT,
+  stockorder varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  stinout int DEFAULT NULL,
+  typeinout varchar(2) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  qtystock int DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  st int DEFAULT 0,
+  username varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  reason varchar(255) DEFAULT NULL,
+  hospcode varchar(5) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY depcode (depcode, st)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one row per favipiravir stock save (f_stock_drug)
+CREATE TABLE IF NOT EXISTS stockfavipiravirhead (
+  stockorder varchar(20) NOT NULL,
+  savedate date DEFAULT NULL,
+  savetime time DEFAULT NULL,
+  prestock int DEFAULT NULL,
+  disp int DEFAULT NULL,
+  recieve int DEFAULT NULL,
+  stock int DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  ot varchar(2) DEFAULT NULL,
+  username varchar(50) DEFAULT NULL,
+  PRIMARY KEY (stockorder)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- further descriptions of a medication error (f_mederror syncontra)
+CREATE TABLE IF NOT EXISTS syncontra (
+  idsyncontra varchar(10) NOT NULL,
+  textcontra varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idsyncontra)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- alert rules (f_allert_setting): drugs of an item (column 1 is icode)
@@ -755,7 +1301,7 @@ CREATE TABLE IF NOT EXISTS t_ch (
 -- checks of allergy records from other facilities (f_drugallergy, f_allergy_other)
 CREATE TABLE IF NOT EXISTS t_chk_all (
   id int NOT NULL AUTO_INCREMENT,
-  idhead varchar(2) DEFAULT NULL,
+  idhead varchar(2) DEFAULT '0',
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   date_chk date DEFAULT NULL,
@@ -767,6 +1313,14 @@ CREATE TABLE IF NOT EXISTS t_chk_all (
   txtnote text,
   PRIMARY KEY (id),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the alert text of a drug and on which OPD page it shows (page_recieve = 'Y': f_recive.chk_drugalert through f_opd.dt_chk_drug_alert)
+CREATE TABLE IF NOT EXISTS t_chk_drug_alert (
+  icode varchar(10) NOT NULL,
+  txt_alert text,
+  page_recieve varchar(1) DEFAULT 'N',
+  PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug with a lab result in a range, or containing a text (f_main_opd.druglab_opd)
@@ -852,10 +1406,64 @@ CREATE TABLE IF NOT EXISTS t_consult_name (
   PRIMARY KEY (idconsult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TB drug doses by weight band (f_main_ipd.tbalert -> f_tb; created by oi.C_update_data)
+CREATE TABLE IF NOT EXISTS t_dose_tb (
+  id int NOT NULL AUTO_INCREMENT,
+  drugname varchar(255) DEFAULT NULL,
+  bw_min varchar(50) DEFAULT NULL,
+  bw_max varchar(50) DEFAULT NULL,
+  normal_dose varchar(200) DEFAULT NULL,
+  kidney_dose varchar(200) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- epoetin drugs (f_main_opd.check_epo)
 CREATE TABLE IF NOT EXISTS t_drug_epoetin (
   icode varchar(10) NOT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- renal dose answers per admission, drug and eGFR (f_drug_lab; f_main_ipd.drug_lab_pop, F_IPD_RP)
+CREATE TABLE IF NOT EXISTS t_drug_kidney (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  eGFR varchar(20) DEFAULT NULL,
+  cr varchar(20) DEFAULT NULL,
+  itemusage varchar(255) DEFAULT NULL,
+  assesment varchar(1) DEFAULT NULL,
+  `user` varchar(50) DEFAULT NULL,
+  datetimepop datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs to check against an eGFR range, bounds exclusive, with a picture (f_main_ipd.drug_lab_pop -> f_drug_lab)
+CREATE TABLE IF NOT EXISTS t_drug_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  firstpoint varchar(20) DEFAULT NULL,
+  lastpoint varchar(20) DEFAULT NULL,
+  pic longblob,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- licence drugs found ordered again on an order (f_main_ipd.drug_ls_chk)
+CREATE TABLE IF NOT EXISTS t_drug_ls (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  phar_user varchar(50) DEFAULT NULL,
+  date_p date DEFAULT NULL,
+  time_p time DEFAULT NULL,
+  orderdate date DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  ot varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- allergy records from other facilities by citizen id (opdipd.drugallergy, f_drugallergy)
@@ -878,10 +1486,23 @@ CREATE TABLE IF NOT EXISTS t_drugcode_continuous (
   PRIMARY KEY (drugcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- income groups shown on the dispensing screen (load_mr; none set stops it with a message)
+-- expense categories (hospital income) whose items f_main_opd lists (f_income; f_main_opd.load_mr)
 CREATE TABLE IF NOT EXISTS t_income (
-  income varchar(3) NOT NULL,
+  income varchar(10) NOT NULL,
   PRIMARY KEY (income)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- other work of the pharmacy staff (f_job_other)
+CREATE TABLE IF NOT EXISTS t_job_other (
+  id int NOT NULL AUTO_INCREMENT,
+  date_job date DEFAULT NULL,
+  time_job time DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  job_detail varchar(255) DEFAULT NULL,
+  loginname varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY date_job (date_job)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- the pharmacy's lab groups (eGFR, Creatinine, INR ...; oi.lab, f_lab_pharms)
@@ -889,7 +1510,8 @@ CREATE TABLE IF NOT EXISTS t_lab_group (
   lab_group varchar(50) NOT NULL,
   lab_group_short varchar(50) DEFAULT NULL,
   i_last_lab int DEFAULT 0,
-  mr_no int DEFAULT NULL,
+  mr_no int DEFAULT 0,
+  smartno int DEFAULT 0,
   PRIMARY KEY (lab_group)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -902,13 +1524,13 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   KEY lab_group (lab_group)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- first queue number of each line of a service point (oi.c_q.q_start_mainopd)
+-- the first queue number of each line (1-6) of a service point; read by position: 1 = number (f_recive, oi.c_q)
 CREATE TABLE IF NOT EXISTS t_q_start (
   id int NOT NULL AUTO_INCREMENT,
-  dep_code varchar(10) DEFAULT NULL,
-  line int DEFAULT NULL,
   number int DEFAULT NULL,
-  channel int DEFAULT NULL,
+  line int DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -921,6 +1543,13 @@ CREATE TABLE IF NOT EXISTS t_rx_operator (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- labs chosen in f_lab_smart_setting, with the name to show and their order
+CREATE TABLE IF NOT EXISTS t_setting_lab_sm (
+  lab_items_code int NOT NULL,
+  lab_name varchar(100) DEFAULT NULL,
+  id_lab_smart int DEFAULT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- SQL statements that failed (opdipd.sqlprofile)
 CREATE TABLE IF NOT EXISTS t_sql_profile (
   id int NOT NULL AUTO_INCREMENT,
@@ -930,6 +1559,18 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   computer varchar(100) DEFAULT NULL,
   datetime_profile datetime DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one note per admission (f_stickynote; checkvalue.chk_stickynote)
+CREATE TABLE IF NOT EXISTS t_stickynote (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  stickynote text,
+  date_time datetime DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- a patient's sticky note on the OPD screen
@@ -952,6 +1593,18 @@ CREATE TABLE IF NOT EXISTS t_usage_cal (
   PRIMARY KEY (usage_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)
+CREATE TABLE IF NOT EXISTS tbl_re_insert (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the same for tables filled only when empty (list_re_insert_no_row_table.txt)
+CREATE TABLE IF NOT EXISTS tbl_re_insert_no_row (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
 CREATE TABLE IF NOT EXISTS tmt_drug (
   TPUCode varchar(20) NOT NULL,
@@ -971,11 +1624,32 @@ CREATE TABLE IF NOT EXISTS tptotpu (
   PRIMARY KEY (tp)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- warfarin assessments by visit (needed before saving for a clinic patient, hospital 10709)
+-- suggested schedules for a total weekly warfarin dose (f_cal_warfarin)
+CREATE TABLE IF NOT EXISTS twd_warfarin (
+  twd varchar(10) NOT NULL,
+  twdusage varchar(255) DEFAULT NULL,
+  KEY twd (twd)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- hospital login linked to the personnel database's user name and cid (f_mederror, risk sending)
+CREATE TABLE IF NOT EXISTS user_match (
+  user_hos varchar(50) NOT NULL,
+  user_person varchar(50) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (user_hos)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- warfarin care record, one row per visit (f_warfarin_profile; f_main_opd.bt_save_disp_Click, f_recive.check_post_warfarin)
 CREATE TABLE IF NOT EXISTS warfarin_profile (
   id int NOT NULL AUTO_INCREMENT,
-  vn varchar(15) DEFAULT NULL,
   hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
   date_chk date DEFAULT NULL,
-  PRIMARY KEY (id)
+  inr varchar(10) DEFAULT NULL,
+  twd varchar(10) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  user_chk varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -30,6 +30,26 @@ namespace PharMS
             this.mn_login_group = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_ipd_home_sum = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_hos_config = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_recieve_cri = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_stock_drug = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_stock_summary = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_iv_monitor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_cal_warfarin = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugprofile_all = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_lab_smart_opd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_pcne = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_lab_smart_setting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_mederror = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_search_me = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugallergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_allergy_other = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_agent_allergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_recive = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_control = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugstroe_monitor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_rp_opd1 = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -52,14 +72,29 @@ namespace PharMS
             // 
             this.mn_opd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_nurse_drugstroe,
-            this.mn_rp_screen_drugstroe});
+            this.mn_rp_screen_drugstroe,
+            this.mn_recieve_cri,
+            this.mn_stock_drug,
+            this.mn_cal_warfarin,
+            this.mn_drugprofile_all,
+            this.mn_lab_smart_opd,
+            this.mn_pcne,
+            this.mn_mederror,
+            this.mn_drugallergy,
+            this.mn_allergy_other,
+            this.mn_recive,
+            this.mn_q_control,
+            this.mn_q_show,
+            this.mn_drugstroe_monitor});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
             // mn_ipd
             // 
             this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mn_ipd_home_sum});
+            this.mn_ipd_home_sum,
+            this.mn_stock_summary,
+            this.mn_iv_monitor});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -67,7 +102,9 @@ namespace PharMS
             // 
             this.mn_report.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_patient_dx,
-            this.mn_drugcatalog});
+            this.mn_drugcatalog,
+            this.mn_search_me,
+            this.mn_rp_opd1});
             this.mn_report.Name = "mn_report";
             this.mn_report.Text = "รายงาน";
             // 
@@ -77,7 +114,10 @@ namespace PharMS
             this.mn_set_hospcode,
             this.mn_function_set,
             this.mn_login_group,
-            this.mn_hos_config});
+            this.mn_hos_config,
+            this.mn_lab_smart_setting,
+            this.mn_agent_allergy,
+            this.mn_set_drug_robot});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -141,6 +181,126 @@ namespace PharMS
             this.mn_hos_config.Text = "ตั้งค่าระบบ";
             this.mn_hos_config.Click += new System.EventHandler(this.mn_hos_config_Click);
             // 
+            // mn_recieve_cri
+            // 
+            this.mn_recieve_cri.Name = "mn_recieve_cri";
+            this.mn_recieve_cri.Text = "ออกบัตรคิวรับยา (ตู้คิว)";
+            this.mn_recieve_cri.Click += new System.EventHandler(this.mn_recieve_cri_Click);
+            // 
+            // mn_stock_drug
+            // 
+            this.mn_stock_drug.Name = "mn_stock_drug";
+            this.mn_stock_drug.Text = "Stock ยา Favipiravir";
+            this.mn_stock_drug.Click += new System.EventHandler(this.mn_stock_drug_Click);
+            // 
+            // mn_stock_summary
+            // 
+            this.mn_stock_summary.Name = "mn_stock_summary";
+            this.mn_stock_summary.Text = "Stock ยาเสพติด";
+            this.mn_stock_summary.Click += new System.EventHandler(this.mn_stock_summary_Click);
+            // 
+            // mn_iv_monitor
+            // 
+            this.mn_iv_monitor.Name = "mn_iv_monitor";
+            this.mn_iv_monitor.Text = "เบิกจ่ายน้ำเกลือหอผู้ป่วย";
+            this.mn_iv_monitor.Click += new System.EventHandler(this.mn_iv_monitor_Click);
+            // 
+            // mn_cal_warfarin
+            // 
+            this.mn_cal_warfarin.Name = "mn_cal_warfarin";
+            this.mn_cal_warfarin.Text = "คำนวณขนาดยา warfarin";
+            this.mn_cal_warfarin.Click += new System.EventHandler(this.mn_cal_warfarin_Click);
+            // 
+            // mn_drugprofile_all
+            // 
+            this.mn_drugprofile_all.Name = "mn_drugprofile_all";
+            this.mn_drugprofile_all.Text = "Drug Profile (ประวัติการใช้ยา)";
+            this.mn_drugprofile_all.Click += new System.EventHandler(this.mn_drugprofile_all_Click);
+            // 
+            // mn_lab_smart_opd
+            // 
+            this.mn_lab_smart_opd.Name = "mn_lab_smart_opd";
+            this.mn_lab_smart_opd.Text = "Lab Smart";
+            this.mn_lab_smart_opd.Click += new System.EventHandler(this.mn_lab_smart_opd_Click);
+            // 
+            // mn_pcne
+            // 
+            this.mn_pcne.Name = "mn_pcne";
+            this.mn_pcne.Text = "บันทึก DRP (PCNE)";
+            this.mn_pcne.Click += new System.EventHandler(this.mn_pcne_Click);
+            // 
+            // mn_lab_smart_setting
+            // 
+            this.mn_lab_smart_setting.Name = "mn_lab_smart_setting";
+            this.mn_lab_smart_setting.Text = "ตั้งค่า Lab Smart";
+            this.mn_lab_smart_setting.Click += new System.EventHandler(this.mn_lab_smart_setting_Click);
+            // 
+            // mn_mederror
+            // 
+            this.mn_mederror.Name = "mn_mederror";
+            this.mn_mederror.Text = "บันทึกความคลาดเคลื่อนทางยา (Medication Error)";
+            this.mn_mederror.Click += new System.EventHandler(this.mn_mederror_Click);
+            // 
+            // mn_search_me
+            // 
+            this.mn_search_me.Name = "mn_search_me";
+            this.mn_search_me.Text = "ตรวจสอบและสรุปความคลาดเคลื่อนทางยา";
+            this.mn_search_me.Click += new System.EventHandler(this.mn_search_me_Click);
+            // 
+            // mn_drugallergy
+            // 
+            this.mn_drugallergy.Name = "mn_drugallergy";
+            this.mn_drugallergy.Text = "ตรวจสอบแพ้ยาจาก รพช.";
+            this.mn_drugallergy.Click += new System.EventHandler(this.mn_drugallergy_Click);
+            // 
+            // mn_allergy_other
+            // 
+            this.mn_allergy_other.Name = "mn_allergy_other";
+            this.mn_allergy_other.Text = "ประวัติแพ้ยาจากโรงพยาบาลอื่น";
+            this.mn_allergy_other.Click += new System.EventHandler(this.mn_allergy_other_Click);
+            // 
+            // mn_agent_allergy
+            // 
+            this.mn_agent_allergy.Name = "mn_agent_allergy";
+            this.mn_agent_allergy.Text = "จับคู่ยาที่แพ้กับรหัส TMT";
+            this.mn_agent_allergy.Click += new System.EventHandler(this.mn_agent_allergy_Click);
+            // 
+            // mn_recive
+            // 
+            this.mn_recive.Name = "mn_recive";
+            this.mn_recive.Text = "รับใบสั่งยา / ออกบัตรคิว";
+            this.mn_recive.Click += new System.EventHandler(this.mn_recive_Click);
+            // 
+            // mn_q_control
+            // 
+            this.mn_q_control.Name = "mn_q_control";
+            this.mn_q_control.Text = "เรียกคิวรับยา (เสียงประกาศ)";
+            this.mn_q_control.Click += new System.EventHandler(this.mn_q_control_Click);
+            // 
+            // mn_q_show
+            // 
+            this.mn_q_show.Name = "mn_q_show";
+            this.mn_q_show.Text = "จอแสดงคิวรับยา";
+            this.mn_q_show.Click += new System.EventHandler(this.mn_q_show_Click);
+            // 
+            // mn_set_drug_robot
+            // 
+            this.mn_set_drug_robot.Name = "mn_set_drug_robot";
+            this.mn_set_drug_robot.Text = "ตั้งค่ายาตู้ยาอัตโนมัติ (Robot)";
+            this.mn_set_drug_robot.Click += new System.EventHandler(this.mn_set_drug_robot_Click);
+            // 
+            // mn_drugstroe_monitor
+            // 
+            this.mn_drugstroe_monitor.Name = "mn_drugstroe_monitor";
+            this.mn_drugstroe_monitor.Text = "ติดตามผู้ป่วยรับยาใกล้บ้าน";
+            this.mn_drugstroe_monitor.Click += new System.EventHandler(this.mn_drugstroe_monitor_Click);
+            // 
+            // mn_rp_opd1
+            // 
+            this.mn_rp_opd1.Name = "mn_rp_opd1";
+            this.mn_rp_opd1.Text = "สถิติงานบริการจ่ายยาผู้ป่วยนอก";
+            this.mn_rp_opd1.Click += new System.EventHandler(this.mn_rp_opd1_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -187,6 +347,26 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_login_group;
         private System.Windows.Forms.ToolStripMenuItem mn_ipd_home_sum;
         private System.Windows.Forms.ToolStripMenuItem mn_hos_config;
+        private System.Windows.Forms.ToolStripMenuItem mn_recieve_cri;
+        private System.Windows.Forms.ToolStripMenuItem mn_stock_drug;
+        private System.Windows.Forms.ToolStripMenuItem mn_stock_summary;
+        private System.Windows.Forms.ToolStripMenuItem mn_iv_monitor;
+        private System.Windows.Forms.ToolStripMenuItem mn_cal_warfarin;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugprofile_all;
+        private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_opd;
+        private System.Windows.Forms.ToolStripMenuItem mn_pcne;
+        private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_setting;
+        private System.Windows.Forms.ToolStripMenuItem mn_mederror;
+        private System.Windows.Forms.ToolStripMenuItem mn_search_me;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugallergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_allergy_other;
+        private System.Windows.Forms.ToolStripMenuItem mn_agent_allergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_recive;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_control;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_show;
+        private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugstroe_monitor;
+        private System.Windows.Forms.ToolStripMenuItem mn_rp_opd1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

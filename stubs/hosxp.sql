@@ -9,11 +9,12 @@ CREATE TABLE IF NOT EXISTS allergy_relation (
   PRIMARY KEY (allergy_relation_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- admissions' diagnoses (chk_drug_icd10 of the dispensing screens)
+-- admissions summary with diagnoses (f_patient_dx)
 CREATE TABLE IF NOT EXISTS an_stat (
   an varchar(9) NOT NULL,
   hn varchar(9) DEFAULT NULL,
-  vn varchar(13) DEFAULT NULL,
+  regdate date DEFAULT NULL,
+  dchdate date DEFAULT NULL,
   pdx varchar(9) DEFAULT NULL,
   dx0 varchar(9) DEFAULT NULL,
   dx1 varchar(9) DEFAULT NULL,
@@ -21,6 +22,7 @@ CREATE TABLE IF NOT EXISTS an_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -56,11 +58,12 @@ CREATE TABLE IF NOT EXISTS doctor_position (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drug-related problems recorded in the hospital system (f_main_opd.drphosxp)
+-- drug-related problems (PCNE): causes, their groups, the other lists, and the records (f_pcne)
 CREATE TABLE IF NOT EXISTS drp_cause (
   drp_cause_id int NOT NULL,
   drp_cause_name varchar(250) DEFAULT NULL,
   drp_cause_group_code varchar(10) DEFAULT NULL,
+  std_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (drp_cause_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -88,9 +91,11 @@ CREATE TABLE IF NOT EXISTS drp_outcome_type (
   PRIMARY KEY (drp_outcome_type_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the PCNE problem codes (P1.1 ...); std_code of drp_cause follows it in a join, as std_code1
 CREATE TABLE IF NOT EXISTS drp_problem (
   drp_problem_id int NOT NULL,
   drp_problem_name varchar(250) DEFAULT NULL,
+  std_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (drp_problem_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -98,21 +103,22 @@ CREATE TABLE IF NOT EXISTS drp_problem_list (
   drp_problem_list_id int NOT NULL,
   drp_regist_id int DEFAULT NULL,
   drp_problem_id int DEFAULT NULL,
+  drp_problem_note text,
   drp_problem_type_id int DEFAULT NULL,
   drp_discover_type_id int DEFAULT NULL,
   drp_cause_id int DEFAULT NULL,
-  drp_cause_group_code varchar(10) DEFAULT NULL,
   drp_intervention_type_id_1 int DEFAULT NULL,
   drp_intervention_type_id_2 int DEFAULT NULL,
   drp_intervention_type_id_3 int DEFAULT NULL,
-  drp_outcome_type_id int DEFAULT NULL,
-  icode varchar(7) DEFAULT NULL,
-  need_follow_up varchar(1) DEFAULT NULL,
-  drp_problem_note text,
   intervention_note text,
   drp_datetime datetime DEFAULT NULL,
+  need_follow_up varchar(1) DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
   staff varchar(50) DEFAULT NULL,
-  PRIMARY KEY (drp_problem_list_id)
+  icode varchar(7) DEFAULT NULL,
+  drp_cause_group_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drp_problem_list_id),
+  KEY drp_regist_id (drp_regist_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS drp_problem_type (
@@ -121,23 +127,25 @@ CREATE TABLE IF NOT EXISTS drp_problem_type (
   PRIMARY KEY (drp_problem_type_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- one per visit (vn) or admission (an, kept in vn by f_pcne)
 CREATE TABLE IF NOT EXISTS drp_regist (
   drp_regist_id int NOT NULL,
   hn varchar(9) DEFAULT NULL,
   vn varchar(13) DEFAULT NULL,
   an varchar(9) DEFAULT NULL,
-  department varchar(100) DEFAULT NULL,
+  department varchar(3) DEFAULT NULL,
   officer_id int DEFAULT NULL,
-  drp_regist_date date DEFAULT NULL,
-  drp_problem_type_id int DEFAULT NULL,
-  drp_discover_type_id int DEFAULT NULL,
-  drp_outcome_type_id int DEFAULT NULL,
   intervention_time_min int DEFAULT NULL,
+  drp_outcome_type_id int DEFAULT NULL,
   medication_name varchar(250) DEFAULT NULL,
   medication_active_substance varchar(250) DEFAULT NULL,
+  drp_problem_type_id int DEFAULT NULL,
+  drp_discover_type_id int DEFAULT NULL,
+  drp_regist_date date DEFAULT NULL,
   drp_description_text text,
   PRIMARY KEY (drp_regist_id),
-  KEY hn (hn)
+  KEY hn (hn),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug-drug interactions by generic name (check_old_prescription 'Y': against the last months' drugs)
@@ -170,12 +178,14 @@ CREATE TABLE IF NOT EXISTS drugessential (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- label hints of a drug (drugitems.hintcode)
 CREATE TABLE IF NOT EXISTS drughint (
-  hc varchar(10) NOT NULL,
-  hinttext varchar(250) DEFAULT NULL,
+  hc varchar(2) NOT NULL,
+  hinttext varchar(255) DEFAULT NULL,
   PRIMARY KEY (hc)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -192,8 +202,11 @@ CREATE TABLE IF NOT EXISTS drugitems (
   tpu_code_list varchar(255) DEFAULT NULL,
   sks_drug_code varchar(30) DEFAULT NULL,
   sks_product_category_id int DEFAULT NULL,
+  did varchar(30) DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
-  hintcode varchar(10) DEFAULT NULL,
+  a varchar(20) DEFAULT NULL,
+  hintcode varchar(2) DEFAULT NULL,
+  unitprice double DEFAULT NULL,
   drugaccount varchar(10) DEFAULT NULL,
   continuous varchar(1) DEFAULT NULL,
   therapeutic varchar(250) DEFAULT NULL,
@@ -204,7 +217,6 @@ CREATE TABLE IF NOT EXISTS drugitems (
   show_pregnancy_alert varchar(1) DEFAULT NULL,
   pregnancy_notify_text text,
   breast_feeding_alert_text text,
-  unitprice double DEFAULT NULL,
   oldcode varchar(20) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -214,6 +226,12 @@ CREATE TABLE IF NOT EXISTS drugitems_picture (
   icode varchar(7) NOT NULL,
   image1 longblob,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- registered drug products (f_agent_allergy.button1_Click: std_code = drugitems.did)
+CREATE TABLE IF NOT EXISTS drugitems_register (
+  std_code varchar(30) NOT NULL,
+  KEY std_code (std_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS drugusage (
@@ -244,9 +262,10 @@ CREATE TABLE IF NOT EXISTS hospcode (
   PRIMARY KEY (hospcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- ICD-10 codes and names
 CREATE TABLE IF NOT EXISTS icd101 (
   code varchar(9) NOT NULL,
-  name varchar(250) DEFAULT NULL,
+  name varchar(255) DEFAULT NULL,
   PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -270,13 +289,28 @@ CREATE TABLE IF NOT EXISTS ipt (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- IPD order sheets of an admission
+-- IPD orders
 CREATE TABLE IF NOT EXISTS ipt_order_no (
-  order_no varchar(12) NOT NULL,
+  order_no varchar(20) NOT NULL,
   an varchar(9) DEFAULT NULL,
-  order_type varchar(5) DEFAULT NULL,
   ward varchar(4) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  order_type varchar(10) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  item_count int DEFAULT NULL,
   PRIMARY KEY (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD diagnoses
+CREATE TABLE IF NOT EXISTS iptdiag (
+  ipt_diag_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icd10 varchar(9) DEFAULT NULL,
+  diagtype varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ipt_diag_id),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -391,11 +425,11 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   temperature decimal(4,1) DEFAULT NULL,
   cc text,
   pe text,
-  hpi text,
   pmh text,
+  hpi text,
   fh text,
-  fbs double DEFAULT NULL,
   rr int DEFAULT NULL,
+  fbs double DEFAULT NULL,
   pregnancy varchar(1) DEFAULT NULL,
   breast_feeding varchar(1) DEFAULT NULL,
   found_allergy varchar(1) DEFAULT NULL,
@@ -443,7 +477,7 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   drugusage varchar(7) DEFAULT NULL,
   sp_use varchar(38) DEFAULT NULL,
   an varchar(9) DEFAULT NULL,
-  order_no varchar(12) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
   vstdate date DEFAULT NULL,
   rxdate date DEFAULT NULL,
   rxtime time DEFAULT NULL,
@@ -452,14 +486,15 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   sum_price double DEFAULT NULL,
   finance_number varchar(20) DEFAULT NULL,
   income varchar(2) DEFAULT NULL,
-  item_no int DEFAULT NULL,
+  dep_code varchar(3) DEFAULT NULL,
   paidst varchar(2) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  item_no int DEFAULT NULL,
   cost double DEFAULT NULL,
   staff varchar(50) DEFAULT NULL,
-  pttype varchar(2) DEFAULT NULL,
-  dep_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
-  KEY vn (vn)
+  KEY vn (vn),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- items marked dispensed, written at the save (hospital write connection)
@@ -535,9 +570,10 @@ CREATE TABLE IF NOT EXISTS ovstdiag (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- payment states of a charged item (opitemrece.paidst; '01' and '03' are still to be paid at f_recive)
 CREATE TABLE IF NOT EXISTS paidst (
   paidst varchar(2) NOT NULL,
-  name varchar(100) DEFAULT NULL,
+  name varchar(150) DEFAULT NULL,
   PRIMARY KEY (paidst)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -555,13 +591,13 @@ CREATE TABLE IF NOT EXISTS patient (
   chwpart varchar(2) DEFAULT NULL,
   amppart varchar(2) DEFAULT NULL,
   tmbpart varchar(2) DEFAULT NULL,
+  addr_soi varchar(50) DEFAULT NULL,
+  hometel varchar(50) DEFAULT NULL,
+  informtel varchar(50) DEFAULT NULL,
+  mobile_phone_number varchar(50) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
   road varchar(100) DEFAULT NULL,
   informaddr varchar(250) DEFAULT NULL,
-  mobile_phone_number varchar(20) DEFAULT NULL,
-  hometel varchar(20) DEFAULT NULL,
-  informtel varchar(20) DEFAULT NULL,
-  addr_soi varchar(100) DEFAULT NULL,
-  pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hn),
   KEY cid (cid),
   KEY fname (fname)
@@ -571,6 +607,14 @@ CREATE TABLE IF NOT EXISTS patient_image (
   hn varchar(9) NOT NULL,
   image longblob,
   PRIMARY KEY (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the person registry (patient_hn links a person to the patient)
+CREATE TABLE IF NOT EXISTS person (
+  person_id int NOT NULL,
+  patient_hn varchar(9) DEFAULT NULL,
+  PRIMARY KEY (person_id),
+  KEY patient_hn (patient_hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- the doctor of a visit's prescription queue
@@ -598,12 +642,20 @@ CREATE TABLE IF NOT EXISTS ptnote (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- patient rights (insurance) types
 CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
-  hipdata_code varchar(10) DEFAULT NULL,
-  pcode varchar(5) DEFAULT NULL,
+  hipdata_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (pttype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- printed receipts; for an admission vn holds the AN (f_main_ipd.chk_finance)
+CREATE TABLE IF NOT EXISTS rcpt_print (
+  rcpno int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  PRIMARY KEY (rcpno),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- tablets per time of day of a usage code (RDU summary sticker)
@@ -672,16 +724,17 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- running numbers by name (rx_operator_id, rx_operator_log_id ...)
+-- last number issued per id name (oi.getserial)
 CREATE TABLE IF NOT EXISTS serial (
-  name varchar(50) NOT NULL,
-  serial_no int DEFAULT 0,
+  name varchar(150) NOT NULL,
+  serial_no int DEFAULT NULL,
   PRIMARY KEY (name)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- service times of a visit (service16: dispensing)
+-- times a visit passed each service point (service6: prescription printed at the pharmacy)
 CREATE TABLE IF NOT EXISTS service_time (
   vn varchar(13) NOT NULL,
+  service6 time DEFAULT NULL,
   staff varchar(50) DEFAULT NULL,
   service16 time DEFAULT NULL,
   service16_dep varchar(10) DEFAULT NULL,
@@ -717,6 +770,19 @@ CREATE TABLE IF NOT EXISTS thaiaddress (
   PRIMARY KEY (addressid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TMT trade products (f_mederror drug name lists by generic or trade name)
+CREATE TABLE IF NOT EXISTS tmt_tpu_code (
+  tpu_code varchar(10) NOT NULL,
+  active_ingredient varchar(255) DEFAULT NULL,
+  trade_name varchar(255) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
+  dosage_form varchar(100) DEFAULT NULL,
+  cont_value varchar(20) DEFAULT NULL,
+  cont_unit varchar(50) DEFAULT NULL,
+  disp_unit varchar(50) DEFAULT NULL,
+  PRIMARY KEY (tpu_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- visits
 CREATE TABLE IF NOT EXISTS vn_stat (
   vn varchar(13) NOT NULL,
@@ -724,13 +790,10 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
-  pttype varchar(2) DEFAULT NULL,
-  pttypeno varchar(30) DEFAULT NULL,
-  age_y int DEFAULT NULL,
-  age_m int DEFAULT NULL,
-  age_d int DEFAULT NULL,
-  sex varchar(1) DEFAULT NULL,
   cid varchar(13) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
   dx_doctor varchar(7) DEFAULT NULL,
   pdx varchar(9) DEFAULT NULL,
   dx0 varchar(9) DEFAULT NULL,
@@ -739,6 +802,9 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  pttypeno varchar(30) DEFAULT NULL,
+  age_m int DEFAULT NULL,
+  age_d int DEFAULT NULL,
   income double DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),

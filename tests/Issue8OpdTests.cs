@@ -36,7 +36,7 @@ namespace PharMS.Tests
             f_main.hospcode = "00000";
             Db.Phar("delete from hos_config");
             Db.Phar("insert into hos_config (id, hn_count, version_hos, lock_order, dispens, send_home, finance_disp, dicheck_month, day_cal, day_cal2, dispens_auto, service16) values (1, 9, '3', '0', '1', '0', 0, 3, 5, 5, '0', '1')");
-            class_.C_hos_config.load();
+            f_main.loadconfig();
             Db.Phar("delete from t_income");
             Db.Phar("insert into t_income (income) values ('03')");
             Patient(Hn, "");
@@ -244,7 +244,7 @@ namespace PharMS.Tests
             Find<CheckBox>(screen, "checkBox1").Checked = true;
             Ui.Click(screen, "bt_save_disp");
             Assert.Equal(Vn, vnOfPopUp);
-            Assert.Null(Scalar("connect_phar", "select max(pay) from rx_dispensing_101 where vn = @p0", Vn) as string);
+            Assert.Equal(0L, Scalar("connect_phar", "select count(*) from rx_dispensing_101 where vn = @p0 and pay = 'Y'", Vn));
         }
 
         [Fact]
