@@ -58,6 +58,20 @@ CREATE TABLE IF NOT EXISTS diag (
   KEY id_rx_diag (id_rx_diag)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- doctors' positions for the prescription header (f_main_opd.doctorposition)
+CREATE TABLE IF NOT EXISTS doctor_list (
+  doctorcode varchar(10) NOT NULL,
+  doctor_position varchar(10) DEFAULT NULL,
+  PRIMARY KEY (doctorcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS doctor_position (
+  doctor_position varchar(10) NOT NULL,
+  positionname varchar(150) DEFAULT NULL,
+  doctor_position_sub varchar(150) DEFAULT NULL,
+  PRIMARY KEY (doctor_position)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- MAR administration times of a usage code, e.g. '06:00,14:00,22:00' (f_mar_usage; f_profile_print)
 CREATE TABLE IF NOT EXISTS doctor_usage (
   drugusage varchar(7) NOT NULL,
@@ -86,6 +100,23 @@ CREATE TABLE IF NOT EXISTS drug_combine_group_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs ordered together that raise a message (f_main_opd.check_drugcombine)
+CREATE TABLE IF NOT EXISTS drug_combine_head (
+  drug_combine_head_id int NOT NULL AUTO_INCREMENT,
+  drug_combine_head_name varchar(150) DEFAULT NULL,
+  txt_alert text,
+  datecheck int DEFAULT NULL,
+  drug_combine_group_id varchar(10) DEFAULT NULL,
+  PRIMARY KEY (drug_combine_head_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_combine_item (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_combine_head_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs of one group ordered together; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "1")
 CREATE TABLE IF NOT EXISTS drug_combine_log (
   id int NOT NULL,
@@ -105,6 +136,21 @@ CREATE TABLE IF NOT EXISTS drug_control (
   icode varchar(10) NOT NULL,
   type_drug varchar(50) DEFAULT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- lots near expiry, shown on the alert day and on the expiry day (f_main_opd.check_drugexpire)
+CREATE TABLE IF NOT EXISTS drug_exp (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  lot varchar(50) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  exp date DEFAULT NULL,
+  date_alert date DEFAULT NULL,
+  exp_count varchar(10) DEFAULT NULL,
+  save_user varchar(50) DEFAULT NULL,
+  depcode varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug groups by name; the group 'warfarin' lists the warfarin drugs (f_main_opd.openwarfarinprofile)
@@ -140,14 +186,35 @@ CREATE TABLE IF NOT EXISTS drug_group_detail (
   KEY drug_group_id (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- a drug with a disease of the patient (chk_drug_icd10): the group, its drugs and its ICD10 codes
+CREATE TABLE IF NOT EXISTS drug_icd (
+  drug_icd_id int NOT NULL AUTO_INCREMENT,
+  drug_icd_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (drug_icd_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_icd_10 (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_icd_id int DEFAULT NULL,
+  icd10 varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_icd_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_icd_id int DEFAULT NULL,
+  drug_icd_icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs ordered with a disease of the patient; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "3")
 CREATE TABLE IF NOT EXISTS drug_icd_log (
   id int NOT NULL AUTO_INCREMENT,
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   an varchar(15) DEFAULT NULL,
-  icd10 varchar(10) DEFAULT NULL,
-  icode varchar(10) DEFAULT NULL,
+  icd10 varchar(255) DEFAULT NULL,
+  icode varchar(255) DEFAULT NULL,
   drug_icd_id varchar(10) DEFAULT NULL,
   user_confirm varchar(50) DEFAULT NULL,
   date_alert varchar(30) DEFAULT NULL,
@@ -183,6 +250,12 @@ CREATE TABLE IF NOT EXISTS drug_return (
   user_return varchar(50) DEFAULT NULL,
   checkreturn varchar(1) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs that raise a message on first use (f_main_opd.check_drug_use_first)
+CREATE TABLE IF NOT EXISTS drug_use_first (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin drugs (f_main_opd.post_warfarin)
@@ -270,7 +343,17 @@ CREATE TABLE IF NOT EXISTS drugitem_group (
   drug_group_id int NOT NULL AUTO_INCREMENT,
   drug_group varchar(255) DEFAULT NULL,
   std varchar(1) DEFAULT 'N',
+  chek_duplicate varchar(1) DEFAULT NULL,
+  opd varchar(1) DEFAULT NULL,
+  day_opd int DEFAULT 0,
   PRIMARY KEY (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drugitem_group_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
@@ -331,6 +414,13 @@ INSERT IGNORE INTO errortype (iderrortype, errortype, thaierrortype) VALUES
 ('5', 'Administration error', 'ความคลาดเคลื่อนในการให้ยา'),
 ('6', 'Monitoring error', 'ความคลาดเคลื่อนในการติดตามการใช้ยา');
 
+-- groups of drugs for an allergy to one of them (f_main_opd.allergy_duplicate)
+CREATE TABLE IF NOT EXISTS group_drug (
+  groupdrugid int NOT NULL AUTO_INCREMENT,
+  groupdrugname varchar(150) DEFAULT NULL,
+  PRIMARY KEY (groupdrugid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- allergy drug groups (oi.drugallergy, group check)
 CREATE TABLE IF NOT EXISTS group_drug_alg (
   groupdrugid int NOT NULL AUTO_INCREMENT,
@@ -345,6 +435,13 @@ CREATE TABLE IF NOT EXISTS group_drug_alg_genericname (
   genericname varchar(255) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY groupdrugid (groupdrugid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS group_drug_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  group_drug_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- earlier counselling of the patient (drugcounselling.history_recieve)
@@ -493,6 +590,8 @@ CREATE TABLE IF NOT EXISTS lab_drug (
   last_day varchar(5) DEFAULT NULL,
   txt_manage text,
   img_pharms longblob,
+  appropriate varchar(1) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -733,6 +832,29 @@ CREATE TABLE IF NOT EXISTS mr_head (
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- asthma assessments (f_main_opd tab Asthma)
+CREATE TABLE IF NOT EXISTS my_tbl_as_asthma (
+  id int NOT NULL AUTO_INCREMENT,
+  date_as date DEFAULT NULL,
+  time_as time DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  user_as varchar(50) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  ot varchar(10) DEFAULT NULL,
+  f1 varchar(5) DEFAULT NULL,
+  f2 varchar(5) DEFAULT NULL,
+  f3 varchar(5) DEFAULT NULL,
+  f4 varchar(5) DEFAULT NULL,
+  f5 varchar(5) DEFAULT NULL,
+  f1t varchar(250) DEFAULT NULL,
+  f2t varchar(250) DEFAULT NULL,
+  f3t varchar(250) DEFAULT NULL,
+  f4t varchar(250) DEFAULT NULL,
+  f5t varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- warfarin assessments of f_main_opd's warfarin tab (f_r_as_warfarin)
 CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   id int NOT NULL AUTO_INCREMENT,
@@ -813,11 +935,36 @@ CREATE TABLE IF NOT EXISTS name_function (
   PRIMARY KEY (name_function)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- non-fatal drug interactions (f_main_opd.nonfatal_di lists columns 1 to 3 by position)
+CREATE TABLE IF NOT EXISTS nonfatal_di (
+  id int NOT NULL AUTO_INCREMENT,
+  objectdrug varchar(250) DEFAULT NULL,
+  precipitatedrug varchar(250) DEFAULT NULL,
+  note text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items whose RDU summary sticker was printed (f_main_opd.insert_pirint)
+CREATE TABLE IF NOT EXISTS opd_print (
+  id int NOT NULL AUTO_INCREMENT,
+  hos_guid varchar(38) DEFAULT NULL,
+  print_status varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- shifts (login combo; opdipd.dtconsult)
 CREATE TABLE IF NOT EXISTS ot (
   ot varchar(2) NOT NULL,
   name_ot varchar(100) DEFAULT NULL,
   PRIMARY KEY (ot)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- palliative-care patients (st_dead 'Y' in care)
+CREATE TABLE IF NOT EXISTS patient_palative (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  st_dead varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- LINE group tokens by ward or purpose ('wait_time' f_main.linewt, 'me' opdipd.line_me)
@@ -970,6 +1117,15 @@ CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- prescriptions sent by post (f_main_opd address menu)
+CREATE TABLE IF NOT EXISTS rxsystem (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  rxdate datetime DEFAULT NULL,
+  rxsystem varchar(20) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- scanned order pages (f_scan_pic; f_main_ipd.load_scan_pharms, savedispensscan)
 CREATE TABLE IF NOT EXISTS scan_detail (
   id int NOT NULL AUTO_INCREMENT,
@@ -999,6 +1155,14 @@ INSERT IGNORE INTO severity (idseverity, severity) VALUES
 ('C', 'ถึงผู้ป่วยแต่ไม่เกิดอันตราย'), ('D', 'ถึงผู้ป่วย ต้องเฝ้าระวังว่าไม่เกิดอันตราย'),
 ('E', 'เกิดอันตรายชั่วคราว ต้องรักษา'), ('F', 'เกิดอันตรายชั่วคราว ต้องนอนโรงพยาบาลหรือนานขึ้น'),
 ('G', 'เกิดอันตรายถาวร'), ('H', 'ต้องช่วยชีวิต'), ('I', 'เสียชีวิต');
+
+-- clinics for which a check is on (namecheck 'lostoapp': missed or early appointments)
+CREATE TABLE IF NOT EXISTS spcltycheck (
+  id int NOT NULL AUTO_INCREMENT,
+  namecheck varchar(50) DEFAULT NULL,
+  spcltyname varchar(150) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
 CREATE TABLE IF NOT EXISTS stock_code (
@@ -1198,6 +1362,14 @@ CREATE TABLE IF NOT EXISTS t_autoid (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- dispensing channels of a service point
+CREATE TABLE IF NOT EXISTS t_ch (
+  id int NOT NULL AUTO_INCREMENT,
+  ch varchar(5) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- checks of allergy records from other facilities (f_drugallergy, f_allergy_other)
 CREATE TABLE IF NOT EXISTS t_chk_all (
   id int NOT NULL AUTO_INCREMENT,
@@ -1221,6 +1393,29 @@ CREATE TABLE IF NOT EXISTS t_chk_drug_alert (
   txt_alert text,
   page_recieve varchar(1) DEFAULT 'N',
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug with a lab result in a range, or containing a text (f_main_opd.druglab_opd)
+CREATE TABLE IF NOT EXISTS t_chk_drug_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_group varchar(50) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  labmin double DEFAULT NULL,
+  labmax double DEFAULT NULL,
+  lab_txt varchar(50) DEFAULT NULL,
+  msg text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug with a vital sign in a range (vts: bps, bpd, pulse, temperature; f_main_opd.drugvts_opd)
+CREATE TABLE IF NOT EXISTS t_chk_drug_vts (
+  id int NOT NULL AUTO_INCREMENT,
+  vts varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  min_value double DEFAULT NULL,
+  max_value double DEFAULT NULL,
+  msg text,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- pharmacy consults (opdipd.dtconsult, consult/C_consult, F_IPD_RP)
@@ -1294,6 +1489,12 @@ CREATE TABLE IF NOT EXISTS t_dose_tb (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- epoetin drugs (f_main_opd.check_epo)
+CREATE TABLE IF NOT EXISTS t_drug_epoetin (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- renal dose answers per admission, drug and eGFR (f_drug_lab; f_main_ipd.drug_lab_pop, F_IPD_RP)
 CREATE TABLE IF NOT EXISTS t_drug_kidney (
   id int NOT NULL AUTO_INCREMENT,
@@ -1351,6 +1552,12 @@ CREATE TABLE IF NOT EXISTS t_drugallergy (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- chronic drugs whose quantity is checked against the appointment (load_mr)
+CREATE TABLE IF NOT EXISTS t_drugcode_continuous (
+  drugcode varchar(10) NOT NULL,
+  PRIMARY KEY (drugcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- expense categories (hospital income) whose items f_main_opd lists (f_income; f_main_opd.load_mr)
 CREATE TABLE IF NOT EXISTS t_income (
   income varchar(10) NOT NULL,
@@ -1399,6 +1606,15 @@ CREATE TABLE IF NOT EXISTS t_q_start (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- dispensing notes written to the hospital's rx_operator (mndelnote deletes both)
+CREATE TABLE IF NOT EXISTS t_rx_operator (
+  id int NOT NULL AUTO_INCREMENT,
+  rx_operator_id int DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  loginname varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- labs chosen in f_lab_smart_setting, with the name to show and their order
 CREATE TABLE IF NOT EXISTS t_setting_lab_sm (
   lab_items_code int NOT NULL,
@@ -1427,6 +1643,26 @@ CREATE TABLE IF NOT EXISTS t_stickynote (
   usernote varchar(50) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- a patient's sticky note on the OPD screen
+CREATE TABLE IF NOT EXISTS t_stickynote_opd (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  stickynote text,
+  date_time datetime DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tablets a day of a usage code (load_mr reads column 1)
+CREATE TABLE IF NOT EXISTS t_usage_cal (
+  usage_code varchar(10) NOT NULL,
+  tab_per_day double DEFAULT NULL,
+  PRIMARY KEY (usage_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)

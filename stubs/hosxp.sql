@@ -22,6 +22,7 @@ CREATE TABLE IF NOT EXISTS an_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -49,6 +50,12 @@ CREATE TABLE IF NOT EXISTS doctor (
   position_id int DEFAULT NULL,
   active varchar(1) DEFAULT 'Y',
   PRIMARY KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS doctor_position (
+  id int NOT NULL,
+  name varchar(100) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug-related problems (PCNE): causes, their groups, the other lists, and the records (f_pcne)
@@ -141,6 +148,36 @@ CREATE TABLE IF NOT EXISTS drp_regist (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug-drug interactions by generic name (check_old_prescription 'Y': against the last months' drugs)
+CREATE TABLE IF NOT EXISTS drug_interaction (
+  drug_interaction_id int NOT NULL AUTO_INCREMENT,
+  drugname1 varchar(150) DEFAULT NULL,
+  drugname2 varchar(150) DEFAULT NULL,
+  note text,
+  severity varchar(50) DEFAULT NULL,
+  check_old_prescription varchar(1) DEFAULT NULL,
+  PRIMARY KEY (drug_interaction_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS drug_monograph (
+  icode varchar(7) NOT NULL,
+  classification varchar(150) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- QR codes printed on drug stickers
+CREATE TABLE IF NOT EXISTS drug_qr (
+  code varchar(20) NOT NULL,
+  url varchar(250) DEFAULT NULL,
+  PRIMARY KEY (code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- essential drug list
+CREATE TABLE IF NOT EXISTS drugessential (
+  icode varchar(7) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- label hints of a drug (drugitems.hintcode)
 CREATE TABLE IF NOT EXISTS drughint (
   hc varchar(2) NOT NULL,
@@ -170,6 +207,17 @@ CREATE TABLE IF NOT EXISTS drugitems (
   a varchar(20) DEFAULT NULL,
   hintcode varchar(2) DEFAULT NULL,
   unitprice double DEFAULT NULL,
+  drugaccount varchar(10) DEFAULT NULL,
+  continuous varchar(1) DEFAULT NULL,
+  therapeutic varchar(250) DEFAULT NULL,
+  thai_name varchar(200) DEFAULT NULL,
+  sks_dfs_text varchar(200) DEFAULT NULL,
+  show_notify varchar(1) DEFAULT NULL,
+  show_notify_text text,
+  show_pregnancy_alert varchar(1) DEFAULT NULL,
+  pregnancy_notify_text text,
+  breast_feeding_alert_text text,
+  oldcode varchar(20) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -192,7 +240,16 @@ CREATE TABLE IF NOT EXISTS drugusage (
   name1 varchar(200) DEFAULT NULL,
   name2 varchar(200) DEFAULT NULL,
   name3 varchar(200) DEFAULT NULL,
+  iperday double DEFAULT NULL,
+  iperdose double DEFAULT NULL,
   PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- allergy screening results of opdscreen.found_allergy
+CREATE TABLE IF NOT EXISTS found_allergy_type (
+  found_allergy varchar(1) NOT NULL,
+  found_allergy_type_name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (found_allergy)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- health facilities of the country
@@ -324,9 +381,17 @@ CREATE TABLE IF NOT EXISTS oapp (
   note varchar(255) DEFAULT NULL,
   note1 varchar(255) DEFAULT NULL,
   note2 varchar(255) DEFAULT NULL,
+  app_cause varchar(255) DEFAULT NULL,
   PRIMARY KEY (oapp_id),
   KEY hn (hn),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS officer (
+  officer_id int NOT NULL AUTO_INCREMENT,
+  officer_doctor_code varchar(7) DEFAULT NULL,
+  officer_name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (officer_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug allergies recorded at this hospital
@@ -364,6 +429,10 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   hpi text,
   fh text,
   rr int DEFAULT NULL,
+  fbs double DEFAULT NULL,
+  pregnancy varchar(1) DEFAULT NULL,
+  breast_feeding varchar(1) DEFAULT NULL,
+  found_allergy varchar(1) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -386,7 +455,17 @@ CREATE TABLE IF NOT EXISTS opi_dispense (
   usage_line1 varchar(200) DEFAULT NULL,
   usage_line2 varchar(200) DEFAULT NULL,
   usage_line3 varchar(200) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (hos_guid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- QR code of an item's drug use (RDU) per visit and item number
+CREATE TABLE IF NOT EXISTS opi_dispense_dru (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  item_no int DEFAULT NULL,
+  qr_code varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- ordered items
@@ -410,9 +489,22 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   dep_code varchar(3) DEFAULT NULL,
   paidst varchar(2) DEFAULT NULL,
   pttype varchar(2) DEFAULT NULL,
+  item_no int DEFAULT NULL,
+  cost double DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- items marked dispensed, written at the save (hospital write connection)
+CREATE TABLE IF NOT EXISTS opitemrece_pay (
+  hos_guid varchar(38) NOT NULL,
+  pay_staff varchar(7) DEFAULT NULL,
+  pay_datetime datetime DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  hos_guid_ext varchar(38) DEFAULT NULL,
+  PRIMARY KEY (hos_guid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- visits as registered (queue number oqueue, time, where the patient is now)
@@ -436,6 +528,34 @@ CREATE TABLE IF NOT EXISTS ovst (
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS ovst_doctor_diag (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  doctor_code varchar(7) DEFAULT NULL,
+  diag_text text,
+  PRIMARY KEY (id),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- reasons given for a non-essential drug
+CREATE TABLE IF NOT EXISTS ovst_presc_ned (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  icode varchar(7) DEFAULT NULL,
+  presc_reason varchar(250) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the room and doctor that keyed a visit's prescription
+CREATE TABLE IF NOT EXISTS ovst_rx_room (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  depcode varchar(3) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- OPD diagnoses
@@ -476,9 +596,17 @@ CREATE TABLE IF NOT EXISTS patient (
   informtel varchar(50) DEFAULT NULL,
   mobile_phone_number varchar(50) DEFAULT NULL,
   pttype varchar(2) DEFAULT NULL,
+  road varchar(100) DEFAULT NULL,
+  informaddr varchar(250) DEFAULT NULL,
   PRIMARY KEY (hn),
   KEY cid (cid),
   KEY fname (fname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS patient_image (
+  hn varchar(9) NOT NULL,
+  image longblob,
+  PRIMARY KEY (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- the person registry (patient_hn links a person to the patient)
@@ -487,6 +615,31 @@ CREATE TABLE IF NOT EXISTS person (
   patient_hn varchar(9) DEFAULT NULL,
   PRIMARY KEY (person_id),
   KEY patient_hn (patient_hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the doctor of a visit's prescription queue
+CREATE TABLE IF NOT EXISTS pq_doctor (
+  id int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- notes on a patient
+CREATE TABLE IF NOT EXISTS ptnote (
+  ptnote_id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  ptnote text,
+  plain_text text,
+  note_staff varchar(50) DEFAULT NULL,
+  note_datetime datetime DEFAULT NULL,
+  public_note varchar(1) DEFAULT NULL,
+  groupname varchar(100) DEFAULT NULL,
+  expire_date date DEFAULT NULL,
+  has_expired varchar(1) DEFAULT NULL,
+  noteflag varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ptnote_id),
+  KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- patient rights (insurance) types
@@ -505,12 +658,69 @@ CREATE TABLE IF NOT EXISTS rcpt_print (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- tablets per time of day of a usage code (RDU summary sticker)
+CREATE TABLE IF NOT EXISTS rdu_setting_usage (
+  drugusage varchar(7) NOT NULL,
+  qty_per_day double DEFAULT NULL,
+  qty_morning double DEFAULT NULL,
+  qty_midday double DEFAULT NULL,
+  qty_evening double DEFAULT NULL,
+  qty_bedtime double DEFAULT NULL,
+  PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- dispensing record of a visit in the hospital system (written at the save when hos_config.dispens = 1)
+CREATE TABLE IF NOT EXISTS rx_operator (
+  rx_operator_id int NOT NULL,
+  vn varchar(13) DEFAULT NULL,
+  lock_order varchar(1) DEFAULT NULL,
+  login varchar(50) DEFAULT NULL,
+  rx_time time DEFAULT NULL,
+  pay varchar(1) DEFAULT NULL,
+  rx_print varchar(1) DEFAULT NULL,
+  check_staff varchar(50) DEFAULT NULL,
+  pay_staff varchar(50) DEFAULT NULL,
+  print_count int DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  note text,
+  prepare_rx varchar(1) DEFAULT NULL,
+  order_date date DEFAULT NULL,
+  prepare_staff varchar(50) DEFAULT NULL,
+  prepare_date_time datetime DEFAULT NULL,
+  print_rcpt varchar(1) DEFAULT NULL,
+  allow_rx_edit varchar(1) DEFAULT NULL,
+  rx_depcode varchar(3) DEFAULT NULL,
+  pay_depcode varchar(10) DEFAULT NULL,
+  print_depcode varchar(3) DEFAULT NULL,
+  call_time datetime DEFAULT NULL,
+  call_pay varchar(1) DEFAULT NULL,
+  hos_guid varchar(38) DEFAULT NULL,
+  PRIMARY KEY (rx_operator_id),
+  KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS rx_operator_log (
+  rx_operator_log_id int NOT NULL,
+  log_datetime datetime DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  log_staff varchar(50) DEFAULT NULL,
+  check_staff varchar(50) DEFAULT NULL,
+  pay_staff varchar(50) DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  prepare_staff varchar(50) DEFAULT NULL,
+  log_type varchar(10) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  PRIMARY KEY (rx_operator_log_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs and supplies together
 CREATE TABLE IF NOT EXISTS s_drugitems (
   icode varchar(7) NOT NULL,
   name varchar(200) DEFAULT NULL,
   strength varchar(100) DEFAULT NULL,
   units varchar(50) DEFAULT NULL,
+  ename varchar(200) DEFAULT NULL,
+  cost double DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -525,6 +735,10 @@ CREATE TABLE IF NOT EXISTS serial (
 CREATE TABLE IF NOT EXISTS service_time (
   vn varchar(13) NOT NULL,
   service6 time DEFAULT NULL,
+  staff varchar(50) DEFAULT NULL,
+  service16 time DEFAULT NULL,
+  service16_dep varchar(10) DEFAULT NULL,
+  last_send_time datetime DEFAULT NULL,
   PRIMARY KEY (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -588,6 +802,10 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  pttypeno varchar(30) DEFAULT NULL,
+  age_m int DEFAULT NULL,
+  age_d int DEFAULT NULL,
+  income double DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
