@@ -21,6 +21,13 @@ CREATE TABLE IF NOT EXISTS depart_phar (
   PRIMARY KEY (dep_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- Rx diagnoses the pharmacist can pick (rx_diag.id_rx_diag; f_main_ipd.load_rxdiag)
+CREATE TABLE IF NOT EXISTS diag (
+  id_rx_diag int NOT NULL AUTO_INCREMENT,
+  diagtext text,
+  PRIMARY KEY (id_rx_diag)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
 CREATE TABLE IF NOT EXISTS drug_combine_group_log (
   id int NOT NULL,
@@ -49,11 +56,34 @@ CREATE TABLE IF NOT EXISTS drug_combine_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- controlled drugs whose use is followed on a due form (f_main_ipd.chk_drug_due)
+CREATE TABLE IF NOT EXISTS drug_control (
+  icode varchar(10) NOT NULL,
+  type_drug varchar(100) DEFAULT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug groups by name; the group 'warfarin' lists the warfarin drugs (f_main_opd.openwarfarinprofile)
 CREATE TABLE IF NOT EXISTS drug_group (
   drug_group_id int NOT NULL AUTO_INCREMENT,
   drug_group varchar(100) DEFAULT NULL,
   PRIMARY KEY (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug groups that must not be ordered together (f_main_ipd.check_druggroup_combine)
+CREATE TABLE IF NOT EXISTS drug_group_combind (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_combine_id int DEFAULT NULL,
+  drug_group_id int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_group_combine_id (drug_group_combine_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- names of the drug_group_combind rules
+CREATE TABLE IF NOT EXISTS drug_group_combine_name (
+  drug_group_combine_id int NOT NULL AUTO_INCREMENT,
+  drug_group_combine_name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (drug_group_combine_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs of a drug_group
@@ -63,6 +93,29 @@ CREATE TABLE IF NOT EXISTS drug_group_detail (
   icode varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY drug_group_id (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug-disease rules: drugs (drug_icd_icode) to check against diagnoses (drug_icd_10) (f_main_ipd.chk_drug_icd10)
+CREATE TABLE IF NOT EXISTS drug_icd (
+  drug_icd_id int NOT NULL AUTO_INCREMENT,
+  drug_icd_name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (drug_icd_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- diagnoses of the drug-disease check
+CREATE TABLE IF NOT EXISTS drug_icd_10 (
+  id int NOT NULL AUTO_INCREMENT,
+  icd10 varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a drug_icd rule
+CREATE TABLE IF NOT EXISTS drug_icd_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_icd_id int DEFAULT NULL,
+  drug_icd_icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_icd_id (drug_icd_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs ordered with a disease of the patient; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "3")
@@ -85,6 +138,29 @@ CREATE TABLE IF NOT EXISTS drug_liquid (
   icode varchar(10) NOT NULL,
   volume decimal(8,2) DEFAULT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- licensed drugs (single-quoted list in f_main_ipd.drug_ls)
+CREATE TABLE IF NOT EXISTS drug_lisenc (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs a ward returns, per order (f_main_ipd drug return menu)
+CREATE TABLE IF NOT EXISTS drug_return (
+  id int NOT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  qty_return varchar(20) DEFAULT NULL,
+  date_return date DEFAULT NULL,
+  date_recieve date DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  user_return varchar(50) DEFAULT NULL,
+  checkreturn varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin drugs (f_main_opd.post_warfarin)
@@ -151,12 +227,63 @@ CREATE TABLE IF NOT EXISTS drugcounselling_result (
   PRIMARY KEY (idresult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- groups of drugs that must not be ordered together (f_main_ipd.check_drugcombine; std N, ipd and chek_duplicate Y)
+CREATE TABLE IF NOT EXISTS drugitem_group (
+  drug_group_id int NOT NULL AUTO_INCREMENT,
+  drug_group varchar(200) DEFAULT NULL,
+  std varchar(1) DEFAULT 'N',
+  ipd varchar(1) DEFAULT NULL,
+  chek_duplicate varchar(1) DEFAULT NULL,
+  PRIMARY KEY (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a drugitem_group
+CREATE TABLE IF NOT EXISTS drugitem_group_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_group_id (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- standard drug lists: 2 tablets not to crush, 3 tube-feed signs (f_main_ipd.check_feed)
+CREATE TABLE IF NOT EXISTS drugitem_group_std (
+  drug_group_std_id int NOT NULL,
+  drug_group_std varchar(200) DEFAULT NULL,
+  PRIMARY KEY (drug_group_std_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a drugitem_group_std list
+CREATE TABLE IF NOT EXISTS drugitem_group_std_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_std_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_group_std_id (drug_group_std_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
 CREATE TABLE IF NOT EXISTS drugsetting (
   icode varchar(10) NOT NULL,
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug use evaluation forms filled for an order (f_main_ipd.chk_drug_due)
+CREATE TABLE IF NOT EXISTS due (
+  id int NOT NULL AUTO_INCREMENT,
+  orderno varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY orderno (orderno)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tube feeding of an admission (f_main_ipd bt_feed: Y on, N off)
+CREATE TABLE IF NOT EXISTS feed (
+  an varchar(15) NOT NULL,
+  status_feed varchar(1) DEFAULT NULL,
+  PRIMARY KEY (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- allergy drug groups (oi.drugallergy, group check)
@@ -286,6 +413,167 @@ CREATE TABLE IF NOT EXISTS iv_stock (
   PRIMARY KEY (ward, icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug-lab rules: a lab result between lab_min and lab_max with the drug is a Drug-Lab (trigger_st Y: Drug-Trigger) case
+CREATE TABLE IF NOT EXISTS lab_drug (
+  id int NOT NULL AUTO_INCREMENT,
+  lab varchar(50) DEFAULT NULL,
+  generic_name varchar(200) DEFAULT NULL,
+  lab_min double DEFAULT NULL,
+  lab_max double DEFAULT NULL,
+  st varchar(1) DEFAULT 'Y',
+  trigger_st varchar(1) DEFAULT 'N',
+  depart varchar(2) DEFAULT NULL,
+  img_pharms longblob,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- what was done about a lab_drug_result case
+CREATE TABLE IF NOT EXISTS lab_drug_manager (
+  id int NOT NULL AUTO_INCREMENT,
+  id_manage int DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  drug varchar(200) DEFAULT NULL,
+  txt_manage text,
+  consult varchar(1) DEFAULT NULL,
+  consult_result text,
+  adr varchar(1) DEFAULT NULL,
+  drp varchar(1) DEFAULT NULL,
+  me varchar(1) DEFAULT NULL,
+  last_update datetime DEFAULT NULL,
+  user_last_update varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Drug-Lab, Drug-Trigger and Drug-feed cases found for an admission (f_main_ipd checks; f_manage_lab_drug)
+CREATE TABLE IF NOT EXISTS lab_drug_result (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  vn varchar(15) DEFAULT NULL,
+  lab varchar(50) DEFAULT NULL,
+  drug varchar(200) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  lab_min double DEFAULT NULL,
+  lab_max double DEFAULT NULL,
+  lab_now double DEFAULT NULL,
+  lab_crcl varchar(20) DEFAULT NULL,
+  manage text,
+  manage_result text,
+  manage_user varchar(50) DEFAULT NULL,
+  manage_result_user varchar(50) DEFAULT NULL,
+  manage_datetime datetime DEFAULT NULL,
+  manage_result_datetime datetime DEFAULT NULL,
+  consult varchar(1) DEFAULT NULL,
+  consult_result text,
+  consult_st varchar(1) DEFAULT NULL,
+  adr varchar(1) DEFAULT NULL,
+  drp varchar(1) DEFAULT NULL,
+  me varchar(1) DEFAULT NULL,
+  status_follow varchar(1) DEFAULT NULL,
+  true_case varchar(1) DEFAULT NULL,
+  trigger_st varchar(1) DEFAULT NULL,
+  drugusage varchar(255) DEFAULT NULL,
+  med_plan_number varchar(20) DEFAULT NULL,
+  ward varchar(150) DEFAULT NULL,
+  user_alert varchar(50) DEFAULT NULL,
+  date_alert date DEFAULT NULL,
+  date_time_alert datetime DEFAULT NULL,
+  drug_event varchar(20) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  orderno varchar(20) DEFAULT NULL,
+  appropriate varchar(1) DEFAULT NULL,
+  appropriate_y varchar(255) DEFAULT NULL,
+  appropriate_y_3 varchar(255) DEFAULT NULL,
+  appropriate_n varchar(255) DEFAULT NULL,
+  appropriate_n_2 varchar(255) DEFAULT NULL,
+  appropriate_n_3 varchar(255) DEFAULT NULL,
+  user_send varchar(50) DEFAULT NULL,
+  date_time_send datetime DEFAULT NULL,
+  user_follow varchar(50) DEFAULT NULL,
+  date_time_follow datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- culture results already sent to the ward LINE that day (f_main_ipd.timer4_Tick)
+CREATE TABLE IF NOT EXISTS line_mdr (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_order_number varchar(20) DEFAULT NULL,
+  date_line date DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a medication reconciliation (mr_head.id_mr)
+CREATE TABLE IF NOT EXISTS mr_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  id_mr int DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  `usage` varchar(255) DEFAULT NULL,
+  mr_order_status_amr varchar(20) DEFAULT NULL,
+  mr_order_staus_cont varchar(20) DEFAULT NULL,
+  mr_reason_amr varchar(255) DEFAULT NULL,
+  mr_mederror varchar(20) DEFAULT NULL,
+  amr varchar(5) DEFAULT NULL,
+  cont_amr varchar(5) DEFAULT NULL,
+  cont_last varchar(5) DEFAULT NULL,
+  hme varchar(5) DEFAULT NULL,
+  amr_edit varchar(50) DEFAULT NULL,
+  amr_edit_time datetime DEFAULT NULL,
+  mr_manage varchar(20) DEFAULT NULL,
+  usage_cont_amr varchar(255) DEFAULT NULL,
+  usage_cont_last varchar(255) DEFAULT NULL,
+  mr_order_status_hme varchar(20) DEFAULT NULL,
+  usage_hme varchar(255) DEFAULT NULL,
+  dmr_mederror varchar(20) DEFAULT NULL,
+  dmr_reason varchar(255) DEFAULT NULL,
+  hos_guid varchar(38) DEFAULT NULL,
+  mrdrug varchar(1) DEFAULT NULL,
+  rx_date varchar(20) DEFAULT NULL,
+  lastdate varchar(30) DEFAULT NULL,
+  recieve_location varchar(200) DEFAULT NULL,
+  out_hos varchar(200) DEFAULT NULL,
+  oapp varchar(100) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_mr (id_mr)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication reconciliation of an admission (id_mr from opdipd.autoid; status read by f_main_ipd.check_mr_new)
+CREATE TABLE IF NOT EXISTS mr_head (
+  id_mr int NOT NULL,
+  date_mr date DEFAULT NULL,
+  datetime_mr datetime DEFAULT NULL,
+  mr_drug_source varchar(20) DEFAULT NULL,
+  in24hr varchar(1) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  user_first varchar(50) DEFAULT NULL,
+  user_verifile varchar(50) DEFAULT NULL,
+  user_complete varchar(50) DEFAULT NULL,
+  follow_mr varchar(1) DEFAULT NULL,
+  follow_drug varchar(1) DEFAULT NULL,
+  amr_appropriate varchar(1) DEFAULT NULL,
+  amr_verify varchar(1) DEFAULT NULL,
+  amr_verify_user varchar(50) DEFAULT NULL,
+  amr_verify_datetime datetime DEFAULT NULL,
+  mr_type varchar(1) DEFAULT NULL,
+  mr_drug_bring varchar(1) DEFAULT NULL,
+  mr_manage varchar(20) DEFAULT NULL,
+  drp_amr varchar(1) DEFAULT NULL,
+  hosname_follow varchar(200) DEFAULT NULL,
+  userlast_save varchar(50) DEFAULT NULL,
+  userlast_print varchar(50) DEFAULT NULL,
+  autosave varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_mr),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- warfarin assessments of f_main_opd's warfarin tab (f_r_as_warfarin)
 CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   id int NOT NULL AUTO_INCREMENT,
@@ -318,6 +606,65 @@ CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   KEY savedate (savedate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs totalled on the operating-room dispensing summary (keep 2: refrigerated; id starting with 2: IN)
+CREATE TABLE IF NOT EXISTS my_tbl_drug_or (
+  id varchar(10) NOT NULL,
+  icode varchar(10) DEFAULT NULL,
+  keep varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- home-drug reconciliation of an admission (MR tab of f_main_ipd; f_mr_print)
+CREATE TABLE IF NOT EXISTS my_tbl_mr_consult (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  mr_date date DEFAULT NULL,
+  mr_time time DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  depart varchar(10) DEFAULT NULL,
+  ot varchar(5) DEFAULT NULL,
+  status varchar(2) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  check_first varchar(2) DEFAULT NULL,
+  user_check_first varchar(50) DEFAULT NULL,
+  user_complet_ad varchar(50) DEFAULT NULL,
+  user_check_ad varchar(50) DEFAULT NULL,
+  user_dc varchar(50) DEFAULT NULL,
+  note text,
+  note_screen text,
+  note_ipd text,
+  note_plan text,
+  note_dc text,
+  bring varchar(1) DEFAULT NULL,
+  userlast_save varchar(50) DEFAULT NULL,
+  userlast_print varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a my_tbl_mr_consult reconciliation (dgv_mr of f_main_ipd.load_mr)
+CREATE TABLE IF NOT EXISTS my_tbl_mr_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  namedrug varchar(255) DEFAULT NULL,
+  typemr_ad varchar(5) DEFAULT NULL,
+  opd varchar(2) DEFAULT NULL,
+  opd_use varchar(255) DEFAULT NULL,
+  qty_opd varchar(20) DEFAULT NULL,
+  type_local_drug varchar(2) DEFAULT NULL,
+  last_use_amr varchar(100) DEFAULT NULL,
+  cause_amr varchar(255) DEFAULT NULL,
+  manage_amr varchar(100) DEFAULT NULL,
+  localname varchar(200) DEFAULT NULL,
+  remain varchar(50) DEFAULT NULL,
+  date_recieve date DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- warfarin clinic members; f_main_opd.load_clinic_warfarin reads idwarfarin as column 2 and diag as column 3
 CREATE TABLE IF NOT EXISTS my_tbl_on_warfarin (
   id int NOT NULL AUTO_INCREMENT,
@@ -329,11 +676,70 @@ CREATE TABLE IF NOT EXISTS my_tbl_on_warfarin (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- orders sent to the operating room, by floor (read by column position in f_main_ipd.chek_or_add)
+CREATE TABLE IF NOT EXISTS my_tbl_sent_drug_or (
+  order_no varchar(20) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  user_sent varchar(50) DEFAULT NULL,
+  date_sent date DEFAULT NULL,
+  time_sent time DEFAULT NULL,
+  or_floor varchar(2) DEFAULT NULL,
+  KEY order_no (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- trigger cases logged by drug (f_main_ipd.checkvitk: vitamin K with a warfarin history)
+CREATE TABLE IF NOT EXISTS my_tbl_triger_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  lab_number varchar(20) DEFAULT NULL,
+  lab_item varchar(20) DEFAULT NULL,
+  lab_group varchar(50) DEFAULT NULL,
+  lab_result varchar(50) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  reportdate date DEFAULT NULL,
+  reporttime time DEFAULT NULL,
+  manage text,
+  t_status varchar(1) DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  user_recieve varchar(50) DEFAULT NULL,
+  truecase varchar(1) DEFAULT NULL,
+  idnote int DEFAULT NULL,
+  recieve_time datetime DEFAULT NULL,
+  trigger_date date DEFAULT NULL,
+  trigger_time datetime DEFAULT NULL,
+  line_trigger varchar(1) DEFAULT NULL,
+  trigger_time_r datetime DEFAULT NULL,
+  line_ans_trigger varchar(1) DEFAULT NULL,
+  user_ans_trigger varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- warfarin clinic types
 CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
   idwarfarin int NOT NULL,
   name_warfarin varchar(100) DEFAULT NULL,
   PRIMARY KEY (idwarfarin)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- features switched on (f_function_set.use_function, f_main_ipd.chk_function): st Y
+CREATE TABLE IF NOT EXISTS name_function (
+  name_function varchar(200) NOT NULL,
+  st varchar(1) DEFAULT NULL,
+  PRIMARY KEY (name_function)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- non-fatal drug interactions: objectdrug with precipitatedrug (columns 1 to 3 shown by position)
+CREATE TABLE IF NOT EXISTS nonfatal_di (
+  id int NOT NULL AUTO_INCREMENT,
+  interaction varchar(255) DEFAULT NULL,
+  effect varchar(255) DEFAULT NULL,
+  advice varchar(255) DEFAULT NULL,
+  objectdrug varchar(255) DEFAULT NULL,
+  precipitatedrug varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- shifts (login combo; opdipd.dtconsult)
@@ -365,10 +771,47 @@ CREATE TABLE IF NOT EXISTS recipient (
   PRIMARY KEY (idrecipient)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- IPD dispensing by order (f_stock_drug.chkdisp reads who dispensed an order)
+-- Rx diagnoses given to an admission (diag.id_rx_diag; f_main_ipd.load_rxdiag)
+CREATE TABLE IF NOT EXISTS rx_diag (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  id_rx_diag int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD dispensing by order (f_main_ipd.save_prescrib writes it; f_stock_drug.chkdisp reads who dispensed an order)
 CREATE TABLE IF NOT EXISTS rx_dispens_ipd (
   order_no varchar(20) NOT NULL,
   rx_dispens varchar(50) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  d_dispens date DEFAULT NULL,
+  t_dispens time DEFAULT NULL,
+  d_dispens_first date DEFAULT NULL,
+  t_dispens_first time DEFAULT NULL,
+  rx_dispens_first varchar(50) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  ot varchar(5) DEFAULT NULL,
+  order_type varchar(10) DEFAULT NULL,
+  dispens_replace varchar(1) DEFAULT NULL,
+  position_disp int DEFAULT NULL,
+  position_time varchar(30) DEFAULT NULL,
+  itemcount int DEFAULT NULL,
+  rx_date varchar(10) DEFAULT NULL,
+  rx_time varchar(8) DEFAULT NULL,
+  waittingtime varchar(30) DEFAULT NULL,
+  check1 varchar(50) DEFAULT NULL,
+  check2 varchar(50) DEFAULT NULL,
+  checktime1 datetime DEFAULT NULL,
+  checktime2 datetime DEFAULT NULL,
+  typeorderipd varchar(2) DEFAULT NULL,
+  check_waittime varchar(1) DEFAULT NULL,
+  rx_dispens_1 varchar(50) DEFAULT NULL,
+  dispens_1_datetime datetime DEFAULT NULL,
+  rx_dispens_2 varchar(50) DEFAULT NULL,
+  dispens_2_datetime datetime DEFAULT NULL,
   KEY order_no (order_no)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -426,6 +869,31 @@ CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
   id int NOT NULL AUTO_INCREMENT,
   non_dispensing varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- scanned order pages (their dispensing is stamped by f_main_ipd.savedispensscan)
+CREATE TABLE IF NOT EXISTS scan_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  id_scan_head int DEFAULT NULL,
+  id_scan_type varchar(10) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  user_dispens varchar(50) DEFAULT NULL,
+  date_dispens date DEFAULT NULL,
+  time_dispens datetime DEFAULT NULL,
+  complete_send varchar(1) DEFAULT NULL,
+  dc varchar(1) DEFAULT NULL,
+  image_original longblob,
+  PRIMARY KEY (id),
+  KEY order_no (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- a scan batch of scan_detail pages
+CREATE TABLE IF NOT EXISTS scan_head (
+  id_scan_head int NOT NULL AUTO_INCREMENT,
+  complete_scan varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_scan_head)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
@@ -592,6 +1060,17 @@ CREATE TABLE IF NOT EXISTS t_chk_all (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug alerts on a lab group result between labmin and labmax (f_main_ipd.druglab_ipd)
+CREATE TABLE IF NOT EXISTS t_chk_drug_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_group varchar(50) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  labmin double DEFAULT NULL,
+  labmax double DEFAULT NULL,
+  msg text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- pharmacy consults (opdipd.dtconsult, consult/C_consult, F_IPD_RP)
 CREATE TABLE IF NOT EXISTS t_consult (
   consult_id int NOT NULL AUTO_INCREMENT,
@@ -652,6 +1131,66 @@ CREATE TABLE IF NOT EXISTS t_consult_name (
   PRIMARY KEY (idconsult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TB drug doses by weight (f_main_ipd.tbalert; the code's own CREATE TABLE)
+CREATE TABLE IF NOT EXISTS t_dose_tb (
+  id int NOT NULL AUTO_INCREMENT,
+  drugname varchar(255) DEFAULT NULL,
+  bw_min varchar(50) DEFAULT NULL,
+  bw_max varchar(50) DEFAULT NULL,
+  normal_dose varchar(200) DEFAULT NULL,
+  kidney_dose varchar(200) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- epoetin drugs (f_main_ipd.check_epo)
+CREATE TABLE IF NOT EXISTS t_drug_epoetin (
+  icode varchar(10) NOT NULL,
+  PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- renal dose alerts raised for an admission (f_main_ipd.drug_lab_pop reads the last eGFR)
+CREATE TABLE IF NOT EXISTS t_drug_kidney (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  egfr varchar(20) DEFAULT NULL,
+  cr varchar(20) DEFAULT NULL,
+  itemusage varchar(255) DEFAULT NULL,
+  assesment text,
+  user varchar(50) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  datetimepop datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- renal dose rules: an eGFR between firstpoint and lastpoint with the drug (f_main_ipd.drug_lab_pop)
+CREATE TABLE IF NOT EXISTS t_drug_lab (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  firstpoint double DEFAULT NULL,
+  lastpoint double DEFAULT NULL,
+  pic longblob,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- licensed drugs of an old continuing order seen on a new order (f_main_ipd.drug_ls_chk)
+CREATE TABLE IF NOT EXISTS t_drug_ls (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  order_no varchar(20) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  phar_user varchar(50) DEFAULT NULL,
+  date_p date DEFAULT NULL,
+  time_p time DEFAULT NULL,
+  orderdate date DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  ot varchar(5) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- allergy records from other facilities by citizen id (opdipd.drugallergy, f_drugallergy)
 CREATE TABLE IF NOT EXISTS t_drugallergy (
   id int NOT NULL AUTO_INCREMENT,
@@ -664,6 +1203,14 @@ CREATE TABLE IF NOT EXISTS t_drugallergy (
   note varchar(255) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY cid (cid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- forms closed when the IPD screen loads a patient (ipd Y; f_main_ipd.closeformipd)
+CREATE TABLE IF NOT EXISTS t_form_close (
+  id int NOT NULL AUTO_INCREMENT,
+  form_close varchar(100) DEFAULT NULL,
+  ipd varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- expense categories (hospital income) whose items f_main_opd lists (f_income; f_main_opd.load_mr)
@@ -685,6 +1232,11 @@ CREATE TABLE IF NOT EXISTS t_job_other (
   KEY date_job (date_job)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- address of the ward-order web page (KPHIS), saved from f_main_ipd's settings tab
+CREATE TABLE IF NOT EXISTS t_kphis (
+  url varchar(255) DEFAULT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- the pharmacy's lab groups (eGFR, Creatinine, INR ...; oi.lab, f_lab_pharms)
 CREATE TABLE IF NOT EXISTS t_lab_group (
   lab_group varchar(50) NOT NULL,
@@ -702,6 +1254,14 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   lab_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- daily LINE alerts already sent (name_alert wait_time; f_main_ipd.timer4_Tick)
+CREATE TABLE IF NOT EXISTS t_line_alert_day (
+  name_alert varchar(50) NOT NULL,
+  status_alert varchar(1) DEFAULT NULL,
+  datealert date DEFAULT NULL,
+  PRIMARY KEY (name_alert)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- labs chosen in f_lab_smart_setting, with the name to show and their order
@@ -722,6 +1282,20 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TB drugs (f_main_ipd.Getdrugtb, oi.tb.icodetb)
+CREATE TABLE IF NOT EXISTS tbl_consult_tb (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- admissions whose home-medication labels are to print (print_hme N) or printed (Y); f_main_ipd.timer1_Tick reads column 1 by position
+CREATE TABLE IF NOT EXISTS temp_p_hme (
+  an varchar(15) NOT NULL,
+  print_hme varchar(1) DEFAULT NULL,
+  PRIMARY KEY (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
 CREATE TABLE IF NOT EXISTS tmt_drug (
   TPUCode varchar(20) NOT NULL,
@@ -739,6 +1313,13 @@ CREATE TABLE IF NOT EXISTS tptotpu (
   tp varchar(20) NOT NULL,
   tpu varchar(20) DEFAULT NULL,
   PRIMARY KEY (tp)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- wards served by a pharmacy service point (f_main_ipd home-medication printing)
+CREATE TABLE IF NOT EXISTS trigger_depcode (
+  depcode varchar(10) NOT NULL,
+  ward varchar(255) DEFAULT NULL,
+  PRIMARY KEY (depcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- suggested schedules for a total weekly warfarin dose (f_cal_warfarin)

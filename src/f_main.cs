@@ -185,6 +185,15 @@ namespace PharMS
             return f_criteria.f_text.txtsearch.Trim() == "" ? "" : oi.opdipd.hn_return(f_criteria.f_text.txtsearch);
         }
 
+        /// <summary>
+        /// Opens the IPD dispensing screen (f_main_ipd). The callers look it up by name in
+        /// Application.OpenForms right after, so it is shown here.
+        /// </summary>
+        public void open_main_ipd()
+        {
+            new f_main_ipd().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();

@@ -208,7 +208,10 @@ namespace PharMS
         private DataGridViewTextBoxColumn g2_qty;
         private DataGridViewTextBoxColumn unitprice;
         private DataGridViewTextBoxColumn sum_price;
+        // repeats f_main_ipd.Designer.cs: built once there
+#if SPLIT_REPEAT
         private DataGridViewTextBoxColumn icode;
+#endif
         private DataGridViewTextBoxColumn Column12;
         private DataGridViewTextBoxColumn genname;
         private DataGridViewTextBoxColumn Column21;
@@ -402,13 +405,18 @@ left OUTER join sp_use sp on sp.sp_use=o.sp_use
         /// </summary>
         int istart = 0, istop = 0,countblink=0;
         int c_clinicnote = 0;
+        // repeats f_main_ipd.Designer.cs: built once there
+#if SPLIT_REPEAT
         private System.ComponentModel.IContainer components = null;
+#endif
 
         public f_main_ipd()
         {
             InitializeComponent();
         }
 
+        // repeats f_main_ipd.2.cs: built once there
+#if SPLIT_REPEAT
         static string sql_text(string value)
         {
             // Backslashes are doubled before quotes so MySQL cannot read a user backslash as
@@ -417,6 +425,7 @@ left OUTER join sp_use sp on sp.sp_use=o.sp_use
             // string to concatenate.
             return value == null ? "" : value.Replace("\\", "\\\\").Replace("'", "''");
         }
+#endif
 
         private void hn_KeyDown(object sender, KeyEventArgs e)
         {

@@ -9,6 +9,33 @@ CREATE TABLE IF NOT EXISTS allergy_relation (
   PRIMARY KEY (allergy_relation_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- admission summary (age at admission, discharge, diagnoses)
+CREATE TABLE IF NOT EXISTS an_stat (
+  an varchar(9) NOT NULL,
+  hn varchar(9) DEFAULT NULL,
+  vn varchar(13) DEFAULT NULL,
+  regdate date DEFAULT NULL,
+  dchdate date DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  age_m int DEFAULT NULL,
+  age_d int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
+  income double DEFAULT NULL,
+  lastvisit int DEFAULT NULL,
+  admdate int DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
+  PRIMARY KEY (an),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS clinic (
   clinic varchar(3) NOT NULL,
   name varchar(200) DEFAULT NULL,
@@ -124,6 +151,17 @@ CREATE TABLE IF NOT EXISTS drp_regist (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drug interaction pairs by generic name
+CREATE TABLE IF NOT EXISTS drug_interaction (
+  drug_interaction_id int NOT NULL AUTO_INCREMENT,
+  drugname1 varchar(200) DEFAULT NULL,
+  drugname2 varchar(200) DEFAULT NULL,
+  note text,
+  severity varchar(50) DEFAULT NULL,
+  check_old_prescription varchar(1) DEFAULT NULL,
+  PRIMARY KEY (drug_interaction_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
@@ -143,6 +181,8 @@ CREATE TABLE IF NOT EXISTS drugitems (
   sks_product_category_id int DEFAULT NULL,
   print_sticker_pq varchar(1) DEFAULT NULL,
   a varchar(20) DEFAULT NULL,
+  dosageform varchar(100) DEFAULT NULL,
+  stdtaken varchar(50) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -159,6 +199,7 @@ CREATE TABLE IF NOT EXISTS drugusage (
   name1 varchar(200) DEFAULT NULL,
   name2 varchar(200) DEFAULT NULL,
   name3 varchar(200) DEFAULT NULL,
+  common_name varchar(200) DEFAULT NULL,
   PRIMARY KEY (drugusage)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -188,8 +229,36 @@ CREATE TABLE IF NOT EXISTS ipt (
   regtime time DEFAULT NULL,
   dchdate date DEFAULT NULL,
   ward varchar(4) DEFAULT NULL,
+  dchtime time DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  prediag varchar(255) DEFAULT NULL,
+  bw int DEFAULT NULL,
+  adjrw double DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- scanned doctor orders of an admission
+CREATE TABLE IF NOT EXISTS ipt_doctor_scan (
+  ipt_doctor_scan_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  page_count int DEFAULT NULL,
+  confirm_prescription varchar(1) DEFAULT NULL,
+  confirm_datetime datetime DEFAULT NULL,
+  PRIMARY KEY (ipt_doctor_scan_id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- pages of an ipt_doctor_scan
+CREATE TABLE IF NOT EXISTS ipt_doctor_scan_image (
+  ipt_doctor_scan_image_id int NOT NULL AUTO_INCREMENT,
+  ipt_doctor_scan_id int DEFAULT NULL,
+  page_scan_datetime datetime DEFAULT NULL,
+  page_image longblob,
+  PRIMARY KEY (ipt_doctor_scan_image_id),
+  KEY ipt_doctor_scan_id (ipt_doctor_scan_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- IPD orders
@@ -200,8 +269,23 @@ CREATE TABLE IF NOT EXISTS ipt_order_no (
   rxdate date DEFAULT NULL,
   rxtime time DEFAULT NULL,
   order_type varchar(10) DEFAULT NULL,
+  entry_staff varchar(50) DEFAULT NULL,
+  item_count int DEFAULT NULL,
+  order_locked varchar(1) DEFAULT NULL,
+  confirm_prepare varchar(1) DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  confirm_datetime datetime DEFAULT NULL,
   PRIMARY KEY (order_no),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- bed of an admission
+CREATE TABLE IF NOT EXISTS iptadm (
+  an varchar(9) NOT NULL,
+  bedno varchar(10) DEFAULT NULL,
+  bedtype varchar(10) DEFAULT NULL,
+  roomno varchar(10) DEFAULT NULL,
+  PRIMARY KEY (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS kskdepartment (
@@ -243,6 +327,32 @@ CREATE TABLE IF NOT EXISTS lab_order (
   PRIMARY KEY (lab_order_number, lab_items_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- medication reconciliation recorded in the hospital system (imported by f_main_ipd.check_mr_new)
+CREATE TABLE IF NOT EXISTS medication_reconciliation (
+  medication_reconciliation_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  PRIMARY KEY (medication_reconciliation_id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a medication_reconciliation
+CREATE TABLE IF NOT EXISTS medication_reconciliation_detail (
+  medication_reconciliation_detail_id int NOT NULL AUTO_INCREMENT,
+  medication_reconciliation_id int DEFAULT NULL,
+  medication_name varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  usage_name varchar(255) DEFAULT NULL,
+  doctor_reconciliation_command_id int DEFAULT NULL,
+  medication_change_cause varchar(255) DEFAULT NULL,
+  medication_reconciliation_manage_id int DEFAULT NULL,
+  last_receive_date date DEFAULT NULL,
+  receive_location varchar(200) DEFAULT NULL,
+  PRIMARY KEY (medication_reconciliation_detail_id),
+  KEY medication_reconciliation_id (medication_reconciliation_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- continuing drug plan of an admission; offdate is set when the drug is stopped
 CREATE TABLE IF NOT EXISTS medplan_ipd (
   med_plan_number int NOT NULL,
@@ -253,8 +363,28 @@ CREATE TABLE IF NOT EXISTS medplan_ipd (
   qty int DEFAULT NULL,
   orderdate date DEFAULT NULL,
   offdate date DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  orderstatus varchar(1) DEFAULT NULL,
+  frequency varchar(10) DEFAULT NULL,
+  med_interval_type_id int DEFAULT NULL,
+  week_day_check varchar(1) DEFAULT NULL,
+  off_staff varchar(50) DEFAULT NULL,
+  first_dose_date_time datetime DEFAULT NULL,
+  icode_type varchar(1) DEFAULT NULL,
+  first_qty int DEFAULT NULL,
+  qty_2 int DEFAULT NULL,
+  frequency_2 varchar(10) DEFAULT NULL,
+  last_update datetime DEFAULT NULL,
+  first_update datetime DEFAULT NULL,
   PRIMARY KEY (med_plan_number),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- week days (0 Monday) of a medplan_ipd drug given on set days
+CREATE TABLE IF NOT EXISTS medplan_ipd_week_day (
+  med_plan_number int NOT NULL,
+  week_day_id int NOT NULL,
+  PRIMARY KEY (med_plan_number, week_day_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- appointments
@@ -271,6 +401,7 @@ CREATE TABLE IF NOT EXISTS oapp (
   note varchar(255) DEFAULT NULL,
   note1 varchar(255) DEFAULT NULL,
   note2 varchar(255) DEFAULT NULL,
+  app_cause varchar(255) DEFAULT NULL,
   PRIMARY KEY (oapp_id),
   KEY hn (hn),
   KEY vn (vn)
@@ -350,6 +481,8 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   finance_number varchar(20) DEFAULT NULL,
   income varchar(2) DEFAULT NULL,
   dep_code varchar(3) DEFAULT NULL,
+  paidst varchar(2) DEFAULT NULL,
+  item_no int DEFAULT NULL,
   PRIMARY KEY (hos_guid),
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -413,11 +546,34 @@ CREATE TABLE IF NOT EXISTS patient (
   KEY fname (fname)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- notes on a patient for the staff
+CREATE TABLE IF NOT EXISTS ptnote (
+  ptnote_id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  plain_text text,
+  note_staff varchar(50) DEFAULT NULL,
+  note_datetime datetime DEFAULT NULL,
+  has_expired varchar(1) DEFAULT NULL,
+  public_note varchar(1) DEFAULT NULL,
+  groupname varchar(200) DEFAULT NULL,
+  expire_date date DEFAULT NULL,
+  PRIMARY KEY (ptnote_id),
+  KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- patient rights (insurance) types
 CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
   PRIMARY KEY (pttype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- receipts printed (vn holds the AN for admissions)
+CREATE TABLE IF NOT EXISTS rcpt_print (
+  rcpno int NOT NULL AUTO_INCREMENT,
+  vn varchar(13) DEFAULT NULL,
+  PRIMARY KEY (rcpno),
+  KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs and supplies together
@@ -471,6 +627,13 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   vstdate date DEFAULT NULL,
   spclty varchar(2) DEFAULT NULL,
   paid_money double DEFAULT NULL,
+  pdx varchar(9) DEFAULT NULL,
+  dx0 varchar(9) DEFAULT NULL,
+  dx1 varchar(9) DEFAULT NULL,
+  dx2 varchar(9) DEFAULT NULL,
+  dx3 varchar(9) DEFAULT NULL,
+  dx4 varchar(9) DEFAULT NULL,
+  dx5 varchar(9) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
