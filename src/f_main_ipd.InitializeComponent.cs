@@ -1075,6 +1075,7 @@ namespace PharMS
             // 
             // panelall
             // 
+            this.panelall.Size = new System.Drawing.Size(1280, 760);
             this.panelall.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelall.Name = "panelall";
             this.panelall.Controls.Add(this.tableLayoutPanel1);
@@ -1084,6 +1085,7 @@ namespace PharMS
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 172F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1280, 760);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.RowCount = 2;
@@ -1094,6 +1096,7 @@ namespace PharMS
             // 
             // panel3
             // 
+            this.panel3.Size = new System.Drawing.Size(1274, 166);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.Name = "panel3";
             this.panel3.Controls.Add(this.label2);
@@ -1150,6 +1153,7 @@ namespace PharMS
             // 
             // panel4
             // 
+            this.panel4.Size = new System.Drawing.Size(1274, 582);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel4.Name = "panel4";
             this.panel4.Controls.Add(this.tabControlcentor);
@@ -1270,17 +1274,17 @@ namespace PharMS
             // 
             // chk_screen_scan
             // 
-            this.chk_screen_scan.Location = new System.Drawing.Point(10, 16);
+            this.chk_screen_scan.Location = new System.Drawing.Point(10, 15);
+            this.chk_screen_scan.Size = new System.Drawing.Size(90, 22);
             this.chk_screen_scan.Text = "Scan";
-            this.chk_screen_scan.AutoSize = true;
             this.chk_screen_scan.Name = "chk_screen_scan";
             this.chk_screen_scan.CheckedChanged += new System.EventHandler(this.chk_screen_scan_CheckedChanged);
             // 
             // chk_dispens
             // 
-            this.chk_dispens.Location = new System.Drawing.Point(90, 16);
+            this.chk_dispens.Location = new System.Drawing.Point(110, 15);
+            this.chk_dispens.Size = new System.Drawing.Size(100, 22);
             this.chk_dispens.Text = "จ่ายยา";
-            this.chk_dispens.AutoSize = true;
             this.chk_dispens.Checked = true;
             this.chk_dispens.Name = "chk_dispens";
             // 
@@ -1354,6 +1358,7 @@ namespace PharMS
             // 
             // tabControlcentor
             // 
+            this.tabControlcentor.Size = new System.Drawing.Size(1274, 582);
             this.tabControlcentor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlcentor.Name = "tabControlcentor";
             this.tabControlcentor.Controls.Add(this.tabPagemain);
@@ -1368,6 +1373,7 @@ namespace PharMS
             // 
             // tabPagemain
             // 
+            this.tabPagemain.Size = new System.Drawing.Size(1266, 556);
             this.tabPagemain.Text = "จ่ายยา";
             this.tabPagemain.UseVisualStyleBackColor = true;
             this.tabPagemain.Name = "tabPagemain";
@@ -1375,13 +1381,14 @@ namespace PharMS
             // 
             // paneltabmain
             // 
+            this.paneltabmain.Size = new System.Drawing.Size(1266, 556);
             this.paneltabmain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.paneltabmain.Name = "paneltabmain";
             this.paneltabmain.Controls.Add(this.splitContainer4);
             // 
             // splitContainer4
             // 
-            this.splitContainer4.Size = new System.Drawing.Size(1270, 560);
+            this.splitContainer4.Size = new System.Drawing.Size(1266, 556);
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.SplitterDistance = 840;
             this.splitContainer4.Name = "splitContainer4";
@@ -1390,7 +1397,7 @@ namespace PharMS
             // 
             // splitContainer5
             // 
-            this.splitContainer5.Size = new System.Drawing.Size(840, 560);
+            this.splitContainer5.Size = new System.Drawing.Size(840, 556);
             this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer5.SplitterDistance = 300;
             this.splitContainer5.Name = "splitContainer5";
@@ -1399,6 +1406,7 @@ namespace PharMS
             // 
             // dgv_orderno
             // 
+            this.dgv_orderno.Size = new System.Drawing.Size(300, 556);
             this.dgv_orderno.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_orderno.AllowUserToAddRows = false;
             this.dgv_orderno.AllowUserToDeleteRows = false;
@@ -1413,7 +1421,7 @@ namespace PharMS
             // 
             // splitContainer6
             // 
-            this.splitContainer6.Size = new System.Drawing.Size(536, 560);
+            this.splitContainer6.Size = new System.Drawing.Size(536, 556);
             this.splitContainer6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer6.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer6.SplitterDistance = 252;
@@ -1424,6 +1432,7 @@ namespace PharMS
             // dgv_detail
             // 
             this.dgv_detail.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.g2_no, this.g2_robot, this.items, this.usage_text, this.g2_qty, this.unitprice, this.sum_price, this.icode, this.Column12, this.genname, this.Column21, this.g_paidst, this.Column19, this.Column20, this.g_mustpaid });
+            this.dgv_detail.Size = new System.Drawing.Size(536, 252);
             this.dgv_detail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_detail.AllowUserToAddRows = false;
             this.dgv_detail.AllowUserToDeleteRows = false;
@@ -1527,6 +1536,7 @@ namespace PharMS
             // 
             // tcbott
             // 
+            this.tcbott.Size = new System.Drawing.Size(536, 300);
             this.tcbott.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tcbott.Name = "tcbott";
             this.tcbott.Controls.Add(this.tabPage3);
@@ -1534,6 +1544,7 @@ namespace PharMS
             // 
             // tabPage3
             // 
+            this.tabPage3.Size = new System.Drawing.Size(528, 274);
             this.tabPage3.Text = "คำสั่ง";
             this.tabPage3.UseVisualStyleBackColor = true;
             this.tabPage3.AutoScroll = true;
@@ -1740,6 +1751,7 @@ namespace PharMS
             // 
             // tabPage4
             // 
+            this.tabPage4.Size = new System.Drawing.Size(528, 274);
             this.tabPage4.Text = "ตัวเลือก";
             this.tabPage4.UseVisualStyleBackColor = true;
             this.tabPage4.AutoScroll = true;
@@ -1827,6 +1839,7 @@ namespace PharMS
             // 
             // tabControl3
             // 
+            this.tabControl3.Size = new System.Drawing.Size(422, 556);
             this.tabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl3.Name = "tabControl3";
             this.tabControl3.Controls.Add(this.tabPage5);
@@ -1838,6 +1851,7 @@ namespace PharMS
             // 
             // tabPage5
             // 
+            this.tabPage5.Size = new System.Drawing.Size(414, 530);
             this.tabPage5.Text = "Cont";
             this.tabPage5.UseVisualStyleBackColor = true;
             this.tabPage5.Name = "tabPage5";
@@ -1846,6 +1860,7 @@ namespace PharMS
             // dgv_con
             // 
             this.dgv_con.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.g3_no, this.g3_b, this.g3_had, this.g3_items, this.g3_usage_text, this.g3_qty, this.interval, this.dateorder, this.dateoff, this.f, this.weekday, this.list, this.off_staff, this.med_plan_number, this.g3_icode, this.text_use, this.drugusage, this.sp_use });
+            this.dgv_con.Size = new System.Drawing.Size(414, 530);
             this.dgv_con.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_con.AllowUserToAddRows = false;
             this.dgv_con.AllowUserToDeleteRows = false;
@@ -1966,6 +1981,7 @@ namespace PharMS
             // 
             // tabPage6
             // 
+            this.tabPage6.Size = new System.Drawing.Size(414, 530);
             this.tabPage6.Text = "Off";
             this.tabPage6.UseVisualStyleBackColor = true;
             this.tabPage6.Name = "tabPage6";
@@ -1973,6 +1989,7 @@ namespace PharMS
             // 
             // dgv_conoff
             // 
+            this.dgv_conoff.Size = new System.Drawing.Size(414, 530);
             this.dgv_conoff.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_conoff.AllowUserToAddRows = false;
             this.dgv_conoff.AllowUserToDeleteRows = false;
@@ -1984,6 +2001,7 @@ namespace PharMS
             // 
             // tabPage7
             // 
+            this.tabPage7.Size = new System.Drawing.Size(414, 530);
             this.tabPage7.Text = "ทั้งหมด";
             this.tabPage7.UseVisualStyleBackColor = true;
             this.tabPage7.Name = "tabPage7";
@@ -1991,6 +2009,7 @@ namespace PharMS
             // 
             // dgv_conall
             // 
+            this.dgv_conall.Size = new System.Drawing.Size(414, 530);
             this.dgv_conall.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_conall.AllowUserToAddRows = false;
             this.dgv_conall.AllowUserToDeleteRows = false;
@@ -2002,6 +2021,7 @@ namespace PharMS
             // 
             // tabonedayall
             // 
+            this.tabonedayall.Size = new System.Drawing.Size(414, 530);
             this.tabonedayall.Text = "Oneday";
             this.tabonedayall.UseVisualStyleBackColor = true;
             this.tabonedayall.Name = "tabonedayall";
@@ -2010,6 +2030,7 @@ namespace PharMS
             // dgvonedayall
             // 
             this.dgvonedayall.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.No, this.Column1, this.Column2, this.Column5, this.Column3, this.Column4 });
+            this.dgvonedayall.Size = new System.Drawing.Size(414, 530);
             this.dgvonedayall.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvonedayall.AllowUserToAddRows = false;
             this.dgvonedayall.AllowUserToDeleteRows = false;
@@ -2057,6 +2078,7 @@ namespace PharMS
             // 
             // tabkphis
             // 
+            this.tabkphis.Size = new System.Drawing.Size(414, 530);
             this.tabkphis.Text = "KPHIS";
             this.tabkphis.UseVisualStyleBackColor = true;
             this.tabkphis.Name = "tabkphis";
@@ -2074,6 +2096,7 @@ namespace PharMS
             this.dgv_zenrolor_check.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_zenrolor_check.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_zenrolor_check.ReadOnly = true;
+            this.dgv_zenrolor_check.Size = new System.Drawing.Size(414, 90);
             this.dgv_zenrolor_check.Name = "dgv_zenrolor_check";
             // 
             // Column11
@@ -2114,6 +2137,7 @@ namespace PharMS
             // 
             // tabPageprofile
             // 
+            this.tabPageprofile.Size = new System.Drawing.Size(1266, 556);
             this.tabPageprofile.Text = "Profile";
             this.tabPageprofile.UseVisualStyleBackColor = true;
             this.tabPageprofile.Name = "tabPageprofile";
@@ -2121,7 +2145,7 @@ namespace PharMS
             // 
             // splitContainer8
             // 
-            this.splitContainer8.Size = new System.Drawing.Size(1270, 560);
+            this.splitContainer8.Size = new System.Drawing.Size(1266, 556);
             this.splitContainer8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer8.SplitterDistance = 40;
@@ -2170,6 +2194,7 @@ namespace PharMS
             // 
             // dataGridView2
             // 
+            this.dataGridView2.Size = new System.Drawing.Size(1266, 512);
             this.dataGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.AllowUserToDeleteRows = false;
@@ -2182,12 +2207,14 @@ namespace PharMS
             // 
             // tabPage9
             // 
+            this.tabPage9.Size = new System.Drawing.Size(1266, 556);
             this.tabPage9.Text = "ข้อมูล";
             this.tabPage9.UseVisualStyleBackColor = true;
             this.tabPage9.Name = "tabPage9";
             // 
             // tabPage8
             // 
+            this.tabPage8.Size = new System.Drawing.Size(1266, 556);
             this.tabPage8.Text = "MR";
             this.tabPage8.UseVisualStyleBackColor = true;
             this.tabPage8.Name = "tabPage8";
@@ -2195,6 +2222,7 @@ namespace PharMS
             // 
             // panel2
             // 
+            this.panel2.Size = new System.Drawing.Size(1266, 556);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Name = "panel2";
             this.panel2.Controls.Add(this.tableLayoutPanel2);
@@ -2206,6 +2234,7 @@ namespace PharMS
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 64F));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 96F));
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(1266, 556);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel2.RowCount = 3;
@@ -2216,6 +2245,7 @@ namespace PharMS
             // 
             // dgv_mr
             // 
+            this.dgv_mr.Size = new System.Drawing.Size(1260, 390);
             this.dgv_mr.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_mr.AllowUserToAddRows = false;
             this.dgv_mr.AllowUserToDeleteRows = false;
@@ -2228,6 +2258,7 @@ namespace PharMS
             // 
             // panel5
             // 
+            this.panel5.Size = new System.Drawing.Size(1260, 58);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.Name = "panel5";
             this.panel5.Controls.Add(this.groupBox1);
@@ -2296,25 +2327,25 @@ namespace PharMS
             // 
             // r_hosname
             // 
-            this.r_hosname.Location = new System.Drawing.Point(6, 16);
+            this.r_hosname.Location = new System.Drawing.Point(6, 15);
+            this.r_hosname.Size = new System.Drawing.Size(90, 22);
             this.r_hosname.Text = "ชื่อ รพ.";
-            this.r_hosname.AutoSize = true;
             this.r_hosname.Name = "r_hosname";
             this.r_hosname.CheckedChanged += new System.EventHandler(this.r_hosname_CheckedChanged);
             // 
             // r_tradname
             // 
-            this.r_tradname.Location = new System.Drawing.Point(100, 16);
+            this.r_tradname.Location = new System.Drawing.Point(100, 15);
+            this.r_tradname.Size = new System.Drawing.Size(90, 22);
             this.r_tradname.Text = "ชื่อการค้า";
-            this.r_tradname.AutoSize = true;
             this.r_tradname.Name = "r_tradname";
             this.r_tradname.CheckedChanged += new System.EventHandler(this.r_tradname_CheckedChanged);
             // 
             // r_genname
             // 
-            this.r_genname.Location = new System.Drawing.Point(196, 16);
+            this.r_genname.Location = new System.Drawing.Point(194, 15);
+            this.r_genname.Size = new System.Drawing.Size(90, 22);
             this.r_genname.Text = "ชื่อสามัญ";
-            this.r_genname.AutoSize = true;
             this.r_genname.Name = "r_genname";
             this.r_genname.CheckedChanged += new System.EventHandler(this.r_genname_CheckedChanged);
             // 
@@ -2329,6 +2360,7 @@ namespace PharMS
             // 
             // panel6
             // 
+            this.panel6.Size = new System.Drawing.Size(1260, 90);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel6.Name = "panel6";
             this.panel6.Controls.Add(this.label16);
@@ -2452,20 +2484,21 @@ namespace PharMS
             // 
             // r_drug_non_bring
             // 
-            this.r_drug_non_bring.Location = new System.Drawing.Point(100, 16);
+            this.r_drug_non_bring.Location = new System.Drawing.Point(98, 15);
+            this.r_drug_non_bring.Size = new System.Drawing.Size(98, 22);
             this.r_drug_non_bring.Text = "ไม่ได้นำยามา";
-            this.r_drug_non_bring.AutoSize = true;
             this.r_drug_non_bring.Name = "r_drug_non_bring";
             // 
             // r_drug_bring
             // 
-            this.r_drug_bring.Location = new System.Drawing.Point(6, 16);
+            this.r_drug_bring.Location = new System.Drawing.Point(6, 15);
+            this.r_drug_bring.Size = new System.Drawing.Size(90, 22);
             this.r_drug_bring.Text = "นำยามา";
-            this.r_drug_bring.AutoSize = true;
             this.r_drug_bring.Name = "r_drug_bring";
             // 
             // tabPagesetprint
             // 
+            this.tabPagesetprint.Size = new System.Drawing.Size(1266, 556);
             this.tabPagesetprint.Text = "เครื่องพิมพ์";
             this.tabPagesetprint.UseVisualStyleBackColor = true;
             this.tabPagesetprint.Name = "tabPagesetprint";
@@ -2473,6 +2506,7 @@ namespace PharMS
             // 
             // panel7
             // 
+            this.panel7.Size = new System.Drawing.Size(1266, 556);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel7.Name = "panel7";
             this.panel7.Controls.Add(this.lablea4);
@@ -2542,6 +2576,7 @@ namespace PharMS
             // 
             // tabPagedoc
             // 
+            this.tabPagedoc.Size = new System.Drawing.Size(1266, 556);
             this.tabPagedoc.Text = "ใบสั่งยา Scan";
             this.tabPagedoc.UseVisualStyleBackColor = true;
             this.tabPagedoc.Name = "tabPagedoc";
@@ -2549,13 +2584,14 @@ namespace PharMS
             // 
             // panel8
             // 
+            this.panel8.Size = new System.Drawing.Size(1266, 556);
             this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel8.Name = "panel8";
             this.panel8.Controls.Add(this.splitContainer7);
             // 
             // splitContainer7
             // 
-            this.splitContainer7.Size = new System.Drawing.Size(1270, 560);
+            this.splitContainer7.Size = new System.Drawing.Size(1266, 556);
             this.splitContainer7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer7.SplitterDistance = 380;
             this.splitContainer7.Name = "splitContainer7";
@@ -2565,6 +2601,7 @@ namespace PharMS
             // dataGridView1
             // 
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Column9, this.Column6, this.Column7, this.Column8, this.Column10 });
+            this.dataGridView1.Size = new System.Drawing.Size(380, 556);
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
@@ -2607,6 +2644,7 @@ namespace PharMS
             // 
             // pictureBox1
             // 
+            this.pictureBox1.Size = new System.Drawing.Size(882, 556);
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox1.ContextMenuStrip = this.rotatepic;
@@ -2615,6 +2653,7 @@ namespace PharMS
             // 
             // tabPage11
             // 
+            this.tabPage11.Size = new System.Drawing.Size(1266, 556);
             this.tabPage11.Text = "ตั้งค่า";
             this.tabPage11.UseVisualStyleBackColor = true;
             this.tabPage11.Name = "tabPage11";
@@ -2622,6 +2661,7 @@ namespace PharMS
             // 
             // tabControl1
             // 
+            this.tabControl1.Size = new System.Drawing.Size(1266, 556);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Controls.Add(this.tab_setting_printer);
@@ -2631,6 +2671,7 @@ namespace PharMS
             // 
             // tab_setting_printer
             // 
+            this.tab_setting_printer.Size = new System.Drawing.Size(1258, 530);
             this.tab_setting_printer.Text = "ทดสอบ";
             this.tab_setting_printer.UseVisualStyleBackColor = true;
             this.tab_setting_printer.Name = "tab_setting_printer";
@@ -2646,6 +2687,7 @@ namespace PharMS
             // 
             // tab_mr
             // 
+            this.tab_mr.Size = new System.Drawing.Size(1258, 530);
             this.tab_mr.Text = "MR";
             this.tab_mr.UseVisualStyleBackColor = true;
             this.tab_mr.Name = "tab_mr";
@@ -2653,6 +2695,7 @@ namespace PharMS
             // 
             // tabPage2
             // 
+            this.tabPage2.Size = new System.Drawing.Size(1258, 530);
             this.tabPage2.Text = "KPHIS";
             this.tabPage2.UseVisualStyleBackColor = true;
             this.tabPage2.Name = "tabPage2";
@@ -2664,6 +2707,7 @@ namespace PharMS
             // 
             // tabPage1
             // 
+            this.tabPage1.Size = new System.Drawing.Size(1258, 530);
             this.tabPage1.Text = "ยาวันนี้";
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Name = "tabPage1";
@@ -2671,20 +2715,21 @@ namespace PharMS
             // 
             // panel1
             // 
+            this.panel1.Size = new System.Drawing.Size(1258, 530);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Name = "panel1";
             this.panel1.Controls.Add(this.splitContainer1);
             // 
             // splitContainer1
             // 
-            this.splitContainer1.Size = new System.Drawing.Size(1270, 560);
+            this.splitContainer1.Size = new System.Drawing.Size(1258, 530);
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Panel1.Controls.Add(this.splitContainer3);
             // 
             // splitContainer3
             // 
-            this.splitContainer3.Size = new System.Drawing.Size(630, 560);
+            this.splitContainer3.Size = new System.Drawing.Size(1258, 530);
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer3.Name = "splitContainer3";
@@ -2692,7 +2737,7 @@ namespace PharMS
             // 
             // splitContainer2
             // 
-            this.splitContainer2.Size = new System.Drawing.Size(630, 280);
+            this.splitContainer2.Size = new System.Drawing.Size(1258, 263);
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Panel1.Controls.Add(this.dgv_onday);
@@ -2700,6 +2745,7 @@ namespace PharMS
             // dgv_onday
             // 
             this.dgv_onday.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { items });
+            this.dgv_onday.Size = new System.Drawing.Size(1258, 263);
             this.dgv_onday.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_onday.AllowUserToAddRows = false;
             this.dgv_onday.AllowUserToDeleteRows = false;
@@ -2763,6 +2809,7 @@ namespace PharMS
             // 
             // tabPage10
             // 
+            this.tabPage10.Size = new System.Drawing.Size(1266, 556);
             this.tabPage10.Text = "Robot";
             this.tabPage10.UseVisualStyleBackColor = true;
             this.tabPage10.Name = "tabPage10";
@@ -2788,6 +2835,7 @@ namespace PharMS
             // dgv_kph_check
             // 
             this.dgv_kph_check.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { kph_icode, kph_drug, kph_usage, kph_icode_kph, kph_drug_kph, kph_usage_kph });
+            this.dgv_kph_check.Size = new System.Drawing.Size(414, 440);
             this.dgv_kph_check.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_kph_check.AllowUserToAddRows = false;
             this.dgv_kph_check.AllowUserToDeleteRows = false;
@@ -2959,6 +3007,7 @@ namespace PharMS
             this.contextMenuStrip2.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -23,7 +23,7 @@ namespace PharMS.oi
             dt.Columns.Add("icode", typeof(string));
             dt.Columns.Add("drugname", typeof(string));
             dt.Columns.Add("qty", typeof(string));
-            dt.Columns.Add("usage", typeof(string));
+            dt.Columns.Add("drugusagetext", typeof(string));
             dt.Columns.Add("activeingredient", typeof(string));
             return dt;
         }

@@ -1,0 +1,284 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+namespace PharMS.Tests
+{
+    /// <summary>
+    /// The IPD dispensing screen (f_main_ipd) as the main menu opens it (f_main.open_main_ipd): the
+    /// look-up of an admission by AN and by HN, and the save of a dispense.
+    /// </summary>
+    public class Issue10IpdTests : IDisposable
+    {
+        const string Hn = "000010001";
+        const string An = "670010001";
+        const string Irx = "6700010001";
+        const string Hme = "6700010002";
+
+        public Issue10IpdTests()
+        {
+            Db.Connect();
+            f_login.loginname_st = "pharm10";
+            f_login.nameuser_st = "เภสัชกร ทดสอบ";
+            f_login.depcode_st = "T10";
+            f_login.ot_st = "1";
+            f_main.hospcode = "10999";
+            f_main.vhos = "3";
+            oi.c_value.cancel_dispens = true;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        static string Scalar(string key, string sql, params object[] values)
+        {
+            using (var conn = new MySqlConnection(ConfigurationManager.AppSettings[key]))
+            using (var cmd = new MySqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>Answers every message box with Answer and keeps their texts.</summary>
+        sealed class MsgBoxes : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            public DialogResult Answer = DialogResult.OK;
+            readonly EventHandler h;
+
+            public MsgBoxes()
+            {
+                h = (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
+                        {
+                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.DialogResult = Answer;
+                            return;
+                        }
+                    }
+                };
+                Application.Idle += h;
+            }
+
+            public void Dispose()
+            {
+                Application.Idle -= h;
+            }
+        }
+
+        /// <summary>
+        /// An admitted patient (discharged on dchdate when given) with an IRx order of two drugs,
+        /// a home-medication order of one, a continuing plan of two drugs, and the eGFR lab group
+        /// that the look-up reads.
+        /// </summary>
+        static void Admission(string dchdate = null)
+        {
+            Db.Hos("delete from patient where hn = @p0", Hn);
+            Db.Hos("insert into patient (hn, pname, fname, lname, cid, sex) values (@p0, 'นาย', 'ทดสอบ', 'ผู้ป่วยใน', '1100000010001', '1')", Hn);
+            Db.Hos("delete from ward where ward = 'W10'");
+            Db.Hos("insert into ward (ward, name) values ('W10', 'อายุรกรรมชาย')");
+            Db.Hos("delete from pttype where pttype = '91'");
+            Db.Hos("insert into pttype (pttype, name) values ('91', 'บัตรทอง')");
+            Db.Hos("delete from ipt where an = @p0", An);
+            Db.Hos("insert into ipt (an, hn, vn, regdate, regtime, dchdate, ward, pttype, prediag, bw) values (@p0, @p1, '670101100001', curdate() - interval 2 day, '08:00', @p2, 'W10', '91', 'Pneumonia', 65000)", An, Hn, dchdate);
+            Db.Hos("delete from an_stat where an = @p0", An);
+            Db.Hos("insert into an_stat (an, hn, vn, regdate, dchdate, ward, pttype, age_y, age_m, age_d, sex) values (@p0, @p1, '670101100001', curdate() - interval 2 day, @p2, 'W10', '91', 60, 2, 3, '1')", An, Hn, dchdate);
+            Db.Hos("delete from iptadm where an = @p0", An);
+            Db.Hos("insert into iptadm (an, bedno) values (@p0, '5')", An);
+            Db.Hos("delete from s_drugitems where icode in ('1010001', '1010002', '1010003')");
+            Db.Hos("insert into s_drugitems (icode, name, strength, units) values ('1010001', 'Paracetamol', '500 mg', 'tab'), ('1010002', 'Amoxicillin', '500 mg', 'cap'), ('1010003', 'Omeprazole', '20 mg', 'cap')");
+            Db.Hos("delete from drugitems where icode in ('1010001', '1010002', '1010003')");
+            Db.Hos("insert into drugitems (icode, name, strength, units, generic_name, istatus) values ('1010001', 'Paracetamol', '500 mg', 'tab', 'paracetamol', 'Y'), ('1010002', 'Amoxicillin', '500 mg', 'cap', 'amoxicillin', 'Y'), ('1010003', 'Omeprazole', '20 mg', 'cap', 'omeprazole', 'Y')");
+            Db.Hos("delete from drugusage where drugusage in ('1001', '1002')");
+            Db.Hos("insert into drugusage (drugusage, shortlist, name1, name2, name3) values ('1001', '1x3 pc', 'รับประทานครั้งละ 1 เม็ด', 'วันละ 3 ครั้ง', 'หลังอาหาร'), ('1002', '1x1 ac', 'รับประทานครั้งละ 1 แคปซูล', 'วันละ 1 ครั้ง', 'ก่อนอาหารเช้า')");
+            Db.Hos("delete from ipt_order_no where an = @p0", An);
+            Db.Hos("insert into ipt_order_no (order_no, an, ward, rxdate, rxtime, order_type, entry_staff, item_count) values (@p1, @p0, 'W10', curdate(), '09:00', 'IRx', 'nurse10', 2), (@p2, @p0, 'W10', curdate(), '10:30', 'Hme', 'nurse10', 1)", An, Irx, Hme);
+            Db.Hos("delete from opitemrece where an = @p0", An);
+            Db.Hos(@"insert into opitemrece (hos_guid, hn, an, order_no, icode, drugusage, qty, unitprice, sum_price, rxdate, rxtime, item_no) values
+('i10-1', @p0, @p1, @p2, '1010001', '1001', 30, 1, 30, curdate(), '09:00', 1),
+('i10-2', @p0, @p1, @p2, '1010002', '1001', 21, 2, 42, curdate(), '09:00', 2),
+('i10-3', @p0, @p1, @p3, '1010003', '1002', 30, 3, 90, curdate(), '10:30', 1)", Hn, An, Irx, Hme);
+            Db.Hos("delete from medplan_ipd where an = @p0", An);
+            Db.Hos(@"insert into medplan_ipd (med_plan_number, an, icode, drugusage, qty, orderdate, orderstatus, frequency, week_day_check) values
+(10001, @p0, '1010001', '1001', 0, curdate() - interval 2 day, 'C', '0', 'N'), (10002, @p0, '1010002', '1001', 0, curdate() - interval 1 day, 'C', '0', 'N')", An);
+            Db.Phar("delete from t_lab_group_detail where lab_group = 'eGFR'");
+            Db.Phar("delete from t_lab_group where lab_group = 'eGFR'");
+            Db.Phar("insert into t_lab_group (lab_group, lab_group_short) values ('eGFR', 'eGFR')");
+            Db.Phar("insert into t_lab_group_detail (lab_group, lab_code) values ('eGFR', '9100')");
+            Db.Phar("delete from rx_dispens_ipd where an = @p0", An);
+        }
+
+        static f_main_ipd Open()
+        {
+            new f_main().open_main_ipd();
+            return (f_main_ipd)Application.OpenForms["f_main_ipd"];
+        }
+
+        static List<string> Orders(f_main_ipd f)
+        {
+            return C<DataGridView>(f, "dgv_orderno").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["type"].Value + " " + r.Cells["orderno"].Value + " " + r.Cells[2].Value).ToList();
+        }
+
+        /// <summary>Picks an order in the order grid the way a click on its row does.</summary>
+        static void Pick(f_main_ipd f, string orderno)
+        {
+            DataGridView g = C<DataGridView>(f, "dgv_orderno");
+            DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["orderno"].Value.ToString() == orderno);
+            g.CurrentCell = row.Cells[0];
+            typeof(f_main_ipd).GetMethod("dgv_orderno_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(0, row.Index) });
+        }
+
+        [Fact]
+        public void LookUpByAnShowsTheAdmissionItsOrdersAndItsContinuingPlan()
+        {
+            Admission();
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+
+                Assert.Empty(box.Texts);
+                Assert.Equal(Hn, C<TextBox>(f, "hn").Text);
+                Assert.Equal("นายทดสอบ ผู้ป่วยใน", f.ptname.Text);
+                Assert.Equal("อายุรกรรมชาย", C<TextBox>(f, "nameward").Text);
+                Assert.Equal(new[] { "Hme " + Hme + " ", "IRx " + Irx + " " }, Orders(f));
+                Assert.Equal(new[] { "Amoxicillin 500 mg cap", "Paracetamol 500 mg tab" },
+                    C<DataGridView>(f, "dgv_con").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["g3_items"].Value.ToString()));
+
+                Pick(f, Irx);
+                Assert.Equal(Irx, f.order_no.Text);
+                Assert.Equal(new[] { "Paracetamol 500 mg tab 30", "Amoxicillin 500 mg cap 21" },
+                    f.dgv_detail.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["items"].Value + " " + r.Cells["g2_qty"].Value));
+            }
+        }
+
+        [Fact]
+        public void LookUpByHnOpensTheOpenAdmissionAndNotADischargedOne()
+        {
+            Admission();
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                C<TextBox>(f, "hn").Text = Hn;
+                f.hn_after();
+                Assert.Empty(box.Texts);
+                Assert.Equal(An, f.an.Text);
+                Assert.Equal(2, C<DataGridView>(f, "dgv_orderno").Rows.Count);
+            }
+
+            Admission("2024-01-05");
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = (f_main_ipd)Application.OpenForms["f_main_ipd"];
+                C<TextBox>(f, "hn").Text = Hn;
+                f.hn_after();
+                Assert.Equal(new[] { "HN นี้ D/C แล้ว" }, box.Texts);
+                Assert.Equal("", f.an.Text);
+            }
+        }
+
+        [Fact]
+        public void AnUnknownAnShowsTheCodesMessageAndClearsTheScreen()
+        {
+            Admission();
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                f.an.Text = "679999999";
+                f.key_an();
+                Assert.Equal(new[] { "AN ไม่ถูกต้อง" }, box.Texts);
+                Assert.Equal("", f.ptname.Text);
+                Assert.Equal("", f.an.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveRecordsTheDispenseAndASecondSaveLocksTheOrder()
+        {
+            Admission();
+            f_main.hospcode = "11312";
+            using (var box = new MsgBoxes { Answer = DialogResult.Yes })
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Pick(f, Irx);
+                C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
+                Ui.Click(f, "bt_save");
+
+                Assert.Empty(box.Texts);
+                Assert.Equal("pharm10|IRx|2|0|T10|" + Hn,
+                    Scalar("connect_phar", "select concat_ws('|', rx_dispens, order_type, itemcount, position_disp, dep_code, hn) from rx_dispens_ipd where order_no = @p0", Irx));
+                Assert.Equal("", Scalar("connect_hosxp", "select order_locked from ipt_order_no where order_no = @p0", Irx));
+                Assert.Equal("pharm10", C<DataGridView>(f, "dgv_orderno").CurrentRow.Cells[2].Value);
+
+                Ui.Click(f, "bt_save");
+                Assert.Equal(new[] { "มีการบันทึกจ่ายยาแล้วโดย pharm10" }, box.Texts);
+                Assert.Equal("1", Scalar("connect_phar", "select count(*) from rx_dispens_ipd where order_no = @p0", Irx));
+                Assert.Equal("Y|Y|pharm10", Scalar("connect_hosxp", "select concat_ws('|', order_locked, confirm_prepare, confirm_staff) from ipt_order_no where order_no = @p0", Irx));
+            }
+        }
+
+        [Fact]
+        public void ADrugTriggerOnAContinuingPlanDrugIsRecordedWithThePlansUsageAndStopsTheSave()
+        {
+            Admission();
+            Db.Phar("delete from t_lab_group_detail where lab_group = 'T10LAB'");
+            Db.Phar("delete from t_lab_group where lab_group = 'T10LAB'");
+            Db.Phar("insert into t_lab_group (lab_group, lab_group_short) values ('T10LAB', 'T10')");
+            Db.Phar("insert into t_lab_group_detail (lab_group, lab_code) values ('T10LAB', '9101')");
+            Db.Hos("delete from lab_order where lab_order_number = 91001");
+            Db.Hos("delete from lab_head where lab_order_number = 91001");
+            Db.Hos("insert into lab_head (lab_order_number, vn, hn, order_date, report_date) values (91001, @p0, @p1, curdate(), curdate())", An, Hn);
+            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91001, 9101, '2.5')");
+            Db.Phar("delete from lab_drug where lab = 'T10LAB'");
+            Db.Phar("insert into lab_drug (lab, generic_name, lab_min, lab_max, st, trigger_st, depart) values ('T10LAB', 'amoxicillin', 0, 5, 'Y', 'Y', 'I')");
+            Db.Phar("delete from drugsetting where icode = '1010002'");
+            Db.Phar("insert into drugsetting (icode, activeingredient) values ('1010002', 'amoxicillin')");
+            Db.Phar("delete from lab_drug_result where an = @p0", An);
+            try
+            {
+                using (var box = new MsgBoxes())
+                {
+                    f_main_ipd f = Open();
+                    f.an.Text = An;
+                    f.key_an();
+                    Pick(f, Hme);
+                    C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
+                    Ui.Click(f, "bt_save");
+
+                    Assert.Equal("amoxicillin|Drug-Trigger|1x3 pc|" + Hme,
+                        Scalar("connect_phar", "select concat_ws('|', drug, drug_event, drugusage, orderno) from lab_drug_result where an = @p0 and lab = 'T10LAB'", An));
+                    Assert.Equal("0", Scalar("connect_phar", "select count(*) from rx_dispens_ipd where an = @p0", An));
+                }
+            }
+            finally
+            {
+                Db.Phar("delete from lab_drug where lab = 'T10LAB'");
+                Db.Phar("delete from drugsetting where icode = '1010002'");
+            }
+        }
+    }
+}
