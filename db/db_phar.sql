@@ -10,8 +10,34 @@ CREATE TABLE IF NOT EXISTS clinic_note (
   note text,
   note_user varchar(50) DEFAULT NULL,
   note_datetime datetime DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  clinic varchar(3) DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  date_time datetime DEFAULT NULL,
   PRIMARY KEY (id),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- causes of medication errors under each error type (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS cuase_error (
+  idcuase_error varchar(10) NOT NULL,
+  cuase_error varchar(255) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  PRIMARY KEY (idcuase_error)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO cuase_error (idcuase_error, cuase_error, iderrortype) VALUES
+('1', 'สั่งใช้ยาผิด', '1'), ('2', 'คัดลอกคำสั่งใช้ยาผิด', '2'), ('3', 'จัดยาผิด', '3'),
+('4', 'จ่ายยาผิด', '4'), ('5', 'ให้ยาผิด', '5'), ('6', 'ไม่ได้ติดตามผลการใช้ยา', '6');
+
+-- hospital departments that report or cause medication errors; ward_id and cid (head of the
+-- department) are the risk database's codes (f_mederror)
+CREATE TABLE IF NOT EXISTS depart (
+  depart varchar(10) NOT NULL,
+  departname varchar(150) DEFAULT NULL,
+  depart_group varchar(20) DEFAULT NULL,
+  ward_id varchar(10) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (depart)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- pharmacy service points (login combo; opdipd.GetDepCode)
@@ -21,11 +47,29 @@ CREATE TABLE IF NOT EXISTS depart_phar (
   PRIMARY KEY (dep_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Rx diagnoses the pharmacist can pick (rx_diag.id_rx_diag; f_main_ipd.load_rxdiag)
+-- diagnoses of an admission's prescriptions, under rx_diag (rx_diag form; f_main_ipd.load_rxdiag)
 CREATE TABLE IF NOT EXISTS diag (
-  id_rx_diag int NOT NULL AUTO_INCREMENT,
-  diagtext text,
-  PRIMARY KEY (id_rx_diag)
+  id int NOT NULL AUTO_INCREMENT,
+  id_rx_diag int DEFAULT NULL,
+  diagtext varchar(255) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_rx_diag (id_rx_diag)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- MAR administration times of a usage code, e.g. '06:00,14:00,22:00' (f_mar_usage; f_profile_print)
+CREATE TABLE IF NOT EXISTS doctor_usage (
+  drugusage varchar(7) NOT NULL,
+  interval_time varchar(100) DEFAULT NULL,
+  PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug codes and names (f_mederror button4 turns codes in mederror.drugcode_f into names)
+CREATE TABLE IF NOT EXISTS drug (
+  drugcode varchar(10) NOT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  PRIMARY KEY (drugcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- combinations of drug groups found in an order; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "2")
@@ -56,10 +100,10 @@ CREATE TABLE IF NOT EXISTS drug_combine_log (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- controlled drugs whose use is followed on a due form (f_main_ipd.chk_drug_due)
+-- controlled drugs that need a drug use evaluation (f_main_ipd.chk_drug_due -> f_due)
 CREATE TABLE IF NOT EXISTS drug_control (
   icode varchar(10) NOT NULL,
-  type_drug varchar(100) DEFAULT NULL,
+  type_drug varchar(50) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -140,24 +184,24 @@ CREATE TABLE IF NOT EXISTS drug_liquid (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- licensed drugs (single-quoted list in f_main_ipd.drug_ls)
+-- drugs that need a licence (f_main_ipd drug_ls, drug_ls_chk -> f_drugls)
 CREATE TABLE IF NOT EXISTS drug_lisenc (
   icode varchar(10) NOT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drugs a ward returns, per order (f_main_ipd drug return menu)
+-- drugs returned from a ward; id from opdipd.autoid (f_main_ipd drug return, qty from f_txt_insert)
 CREATE TABLE IF NOT EXISTS drug_return (
   id int NOT NULL,
-  order_no varchar(20) DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
-  hn varchar(15) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
   qty varchar(20) DEFAULT NULL,
   qty_return varchar(20) DEFAULT NULL,
   date_return date DEFAULT NULL,
   date_recieve date DEFAULT NULL,
-  ward varchar(10) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
   user_return varchar(50) DEFAULT NULL,
   checkreturn varchar(1) DEFAULT NULL,
   PRIMARY KEY (id)
@@ -167,6 +211,15 @@ CREATE TABLE IF NOT EXISTS drug_return (
 CREATE TABLE IF NOT EXISTS drug_warfarin (
   icode varchar(10) NOT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug allergies recorded at other hospitals, by citizen id (f_allergy_other; f_main_opd.allergy_other_hos)
+CREATE TABLE IF NOT EXISTS drugallergy_kls (
+  hospcode varchar(5) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  daterecord date DEFAULT NULL,
+  dname varchar(255) DEFAULT NULL,
+  KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
@@ -267,17 +320,58 @@ CREATE TABLE IF NOT EXISTS drugsetting (
   icode varchar(10) NOT NULL,
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
+  had varchar(1) DEFAULT '0',
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drug use evaluation forms filled for an order (f_main_ipd.chk_drug_due)
+-- drug use evaluations of controlled drugs, one row per order and drug (f_due; f_main_ipd.chk_drug_due)
 CREATE TABLE IF NOT EXISTS due (
   id int NOT NULL AUTO_INCREMENT,
-  orderno varchar(20) DEFAULT NULL,
+  orderno varchar(15) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
+  `usage` varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  type_drug varchar(50) DEFAULT NULL,
+  dx varchar(255) DEFAULT NULL,
+  indication varchar(255) DEFAULT NULL,
+  culture varchar(255) DEFAULT NULL,
+  criteria varchar(10) DEFAULT NULL,
+  doctor varchar(100) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
   PRIMARY KEY (id),
   KEY orderno (orderno)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication errors under each cause; incident_code is the risk database's code
+CREATE TABLE IF NOT EXISTS error (
+  iderror varchar(10) NOT NULL,
+  error varchar(255) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  PRIMARY KEY (iderror)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO error (iderror, error, idcuase_error) VALUES
+('1', 'ผิดขนาด', '1'), ('2', 'ผิดขนาด', '2'), ('3', 'ผิดชนิด', '3'),
+('4', 'ผิดชนิด', '4'), ('5', 'ผิดขนาด', '5'), ('6', 'ไม่ได้ติดตามระดับยา', '6');
+
+-- medication error types; 1 to 6 are medication errors (ME), others not (f_mederror.bt_save)
+CREATE TABLE IF NOT EXISTS errortype (
+  iderrortype varchar(10) NOT NULL,
+  errortype varchar(100) DEFAULT NULL,
+  thaierrortype varchar(255) DEFAULT NULL,
+  PRIMARY KEY (iderrortype)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO errortype (iderrortype, errortype, thaierrortype) VALUES
+('1', 'Prescribing error', 'ความคลาดเคลื่อนในการสั่งใช้ยา'),
+('2', 'Transcribing error', 'ความคลาดเคลื่อนในการคัดลอกคำสั่งใช้ยา'),
+('3', 'Pre-dispensing error', 'ความคลาดเคลื่อนก่อนการจ่ายยา'),
+('4', 'Dispensing error', 'ความคลาดเคลื่อนในการจ่ายยา'),
+('5', 'Administration error', 'ความคลาดเคลื่อนในการให้ยา'),
+('6', 'Monitoring error', 'ความคลาดเคลื่อนในการติดตามการใช้ยา');
 
 -- tube feeding of an admission (f_main_ipd bt_feed: Y on, N off)
 CREATE TABLE IF NOT EXISTS feed (
@@ -328,6 +422,8 @@ CREATE TABLE IF NOT EXISTS hos_config (
   warfarin_profile varchar(1) DEFAULT 'N',
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the row that f_hos_config loads and updates
+INSERT IGNORE INTO hos_config (id) VALUES (1);
 
 -- other hospitals a favipiravir row may name (f_stock_drug; HOSPITALID is shown after the patient name)
 CREATE TABLE IF NOT EXISTS hospital (
@@ -351,6 +447,23 @@ CREATE TABLE IF NOT EXISTS individual_disp (
 CREATE TABLE IF NOT EXISTS individual_drug (
   icode varchar(10) NOT NULL,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the text printed under the queue ticket of a service point (f_recive, f_recieve_cri); read by position: 2 = txt
+CREATE TABLE IF NOT EXISTS information_butq (
+  id int NOT NULL AUTO_INCREMENT,
+  depcode varchar(10) DEFAULT NULL,
+  txt text,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs the patient does not take at the prescription receipt, for one patient type or all ('') (f_recive.chk_drug_recieve)
+CREATE TABLE IF NOT EXISTS item_chk_recieve (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  pttype varchar(2) DEFAULT '',
+  reason varchar(255) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- groups of drugs checked together (f_itemunion; f_main_opd.item_union)
@@ -507,11 +620,87 @@ CREATE TABLE IF NOT EXISTS line_mdr (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- drugs of a medication reconciliation (mr_head.id_mr)
+-- per-login admin rights (f_login_group; adminmederror = 'Y' in f_mederror)
+CREATE TABLE IF NOT EXISTS login_group (
+  loginname varchar(50) NOT NULL,
+  adminopd varchar(1) DEFAULT NULL,
+  adminipd varchar(1) DEFAULT NULL,
+  adminmederror varchar(1) DEFAULT NULL,
+  admintrigger varchar(1) DEFAULT NULL,
+  PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- where in the work a medication error was found (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS me_process (
+  idprocess varchar(10) NOT NULL,
+  process_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idprocess)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO me_process (idprocess, process_name) VALUES
+('1', 'ตรวจสอบก่อนจ่ายยา'), ('2', 'ขณะจ่ายยา'), ('3', 'หลังจ่ายยา');
+
+-- medication errors; id from opdipd.autoid, severity the idseverity, had and casetype1 '0'/'1',
+-- userkey/userprepare/userdispens/doctor doctor codes, risk_id once sent to the risk database
+CREATE TABLE IF NOT EXISTS mederror (
+  id int NOT NULL,
+  date_save date DEFAULT NULL,
+  time_save time DEFAULT NULL,
+  date_error date DEFAULT NULL,
+  time_error time DEFAULT NULL,
+  depart_save varchar(10) DEFAULT NULL,
+  depart_error varchar(10) DEFAULT NULL,
+  ot_save varchar(2) DEFAULT NULL,
+  ot_error varchar(2) DEFAULT NULL,
+  iderrortype varchar(10) DEFAULT NULL,
+  idcuase_error varchar(10) DEFAULT NULL,
+  iderror varchar(10) DEFAULT NULL,
+  idsyncontra varchar(10) DEFAULT NULL,
+  text_ab text,
+  drugcode_f varchar(255) DEFAULT NULL,
+  drugcode_t varchar(255) DEFAULT NULL,
+  drugtype varchar(1) DEFAULT NULL,
+  druguse_f varchar(255) DEFAULT NULL,
+  druguse_t varchar(255) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  hn_f varchar(15) DEFAULT NULL,
+  hn_t varchar(15) DEFAULT NULL,
+  event text,
+  undo_event text,
+  severity varchar(1) DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  lock_me varchar(1) DEFAULT '0',
+  user_lock varchar(50) DEFAULT NULL,
+  me int DEFAULT NULL,
+  had varchar(1) DEFAULT NULL,
+  casetype1 varchar(1) DEFAULT NULL,
+  me_process varchar(10) DEFAULT NULL,
+  incident_code varchar(20) DEFAULT NULL,
+  vn_wrong_appointment varchar(15) DEFAULT NULL,
+  userkey varchar(50) DEFAULT NULL,
+  userprepare varchar(50) DEFAULT NULL,
+  userdispens varchar(50) DEFAULT NULL,
+  doctor varchar(50) DEFAULT NULL,
+  edit varchar(1) DEFAULT NULL,
+  useredit varchar(50) DEFAULT NULL,
+  risk_id varchar(20) DEFAULT NULL,
+  risk_confirm varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY date_save (date_save)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- incident rows linked to a medication error (deleted with it, f_mederror button1)
+CREATE TABLE IF NOT EXISTS mederror_incident_srp (
+  id int NOT NULL AUTO_INCREMENT,
+  idmederror int DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY idmederror (idmederror)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- medication reconciliation drugs of an admission (f_mr_detail; f_main_ipd MR import, f_mr_history)
 CREATE TABLE IF NOT EXISTS mr_detail (
   id int NOT NULL AUTO_INCREMENT,
   id_mr int DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
   drugname varchar(255) DEFAULT NULL,
   qty varchar(20) DEFAULT NULL,
@@ -519,57 +708,57 @@ CREATE TABLE IF NOT EXISTS mr_detail (
   mr_order_status_amr varchar(20) DEFAULT NULL,
   mr_order_staus_cont varchar(20) DEFAULT NULL,
   mr_reason_amr varchar(255) DEFAULT NULL,
-  mr_mederror varchar(20) DEFAULT NULL,
-  amr varchar(5) DEFAULT NULL,
-  cont_amr varchar(5) DEFAULT NULL,
-  cont_last varchar(5) DEFAULT NULL,
-  hme varchar(5) DEFAULT NULL,
+  mr_mederror varchar(255) DEFAULT NULL,
+  amr int DEFAULT NULL,
+  cont_amr int DEFAULT NULL,
+  cont_last int DEFAULT NULL,
+  hme int DEFAULT NULL,
   amr_edit varchar(50) DEFAULT NULL,
   amr_edit_time datetime DEFAULT NULL,
-  mr_manage varchar(20) DEFAULT NULL,
+  mr_manage varchar(50) DEFAULT NULL,
   usage_cont_amr varchar(255) DEFAULT NULL,
   usage_cont_last varchar(255) DEFAULT NULL,
   mr_order_status_hme varchar(20) DEFAULT NULL,
   usage_hme varchar(255) DEFAULT NULL,
-  dmr_mederror varchar(20) DEFAULT NULL,
+  dmr_mederror varchar(255) DEFAULT NULL,
   dmr_reason varchar(255) DEFAULT NULL,
   hos_guid varchar(38) DEFAULT NULL,
   mrdrug varchar(1) DEFAULT NULL,
-  rx_date varchar(20) DEFAULT NULL,
-  lastdate varchar(30) DEFAULT NULL,
-  recieve_location varchar(200) DEFAULT NULL,
-  out_hos varchar(200) DEFAULT NULL,
-  oapp varchar(100) DEFAULT NULL,
+  rx_date varchar(10) DEFAULT NULL,
+  recieve_location varchar(255) DEFAULT NULL,
+  oapp varchar(50) DEFAULT NULL,
+  lastdate varchar(10) DEFAULT NULL,
+  out_hos varchar(255) DEFAULT NULL,
   PRIMARY KEY (id),
-  KEY id_mr (id_mr)
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- medication reconciliation of an admission (id_mr from opdipd.autoid; status read by f_main_ipd.check_mr_new)
+-- medication reconciliation of an admission; id_mr from opdipd.autoid (f_main_ipd.check_mr_new, f_mr_cf_drugouthos)
 CREATE TABLE IF NOT EXISTS mr_head (
   id_mr int NOT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
   date_mr date DEFAULT NULL,
   datetime_mr datetime DEFAULT NULL,
-  mr_drug_source varchar(20) DEFAULT NULL,
+  mr_drug_source varchar(10) DEFAULT NULL,
   in24hr varchar(1) DEFAULT NULL,
-  hn varchar(15) DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
   user_first varchar(50) DEFAULT NULL,
   user_verifile varchar(50) DEFAULT NULL,
   user_complete varchar(50) DEFAULT NULL,
   follow_mr varchar(1) DEFAULT NULL,
-  follow_drug varchar(1) DEFAULT NULL,
   amr_appropriate varchar(1) DEFAULT NULL,
+  mr_type varchar(1) DEFAULT NULL,
+  mr_manage varchar(50) DEFAULT NULL,
+  userlast_save varchar(50) DEFAULT NULL,
+  userlast_print varchar(50) DEFAULT NULL,
+  follow_drug varchar(1) DEFAULT NULL,
   amr_verify varchar(1) DEFAULT NULL,
   amr_verify_user varchar(50) DEFAULT NULL,
   amr_verify_datetime datetime DEFAULT NULL,
-  mr_type varchar(1) DEFAULT NULL,
-  mr_drug_bring varchar(1) DEFAULT NULL,
-  mr_manage varchar(20) DEFAULT NULL,
-  drp_amr varchar(1) DEFAULT NULL,
-  hosname_follow varchar(200) DEFAULT NULL,
-  userlast_save varchar(50) DEFAULT NULL,
-  userlast_print varchar(50) DEFAULT NULL,
+  hosname_follow varchar(255) DEFAULT NULL,
   autosave varchar(1) DEFAULT NULL,
+  drp_amr varchar(255) DEFAULT NULL,
+  mr_drug_bring varchar(1) DEFAULT NULL,
   PRIMARY KEY (id_mr),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -724,10 +913,10 @@ CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
   PRIMARY KEY (idwarfarin)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- features switched on (f_function_set.use_function, f_main_ipd.chk_function): st Y
+-- feature switches, st Y/N (f_function_set, which reads name then st by position; use_function)
 CREATE TABLE IF NOT EXISTS name_function (
-  name_function varchar(200) NOT NULL,
-  st varchar(1) DEFAULT NULL,
+  name_function varchar(255) NOT NULL,
+  st varchar(1) DEFAULT 'N',
   PRIMARY KEY (name_function)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -757,11 +946,65 @@ CREATE TABLE IF NOT EXISTS pct (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- who prepared the drugs of a dispensed IPD order (f_presdispens_person)
+CREATE TABLE IF NOT EXISTS presdispens_person (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  loginname varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  usersave varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY order_no (order_no)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- allergy agent names mapped to a TMT TPU code (oi.drugallergy, f_agent_allergy)
 CREATE TABLE IF NOT EXISTS pt_allergy (
   agent varchar(150) NOT NULL,
   tpu varchar(20) DEFAULT NULL,
   PRIMARY KEY (agent)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- clinics (main_dep) whose prescriptions get a ticket on a queue line (group_q) (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_dep_code (
+  group_q varchar(2) NOT NULL,
+  dep_code varchar(10) NOT NULL,
+  PRIMARY KEY (group_q, dep_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tickets called at a counter and waiting for the announcer (f_main_opd.q_call; QpharMS.f_q_control moves them to queue_q1)
+CREATE TABLE IF NOT EXISTS queue_q (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tickets already announced (QpharMS.f_q_control, shown by QpharMS.f_show; f_main_opd.sendq)
+CREATE TABLE IF NOT EXISTS queue_q1 (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  line int DEFAULT NULL,
+  recall varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- rules that give a received prescription its queue line (group_q) by itself: by clinic (queue_dep_code), by its
+-- number of items (item_min..item_max), for money still to pay (check_pay) or as the last resort (check_last)
+-- (f_recieve_auto_set; f_recive.autoq1)
+CREATE TABLE IF NOT EXISTS queue_recieve_auto (
+  group_q varchar(2) NOT NULL,
+  check_depcode varchar(1) DEFAULT 'N',
+  check_item varchar(1) DEFAULT 'N',
+  item_min int DEFAULT 0,
+  item_max int DEFAULT 0,
+  check_pay varchar(1) DEFAULT 'N',
+  check_last varchar(1) DEFAULT 'N',
+  PRIMARY KEY (group_q)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- who was counselled (drugcounselling.type_person_counselling)
@@ -771,13 +1014,14 @@ CREATE TABLE IF NOT EXISTS recipient (
   PRIMARY KEY (idrecipient)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Rx diagnoses given to an admission (diag.id_rx_diag; f_main_ipd.load_rxdiag)
+-- one row per admission whose prescription diagnoses are recorded, with diag rows under it (rx_diag form)
 CREATE TABLE IF NOT EXISTS rx_diag (
-  id int NOT NULL AUTO_INCREMENT,
-  hn varchar(15) DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
-  id_rx_diag int DEFAULT NULL,
-  PRIMARY KEY (id),
+  id_rx_diag int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  user_save varchar(50) DEFAULT NULL,
+  datetime_save datetime DEFAULT NULL,
+  PRIMARY KEY (id_rx_diag),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -847,7 +1091,7 @@ CREATE TABLE IF NOT EXISTS rx_dispensing_101 (
   rx_dispens_c datetime DEFAULT NULL,
   user_rx_dispens_c varchar(50) DEFAULT NULL,
   reason int DEFAULT NULL,
-  pay varchar(1) DEFAULT NULL,
+  pay varchar(1) DEFAULT 'N',
   rx_dispens_icode text,
   dispens_icode text,
   orderdoctor int DEFAULT NULL,
@@ -871,19 +1115,19 @@ CREATE TABLE IF NOT EXISTS rx_reason_dispens_n (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- scanned order pages (their dispensing is stamped by f_main_ipd.savedispensscan)
+-- scanned order pages (f_scan_pic; f_main_ipd.load_scan_pharms, savedispensscan)
 CREATE TABLE IF NOT EXISTS scan_detail (
   id int NOT NULL AUTO_INCREMENT,
   id_scan_head int DEFAULT NULL,
-  id_scan_type varchar(10) DEFAULT NULL,
-  order_no varchar(20) DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
+  id_scan_type int DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  image_original longblob,
   user_dispens varchar(50) DEFAULT NULL,
   date_dispens date DEFAULT NULL,
-  time_dispens datetime DEFAULT NULL,
+  time_dispens varchar(19) DEFAULT NULL,
   complete_send varchar(1) DEFAULT NULL,
   dc varchar(1) DEFAULT NULL,
-  image_original longblob,
   PRIMARY KEY (id),
   KEY order_no (order_no),
   KEY an (an)
@@ -895,6 +1139,18 @@ CREATE TABLE IF NOT EXISTS scan_head (
   complete_scan varchar(1) DEFAULT NULL,
   PRIMARY KEY (id_scan_head)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- severity levels of medication errors, A to I (f_mederror, f_search_me)
+CREATE TABLE IF NOT EXISTS severity (
+  idseverity varchar(1) NOT NULL,
+  severity varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idseverity)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO severity (idseverity, severity) VALUES
+('A', 'มีเหตุการณ์ที่อาจทำให้เกิดความคลาดเคลื่อน'), ('B', 'เกิดความคลาดเคลื่อนแต่ไม่ถึงผู้ป่วย'),
+('C', 'ถึงผู้ป่วยแต่ไม่เกิดอันตราย'), ('D', 'ถึงผู้ป่วย ต้องเฝ้าระวังว่าไม่เกิดอันตราย'),
+('E', 'เกิดอันตรายชั่วคราว ต้องรักษา'), ('F', 'เกิดอันตรายชั่วคราว ต้องนอนโรงพยาบาลหรือนานขึ้น'),
+('G', 'เกิดอันตรายถาวร'), ('H', 'ต้องช่วยชีวิต'), ('I', 'เสียชีวิต');
 
 -- controlled drugs counted by each service point (f_stock_summary); type_drug '1' goes into the monthly stock
 CREATE TABLE IF NOT EXISTS stock_code (
@@ -1015,6 +1271,13 @@ CREATE TABLE IF NOT EXISTS stockfavipiravirhead (
   PRIMARY KEY (stockorder)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- further descriptions of a medication error (f_mederror syncontra)
+CREATE TABLE IF NOT EXISTS syncontra (
+  idsyncontra varchar(10) NOT NULL,
+  textcontra varchar(255) DEFAULT NULL,
+  PRIMARY KEY (idsyncontra)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- assessments; idassessment from opdipd.id_auto
 CREATE TABLE IF NOT EXISTS t_assessment (
   idassessment int NOT NULL,
@@ -1046,7 +1309,7 @@ CREATE TABLE IF NOT EXISTS t_autoid (
 -- checks of allergy records from other facilities (f_drugallergy, f_allergy_other)
 CREATE TABLE IF NOT EXISTS t_chk_all (
   id int NOT NULL AUTO_INCREMENT,
-  idhead varchar(2) DEFAULT NULL,
+  idhead varchar(2) DEFAULT '0',
   hn varchar(15) DEFAULT NULL,
   vn varchar(15) DEFAULT NULL,
   date_chk date DEFAULT NULL,
@@ -1058,6 +1321,14 @@ CREATE TABLE IF NOT EXISTS t_chk_all (
   txtnote text,
   PRIMARY KEY (id),
   KEY vn (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the alert text of a drug and on which OPD page it shows (page_recieve = 'Y': f_recive.chk_drugalert through f_opd.dt_chk_drug_alert)
+CREATE TABLE IF NOT EXISTS t_chk_drug_alert (
+  icode varchar(10) NOT NULL,
+  txt_alert text,
+  page_recieve varchar(1) DEFAULT 'N',
+  PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug alerts on a lab group result between labmin and labmax (f_main_ipd.druglab_ipd)
@@ -1131,7 +1402,7 @@ CREATE TABLE IF NOT EXISTS t_consult_name (
   PRIMARY KEY (idconsult)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- TB drug doses by weight (f_main_ipd.tbalert; the code's own CREATE TABLE)
+-- TB drug doses by weight band (f_main_ipd.tbalert -> f_tb; created by oi.C_update_data)
 CREATE TABLE IF NOT EXISTS t_dose_tb (
   id int NOT NULL AUTO_INCREMENT,
   drugname varchar(255) DEFAULT NULL,
@@ -1148,46 +1419,46 @@ CREATE TABLE IF NOT EXISTS t_drug_epoetin (
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- renal dose alerts raised for an admission (f_main_ipd.drug_lab_pop reads the last eGFR)
+-- renal dose answers per admission, drug and eGFR (f_drug_lab; f_main_ipd.drug_lab_pop, F_IPD_RP)
 CREATE TABLE IF NOT EXISTS t_drug_kidney (
   id int NOT NULL AUTO_INCREMENT,
-  hn varchar(15) DEFAULT NULL,
-  an varchar(15) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
-  egfr varchar(20) DEFAULT NULL,
+  eGFR varchar(20) DEFAULT NULL,
   cr varchar(20) DEFAULT NULL,
   itemusage varchar(255) DEFAULT NULL,
-  assesment text,
-  user varchar(50) DEFAULT NULL,
-  ward varchar(10) DEFAULT NULL,
+  assesment varchar(1) DEFAULT NULL,
+  `user` varchar(50) DEFAULT NULL,
   datetimepop datetime DEFAULT NULL,
   PRIMARY KEY (id),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- renal dose rules: an eGFR between firstpoint and lastpoint with the drug (f_main_ipd.drug_lab_pop)
+-- drugs to check against an eGFR range, bounds exclusive, with a picture (f_main_ipd.drug_lab_pop -> f_drug_lab)
 CREATE TABLE IF NOT EXISTS t_drug_lab (
   id int NOT NULL AUTO_INCREMENT,
   icode varchar(10) DEFAULT NULL,
-  firstpoint double DEFAULT NULL,
-  lastpoint double DEFAULT NULL,
+  firstpoint varchar(20) DEFAULT NULL,
+  lastpoint varchar(20) DEFAULT NULL,
   pic longblob,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- licensed drugs of an old continuing order seen on a new order (f_main_ipd.drug_ls_chk)
+-- licence drugs found ordered again on an order (f_main_ipd.drug_ls_chk)
 CREATE TABLE IF NOT EXISTS t_drug_ls (
   id int NOT NULL AUTO_INCREMENT,
-  an varchar(15) DEFAULT NULL,
-  hn varchar(15) DEFAULT NULL,
-  order_no varchar(20) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  order_no varchar(15) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
   phar_user varchar(50) DEFAULT NULL,
   date_p date DEFAULT NULL,
   time_p time DEFAULT NULL,
   orderdate date DEFAULT NULL,
-  ward varchar(10) DEFAULT NULL,
-  ot varchar(5) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  ot varchar(2) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1264,6 +1535,16 @@ CREATE TABLE IF NOT EXISTS t_line_alert_day (
   PRIMARY KEY (name_alert)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the first queue number of each line (1-6) of a service point; read by position: 1 = number (f_recive, oi.c_q)
+CREATE TABLE IF NOT EXISTS t_q_start (
+  id int NOT NULL AUTO_INCREMENT,
+  number int DEFAULT NULL,
+  line int DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  channel varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- labs chosen in f_lab_smart_setting, with the name to show and their order
 CREATE TABLE IF NOT EXISTS t_setting_lab_sm (
   lab_items_code int NOT NULL,
@@ -1282,11 +1563,35 @@ CREATE TABLE IF NOT EXISTS t_sql_profile (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- one note per admission (f_stickynote; checkvalue.chk_stickynote)
+CREATE TABLE IF NOT EXISTS t_stickynote (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(9) DEFAULT NULL,
+  an varchar(9) DEFAULT NULL,
+  stickynote text,
+  date_time datetime DEFAULT NULL,
+  usernote varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- TB drugs (f_main_ipd.Getdrugtb, oi.tb.icodetb)
 CREATE TABLE IF NOT EXISTS tbl_consult_tb (
   id int NOT NULL AUTO_INCREMENT,
   icode varchar(10) DEFAULT NULL,
   PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)
+CREATE TABLE IF NOT EXISTS tbl_re_insert (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the same for tables filled only when empty (list_re_insert_no_row_table.txt)
+CREATE TABLE IF NOT EXISTS tbl_re_insert_no_row (
+  tablename varchar(100) NOT NULL,
+  PRIMARY KEY (tablename)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- admissions whose home-medication labels are to print (print_hme N) or printed (Y); f_main_ipd.timer1_Tick reads column 1 by position
@@ -1327,6 +1632,14 @@ CREATE TABLE IF NOT EXISTS twd_warfarin (
   twd varchar(10) NOT NULL,
   twdusage varchar(255) DEFAULT NULL,
   KEY twd (twd)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- hospital login linked to the personnel database's user name and cid (f_mederror, risk sending)
+CREATE TABLE IF NOT EXISTS user_match (
+  user_hos varchar(50) NOT NULL,
+  user_person varchar(50) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  PRIMARY KEY (user_hos)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin care record, one row per visit (f_warfarin_profile; f_main_opd.bt_save_disp_Click, f_recive.check_post_warfarin)

@@ -39,6 +39,15 @@ namespace PharMS
             this.mn_lab_smart_opd = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_pcne = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_lab_smart_setting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_mederror = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_search_me = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_drugallergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_allergy_other = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_agent_allergy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_recive = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_control = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_q_show = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_set_drug_robot = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -67,7 +76,13 @@ namespace PharMS
             this.mn_cal_warfarin,
             this.mn_drugprofile_all,
             this.mn_lab_smart_opd,
-            this.mn_pcne});
+            this.mn_pcne,
+            this.mn_mederror,
+            this.mn_drugallergy,
+            this.mn_allergy_other,
+            this.mn_recive,
+            this.mn_q_control,
+            this.mn_q_show});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -84,7 +99,8 @@ namespace PharMS
             // 
             this.mn_report.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_patient_dx,
-            this.mn_drugcatalog});
+            this.mn_drugcatalog,
+            this.mn_search_me});
             this.mn_report.Name = "mn_report";
             this.mn_report.Text = "รายงาน";
             // 
@@ -95,7 +111,9 @@ namespace PharMS
             this.mn_function_set,
             this.mn_login_group,
             this.mn_hos_config,
-            this.mn_lab_smart_setting});
+            this.mn_lab_smart_setting,
+            this.mn_agent_allergy,
+            this.mn_set_drug_robot});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -213,6 +231,60 @@ namespace PharMS
             this.mn_lab_smart_setting.Text = "ตั้งค่า Lab Smart";
             this.mn_lab_smart_setting.Click += new System.EventHandler(this.mn_lab_smart_setting_Click);
             // 
+            // mn_mederror
+            // 
+            this.mn_mederror.Name = "mn_mederror";
+            this.mn_mederror.Text = "บันทึกความคลาดเคลื่อนทางยา (Medication Error)";
+            this.mn_mederror.Click += new System.EventHandler(this.mn_mederror_Click);
+            // 
+            // mn_search_me
+            // 
+            this.mn_search_me.Name = "mn_search_me";
+            this.mn_search_me.Text = "ตรวจสอบและสรุปความคลาดเคลื่อนทางยา";
+            this.mn_search_me.Click += new System.EventHandler(this.mn_search_me_Click);
+            // 
+            // mn_drugallergy
+            // 
+            this.mn_drugallergy.Name = "mn_drugallergy";
+            this.mn_drugallergy.Text = "ตรวจสอบแพ้ยาจาก รพช.";
+            this.mn_drugallergy.Click += new System.EventHandler(this.mn_drugallergy_Click);
+            // 
+            // mn_allergy_other
+            // 
+            this.mn_allergy_other.Name = "mn_allergy_other";
+            this.mn_allergy_other.Text = "ประวัติแพ้ยาจากโรงพยาบาลอื่น";
+            this.mn_allergy_other.Click += new System.EventHandler(this.mn_allergy_other_Click);
+            // 
+            // mn_agent_allergy
+            // 
+            this.mn_agent_allergy.Name = "mn_agent_allergy";
+            this.mn_agent_allergy.Text = "จับคู่ยาที่แพ้กับรหัส TMT";
+            this.mn_agent_allergy.Click += new System.EventHandler(this.mn_agent_allergy_Click);
+            // 
+            // mn_recive
+            // 
+            this.mn_recive.Name = "mn_recive";
+            this.mn_recive.Text = "รับใบสั่งยา / ออกบัตรคิว";
+            this.mn_recive.Click += new System.EventHandler(this.mn_recive_Click);
+            // 
+            // mn_q_control
+            // 
+            this.mn_q_control.Name = "mn_q_control";
+            this.mn_q_control.Text = "เรียกคิวรับยา (เสียงประกาศ)";
+            this.mn_q_control.Click += new System.EventHandler(this.mn_q_control_Click);
+            // 
+            // mn_q_show
+            // 
+            this.mn_q_show.Name = "mn_q_show";
+            this.mn_q_show.Text = "จอแสดงคิวรับยา";
+            this.mn_q_show.Click += new System.EventHandler(this.mn_q_show_Click);
+            // 
+            // mn_set_drug_robot
+            // 
+            this.mn_set_drug_robot.Name = "mn_set_drug_robot";
+            this.mn_set_drug_robot.Text = "ตั้งค่ายาตู้ยาอัตโนมัติ (Robot)";
+            this.mn_set_drug_robot.Click += new System.EventHandler(this.mn_set_drug_robot_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -268,6 +340,15 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_opd;
         private System.Windows.Forms.ToolStripMenuItem mn_pcne;
         private System.Windows.Forms.ToolStripMenuItem mn_lab_smart_setting;
+        private System.Windows.Forms.ToolStripMenuItem mn_mederror;
+        private System.Windows.Forms.ToolStripMenuItem mn_search_me;
+        private System.Windows.Forms.ToolStripMenuItem mn_drugallergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_allergy_other;
+        private System.Windows.Forms.ToolStripMenuItem mn_agent_allergy;
+        private System.Windows.Forms.ToolStripMenuItem mn_recive;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_control;
+        private System.Windows.Forms.ToolStripMenuItem mn_q_show;
+        private System.Windows.Forms.ToolStripMenuItem mn_set_drug_robot;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

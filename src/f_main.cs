@@ -48,10 +48,36 @@ namespace PharMS
                 hospcode = readhospcode();
             }
             hosname = ConnectionStr.hosxp_scalar("select hospitalname from opdconfig");
+            loadconfig();
             vhos = ConfigurationManager.AppSettings["vhos"] ?? "";
             dtusage = ConnectionStr.executsql("select drugusage as usesage, shortlist from drugusage order by shortlist");
             Text = "PharMS " + hospcode + " " + hosname;
             status_user.Text = f_login.nameuser_st + " | " + f_login.namedepcode_st + " | " + f_login.ot_st;
+        }
+
+        /// <summary>
+        /// Takes the hospital's settings (db_phar hos_config, saved by f_hos_config) into the
+        /// class_main statics that the dispensing screens read.
+        /// </summary>
+        public static void loadconfig()
+        {
+            DataTable dt = ConnectionStr.executsql_intra("select * from hos_config");
+            if (dt == null || dt.Rows.Count == 0) return;
+            DataRow r = dt.Rows[0];
+            class_.class_main.hn_count = r["hn_count"].ToString();
+            class_.class_main.version_hos = r["version_hos"].ToString();
+            class_.class_main.lock_order_hos = r["lock_order"].ToString();
+            class_.class_main.disp_hos = r["dispens"].ToString();
+            class_.class_main.send_home_hos = r["send_home"].ToString();
+            class_.class_main.finance_disp_hos = r["finance_disp"].ToString();
+            class_.class_main.finance_recive_hos = r["finance_recive"].ToString();
+            class_.class_main.dicheck_month = r["dicheck_month"].ToString();
+            class_.class_main.day_cal = r["day_cal"].ToString();
+            class_.class_main.day_cal2 = r["day_cal2"].ToString();
+            class_.class_main.dispens_auto = r["dispens_auto"].ToString();
+            class_.class_main.updateservicetime16 = r["service16"].ToString();
+            class_.class_main.mr = r["mr"].ToString();
+            class_.class_main.warfarin_profile = r["warfarin_profile"].ToString();
         }
 
         /// <summary>
@@ -192,6 +218,73 @@ namespace PharMS
         public void open_main_ipd()
         {
             new f_main_ipd().Show();
+        }
+
+        private void mn_mederror_Click(object sender, EventArgs e)
+        {
+            new f_mederror().Show();
+        }
+
+        private void mn_search_me_Click(object sender, EventArgs e)
+        {
+            new f_search_me().Show();
+        }
+
+        private void mn_drugallergy_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            oi.opdipd.drugallergy(hn, oi.opdipd.cidpt(hn), hospcode, todayvn(hn));
+        }
+
+        private void mn_allergy_other_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            DataTable dt = ConnectionStr.executsql_intra("select hospcode, cid, daterecord, dname from drugallergy_kls where cid = @cid group by hospcode, cid, daterecord, dname",
+                new System.Collections.Generic.Dictionary<string, object> { { "@cid", oi.opdipd.cidpt(hn) } });
+            if (dt == null) return;
+            if (dt.Rows.Count == 0)
+            {
+                MessageBox.Show("ไม่พบข้อมูล");
+                return;
+            }
+            new f_allergy_other(dt, todayvn(hn), hn, f_login.loginname_st).Show();
+        }
+
+        /// <summary>
+        /// Today's latest visit of the patient, or "".
+        /// </summary>
+        private static string todayvn(string hn)
+        {
+            DataTable dt = oi.C_hos.table("select vn from ovst where hn = @hn and vstdate = curdate() order by vsttime desc limit 1",
+                new System.Collections.Generic.Dictionary<string, object> { { "@hn", hn } });
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+        }
+
+        private void mn_agent_allergy_Click(object sender, EventArgs e)
+        {
+            new f_agent_allergy().Show();
+        }
+
+        private void mn_recive_Click(object sender, EventArgs e)
+        {
+            new f_recive().Show();
+        }
+
+        private void mn_q_control_Click(object sender, EventArgs e)
+        {
+            new QpharMS.f_q_control().Show();
+        }
+
+        private void mn_q_show_Click(object sender, EventArgs e)
+        {
+            new QpharMS.f_show().Show();
+        }
+
+        private void mn_set_drug_robot_Click(object sender, EventArgs e)
+        {
+            new robot_pelsato.f_set_drug_robot().Show();
         }
 
         private void mn_exit_Click(object sender, EventArgs e)

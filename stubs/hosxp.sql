@@ -183,6 +183,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   a varchar(20) DEFAULT NULL,
   dosageform varchar(100) DEFAULT NULL,
   stdtaken varchar(50) DEFAULT NULL,
+  did varchar(30) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -191,6 +192,12 @@ CREATE TABLE IF NOT EXISTS drugitems_picture (
   icode varchar(7) NOT NULL,
   image1 longblob,
   PRIMARY KEY (icode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- registered drug products (f_agent_allergy.button1_Click: std_code = drugitems.did)
+CREATE TABLE IF NOT EXISTS drugitems_register (
+  std_code varchar(30) NOT NULL,
+  KEY std_code (std_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS drugusage (
@@ -483,8 +490,10 @@ CREATE TABLE IF NOT EXISTS opitemrece (
   dep_code varchar(3) DEFAULT NULL,
   paidst varchar(2) DEFAULT NULL,
   item_no int DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
   PRIMARY KEY (hos_guid),
-  KEY vn (vn)
+  KEY vn (vn),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- visits as registered (queue number oqueue, time, where the patient is now)
@@ -520,6 +529,13 @@ CREATE TABLE IF NOT EXISTS ovstdiag (
   diagtype varchar(1) DEFAULT NULL,
   PRIMARY KEY (ovst_diag_id),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- payment states of a charged item (opitemrece.paidst; '01' and '03' are still to be paid at f_recive)
+CREATE TABLE IF NOT EXISTS paidst (
+  paidst varchar(2) NOT NULL,
+  name varchar(150) DEFAULT NULL,
+  PRIMARY KEY (paidst)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS patient (
@@ -620,6 +636,19 @@ CREATE TABLE IF NOT EXISTS thaiaddress (
   PRIMARY KEY (addressid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TMT trade products (f_mederror drug name lists by generic or trade name)
+CREATE TABLE IF NOT EXISTS tmt_tpu_code (
+  tpu_code varchar(10) NOT NULL,
+  active_ingredient varchar(255) DEFAULT NULL,
+  trade_name varchar(255) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
+  dosage_form varchar(100) DEFAULT NULL,
+  cont_value varchar(20) DEFAULT NULL,
+  cont_unit varchar(50) DEFAULT NULL,
+  disp_unit varchar(50) DEFAULT NULL,
+  PRIMARY KEY (tpu_code)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- visits
 CREATE TABLE IF NOT EXISTS vn_stat (
   vn varchar(13) NOT NULL,
@@ -634,6 +663,10 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  cid varchar(13) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
