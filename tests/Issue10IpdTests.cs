@@ -53,28 +53,51 @@ namespace PharMS.Tests
             }
         }
 
-        /// <summary>Answers every message box with Answer and keeps their texts.</summary>
+        /// <summary>
+        /// Answers every message box with Answer and keeps their texts; closes every other form the
+        /// screen shows and keeps its type name.
+        /// </summary>
         sealed class MsgBoxes : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
+            public readonly List<string> Forms = new List<string>();
             public DialogResult Answer = DialogResult.OK;
             readonly EventHandler h;
 
             public MsgBoxes()
             {
-                h = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
-                        {
-                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = Answer;
-                            return;
-                        }
-                    }
-                };
+                h = (s, e) => Answer1();
                 Application.Idle += h;
+            }
+
+            void Answer1()
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || f is f_main_ipd) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        if (f.DialogResult != DialogResult.None) continue;
+                        Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = Answer;
+                    }
+                    else
+                    {
+                        // a modeless form (Show) is disposed: closing it inside another form's
+                        // modal loop does not take it away
+                        Forms.Add(f.GetType().Name);
+                        if (f.Modal) f.Close(); else f.Dispose();
+                    }
+                    return;
+                }
+            }
+
+            /// <summary>The forms shown so far, with those shown modeless and still open.</summary>
+            public List<string> Shown()
+            {
+                int n;
+                do { n = Forms.Count + Texts.Count; Answer1(); } while (Forms.Count + Texts.Count > n);
+                return Forms;
             }
 
             public void Dispose()
@@ -123,6 +146,22 @@ namespace PharMS.Tests
             Db.Phar("insert into t_lab_group (lab_group, lab_group_short) values ('eGFR', 'eGFR')");
             Db.Phar("insert into t_lab_group_detail (lab_group, lab_code) values ('eGFR', '9100')");
             Db.Phar("delete from rx_dispens_ipd where an = @p0", An);
+            // rows of the pop-up checks below
+            Db.Phar("delete from diag where id_rx_diag in (select id_rx_diag from rx_diag where an = @p0)", An);
+            Db.Phar("delete from rx_diag where an = @p0", An);
+            Db.Hos("delete from rcpt_print where vn = @p0", An);
+            Db.Hos("delete from lab_order where lab_order_number = 91000");
+            Db.Hos("delete from lab_head where lab_order_number = 91000");
+            Db.Phar("delete from t_drug_lab where icode like '10100%'");
+            Db.Phar("delete from t_drug_kidney where an = @p0", An);
+            Db.Phar("delete from feed where an = @p0", An);
+            Db.Phar("delete from drug_group_detail where icode like '10100%'");
+            Db.Phar("delete from lab_drug_result where an = @p0", An);
+            Db.Phar("delete from mr_head where an = @p0", An);
+            Db.Phar("delete from drug_control where icode like '10100%'");
+            Db.Phar("delete from due where orderno in (@p0, @p1)", Irx, Hme);
+            Db.Phar("delete from stock_code where depcode = 'T10'");
+            Db.Phar("delete from stock_drug where an = @p0", An);
         }
 
         static f_main_ipd Open()
@@ -158,6 +197,7 @@ namespace PharMS.Tests
                 f.key_an();
 
                 Assert.Empty(box.Texts);
+                Assert.Empty(box.Shown());
                 Assert.Equal(Hn, C<TextBox>(f, "hn").Text);
                 Assert.Equal("นายทดสอบ ผู้ป่วยใน", f.ptname.Text);
                 Assert.Equal("อายุรกรรมชาย", C<TextBox>(f, "nameward").Text);
@@ -278,6 +318,116 @@ namespace PharMS.Tests
             {
                 Db.Phar("delete from lab_drug where lab = 'T10LAB'");
                 Db.Phar("delete from drugsetting where icode = '1010002'");
+            }
+        }
+
+        // ---- the pop-up checks of issue 9's forms that wait for this screen ----
+
+        [Fact]
+        public void TheLookUpShowsThePopUpsOfTheRowsItFinds()
+        {
+            Admission();
+            Db.Hos("update pttype set name = 'ชำระเงิน' where pttype = '91'");
+            Db.Hos("insert into rcpt_print (vn) values (@p0)", An);
+            Db.Phar("insert into rx_diag (an, hn) values (@p0, @p1)", An, Hn);
+            Db.Phar("insert into diag (id_rx_diag, diagtext) select id_rx_diag, 'Pneumonia' from rx_diag where an = @p0", An);
+            Db.Hos("insert into lab_head (lab_order_number, vn, hn, order_date, order_time) values (91000, @p0, @p1, curdate(), '08:00')", An, Hn);
+            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91000, 9100, '45')");
+            Db.Phar("insert into t_drug_lab (icode, firstpoint, lastpoint) values ('1010001', '30', '60')");
+            Db.Phar("insert into feed (an, status_feed) values (@p0, 'Y')", An);
+            Db.Phar("insert into drug_group_detail (drug_group_id, icode) values (9, '1010002')");
+            Db.Phar("insert into mr_head (id_mr, an, hn, follow_drug, mr_type) values (910001, @p0, @p1, 'N', 'N')", An, Hn);
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
+                f.an.Text = An;
+                f.key_an();
+                List<string> shown = box.Shown();
+                Assert.Contains("f_pop_finance_ipd_paid", shown);   // chk_finance
+                Assert.Contains("f_diag_rx", shown);                // load_rxdiag
+                Assert.Contains("f_drug_lab", shown);               // drug_lab_pop: 30 < eGFR 45 < 60
+                Assert.Contains("f_alert_msg_total", shown);        // chk_drug_not_ngfeed, popup_when_load
+                Assert.Contains("f_mr_cf_drugouthos", shown);       // loadchk_mr_drug_outhos
+            }
+        }
+
+        [Fact]
+        public void TheRenalDoseAlertLeavesOutAnEgfrOnItsBounds()
+        {
+            Admission();
+            Db.Hos("insert into lab_head (lab_order_number, vn, hn, order_date, order_time) values (91000, @p0, @p1, curdate(), '08:00')", An, Hn);
+            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91000, 9100, '30')");
+            Db.Phar("insert into t_drug_lab (icode, firstpoint, lastpoint) values ('1010001', '30', '60')");
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Assert.DoesNotContain("f_drug_lab", box.Shown());
+            }
+        }
+
+        [Fact]
+        public void PickingAnOrderWithAControlledDrugShowsTheDueFormUntilOneIsFilled()
+        {
+            Admission();
+            Db.Phar("insert into drug_control (icode, type_drug) values ('1010002', 'DUE')");
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Pick(f, Irx);
+                Assert.Equal(new[] { "f_due" }, box.Shown());
+
+                Db.Phar("insert into due (orderno, icode) values (@p0, '1010002')", Irx);
+                Pick(f, Irx);
+                Assert.Equal(new[] { "f_due" }, box.Shown());
+            }
+        }
+
+        [Fact]
+        public void ChooseAnShowsTheAdmissionPickerOnAnHnLookUp()
+        {
+            Admission();
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                C<CheckBox>(f, "chk_count_an").Checked = true;
+                C<TextBox>(f, "hn").Text = Hn;
+                f.hn_after();
+                Assert.Equal("f_find_an_admit", box.Shown().First());
+            }
+        }
+
+        [Fact]
+        public void TheSaveShowsThePrescriptionCheckThePersonFormAndTheStockCut()
+        {
+            Admission();
+            Db.Phar("insert into stock_code (icode, depcode, st) values ('1010002', 'T10', 'Y')");
+            using (var box = new MsgBoxes())
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Pick(f, Irx);
+                C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
+
+                // chk_drug_presc: the check form; closed without a choice (position 0) the save stops
+                C<CheckBox>(f, "chk_drug_presc").Checked = true;
+                Ui.Click(f, "bt_save");
+                Assert.Equal(new[] { "f_save_chk_presc" }, box.Shown());
+                Assert.Equal("0", Scalar("connect_phar", "select count(*) from rx_dispens_ipd where order_no = @p0", Irx));
+
+                // chk_predispens_person: the form after the save; a controlled drug of the service
+                // point: the stock cut form (closed without a cut, nothing is cut)
+                C<CheckBox>(f, "chk_drug_presc").Checked = false;
+                C<CheckBox>(f, "chk_predispens_person").Checked = true;
+                Ui.Click(f, "bt_save");
+                Assert.Equal(new[] { "f_save_chk_presc", "f_presdispens_person", "f_cut" }, box.Shown());
+                Assert.Equal("1", Scalar("connect_phar", "select count(*) from rx_dispens_ipd where order_no = @p0", Irx));
+                Assert.Equal("0", Scalar("connect_phar", "select count(*) from stock_drug where an = @p0", An));
             }
         }
     }
