@@ -222,6 +222,13 @@ CREATE TABLE IF NOT EXISTS drugallergy_kls (
   KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the NHSO drug catalogue of the hospital: price of each hospital drug code (f_drugcatalog compares it with hos drugitems.unitprice)
+CREATE TABLE IF NOT EXISTS drugcatalog (
+  HOSPDRUGCODE varchar(7) NOT NULL,
+  UNITPRICE double DEFAULT NULL,
+  PRIMARY KEY (HOSPDRUGCODE)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drug counselling records (f_drugconsult; the layout of oi/C_update_data.cs)
 CREATE TABLE IF NOT EXISTS drugcounselling (
   id int NOT NULL AUTO_INCREMENT,
@@ -628,6 +635,12 @@ CREATE TABLE IF NOT EXISTS login_group (
   adminmederror varchar(1) DEFAULT NULL,
   admintrigger varchar(1) DEFAULT NULL,
   PRIMARY KEY (loginname)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- TPU codes known to the Thai Medicines Terminology (f_drugstroe sends a drug's TPU code only when it is here)
+CREATE TABLE IF NOT EXISTS mastertmt (
+  TPUCode varchar(20) NOT NULL,
+  PRIMARY KEY (TPUCode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- where in the work a medication error was found (f_mederror, f_search_me)

@@ -287,6 +287,16 @@ namespace PharMS
             new robot_pelsato.f_set_drug_robot().Show();
         }
 
+        private void mn_drugstroe_monitor_Click(object sender, EventArgs e)
+        {
+            new f_drugstroe_monitor().Show();
+        }
+
+        private void mn_rp_opd1_Click(object sender, EventArgs e)
+        {
+            new f_rp_opd1().Show();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();

@@ -162,6 +162,13 @@ CREATE TABLE IF NOT EXISTS drug_interaction (
   PRIMARY KEY (drug_interaction_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- label hints of a drug (drugitems.hintcode)
+CREATE TABLE IF NOT EXISTS drughint (
+  hc varchar(2) NOT NULL,
+  hinttext varchar(255) DEFAULT NULL,
+  PRIMARY KEY (hc)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
@@ -184,6 +191,8 @@ CREATE TABLE IF NOT EXISTS drugitems (
   dosageform varchar(100) DEFAULT NULL,
   stdtaken varchar(50) DEFAULT NULL,
   did varchar(30) DEFAULT NULL,
+  hintcode varchar(2) DEFAULT NULL,
+  unitprice double DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -218,6 +227,13 @@ CREATE TABLE IF NOT EXISTS hospcode (
   amppart varchar(2) DEFAULT NULL,
   hospital_type_id int DEFAULT NULL,
   PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ICD-10 codes and names
+CREATE TABLE IF NOT EXISTS icd101 (
+  code varchar(9) NOT NULL,
+  name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- charge groups (opitemrece.income; class_main.finance_disp)
@@ -293,6 +309,17 @@ CREATE TABLE IF NOT EXISTS iptadm (
   bedtype varchar(10) DEFAULT NULL,
   roomno varchar(10) DEFAULT NULL,
   PRIMARY KEY (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- IPD diagnoses
+CREATE TABLE IF NOT EXISTS iptdiag (
+  ipt_diag_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  icd10 varchar(9) DEFAULT NULL,
+  diagtype varchar(1) DEFAULT NULL,
+  PRIMARY KEY (ipt_diag_id),
+  KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS kskdepartment (
@@ -444,6 +471,11 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   pulse int DEFAULT NULL,
   temperature decimal(4,1) DEFAULT NULL,
   cc text,
+  pe text,
+  pmh text,
+  hpi text,
+  fh text,
+  rr int DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -562,6 +594,14 @@ CREATE TABLE IF NOT EXISTS patient (
   KEY fname (fname)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the person registry (patient_hn links a person to the patient)
+CREATE TABLE IF NOT EXISTS person (
+  person_id int NOT NULL,
+  patient_hn varchar(9) DEFAULT NULL,
+  PRIMARY KEY (person_id),
+  KEY patient_hn (patient_hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- notes on a patient for the staff
 CREATE TABLE IF NOT EXISTS ptnote (
   ptnote_id int NOT NULL AUTO_INCREMENT,
@@ -581,6 +621,7 @@ CREATE TABLE IF NOT EXISTS ptnote (
 CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
+  hipdata_code varchar(3) DEFAULT NULL,
   PRIMARY KEY (pttype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -606,6 +647,13 @@ CREATE TABLE IF NOT EXISTS serial (
   name varchar(150) NOT NULL,
   serial_no int DEFAULT NULL,
   PRIMARY KEY (name)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- times a visit passed each service point (service6: prescription printed at the pharmacy)
+CREATE TABLE IF NOT EXISTS service_time (
+  vn varchar(13) NOT NULL,
+  service6 time DEFAULT NULL,
+  PRIMARY KEY (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- special usage text
@@ -667,6 +715,7 @@ CREATE TABLE IF NOT EXISTS vn_stat (
   pttype varchar(2) DEFAULT NULL,
   age_y int DEFAULT NULL,
   sex varchar(1) DEFAULT NULL,
+  dx_doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn),
   KEY vstdate (vstdate)
