@@ -193,6 +193,7 @@ CREATE TABLE IF NOT EXISTS drug_icd (
   PRIMARY KEY (drug_icd_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- diagnoses of the drug-disease check
 CREATE TABLE IF NOT EXISTS drug_icd_10 (
   id int NOT NULL AUTO_INCREMENT,
   drug_icd_id int DEFAULT NULL,
@@ -200,11 +201,13 @@ CREATE TABLE IF NOT EXISTS drug_icd_10 (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs of a drug_icd rule
 CREATE TABLE IF NOT EXISTS drug_icd_icode (
   id int NOT NULL AUTO_INCREMENT,
   drug_icd_id int DEFAULT NULL,
   drug_icd_icode varchar(10) DEFAULT NULL,
-  PRIMARY KEY (id)
+  PRIMARY KEY (id),
+  KEY drug_icd_id (drug_icd_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drugs ordered with a disease of the patient; confirm = 'Y' once acknowledged in f_drug_combine_alert (typepop "3")
@@ -346,14 +349,33 @@ CREATE TABLE IF NOT EXISTS drugitem_group (
   chek_duplicate varchar(1) DEFAULT NULL,
   opd varchar(1) DEFAULT NULL,
   day_opd int DEFAULT 0,
+  ipd varchar(1) DEFAULT NULL,
   PRIMARY KEY (drug_group_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs of a drugitem_group
 CREATE TABLE IF NOT EXISTS drugitem_group_detail (
   id int NOT NULL AUTO_INCREMENT,
   drug_group_id int DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
-  PRIMARY KEY (id)
+  PRIMARY KEY (id),
+  KEY drug_group_id (drug_group_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- standard drug lists: 2 tablets not to crush, 3 tube-feed signs (f_main_ipd.check_feed)
+CREATE TABLE IF NOT EXISTS drugitem_group_std (
+  drug_group_std_id int NOT NULL,
+  drug_group_std varchar(200) DEFAULT NULL,
+  PRIMARY KEY (drug_group_std_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a drugitem_group_std list
+CREATE TABLE IF NOT EXISTS drugitem_group_std_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  drug_group_std_id int DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY drug_group_std_id (drug_group_std_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
@@ -413,6 +435,13 @@ INSERT IGNORE INTO errortype (iderrortype, errortype, thaierrortype) VALUES
 ('4', 'Dispensing error', 'ความคลาดเคลื่อนในการจ่ายยา'),
 ('5', 'Administration error', 'ความคลาดเคลื่อนในการให้ยา'),
 ('6', 'Monitoring error', 'ความคลาดเคลื่อนในการติดตามการใช้ยา');
+
+-- tube feeding of an admission (f_main_ipd bt_feed: Y on, N off)
+CREATE TABLE IF NOT EXISTS feed (
+  an varchar(15) NOT NULL,
+  status_feed varchar(1) DEFAULT NULL,
+  PRIMARY KEY (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- groups of drugs for an allergy to one of them (f_main_opd.allergy_duplicate)
 CREATE TABLE IF NOT EXISTS group_drug (
@@ -646,7 +675,7 @@ CREATE TABLE IF NOT EXISTS lab_drug_result (
   lab_now varchar(20) DEFAULT NULL,
   lab_crcl varchar(20) DEFAULT NULL,
   drugusage varchar(255) DEFAULT NULL,
-  ward varchar(10) DEFAULT NULL,
+  ward varchar(100) DEFAULT NULL,
   dep_code varchar(10) DEFAULT NULL,
   drug_event varchar(20) DEFAULT NULL,
   user_alert varchar(50) DEFAULT NULL,
@@ -681,6 +710,14 @@ CREATE TABLE IF NOT EXISTS lab_drug_result (
   PRIMARY KEY (id),
   KEY hn (hn),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- culture results already sent to the ward LINE that day (f_main_ipd.timer4_Tick)
+CREATE TABLE IF NOT EXISTS line_mdr (
+  id int NOT NULL AUTO_INCREMENT,
+  lab_order_number varchar(20) DEFAULT NULL,
+  date_line date DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- per-login admin rights (f_login_group; adminmederror = 'Y' in f_mederror)
@@ -887,6 +924,65 @@ CREATE TABLE IF NOT EXISTS my_tbl_as_warfarin (
   KEY savedate (savedate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- drugs totalled on the operating-room dispensing summary (keep 2: refrigerated; id starting with 2: IN)
+CREATE TABLE IF NOT EXISTS my_tbl_drug_or (
+  id varchar(10) NOT NULL,
+  icode varchar(10) DEFAULT NULL,
+  keep varchar(2) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- home-drug reconciliation of an admission (MR tab of f_main_ipd; f_mr_print)
+CREATE TABLE IF NOT EXISTS my_tbl_mr_consult (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  mr_date date DEFAULT NULL,
+  mr_time time DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  depart varchar(10) DEFAULT NULL,
+  ot varchar(5) DEFAULT NULL,
+  status varchar(2) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  check_first varchar(2) DEFAULT NULL,
+  user_check_first varchar(50) DEFAULT NULL,
+  user_complet_ad varchar(50) DEFAULT NULL,
+  user_check_ad varchar(50) DEFAULT NULL,
+  user_dc varchar(50) DEFAULT NULL,
+  note text,
+  note_screen text,
+  note_ipd text,
+  note_plan text,
+  note_dc text,
+  bring varchar(1) DEFAULT NULL,
+  userlast_save varchar(50) DEFAULT NULL,
+  userlast_print varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a my_tbl_mr_consult reconciliation (dgv_mr of f_main_ipd.load_mr)
+CREATE TABLE IF NOT EXISTS my_tbl_mr_detail (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  namedrug varchar(255) DEFAULT NULL,
+  typemr_ad varchar(5) DEFAULT NULL,
+  opd varchar(2) DEFAULT NULL,
+  opd_use varchar(255) DEFAULT NULL,
+  qty_opd varchar(20) DEFAULT NULL,
+  type_local_drug varchar(2) DEFAULT NULL,
+  last_use_amr varchar(100) DEFAULT NULL,
+  cause_amr varchar(255) DEFAULT NULL,
+  manage_amr varchar(100) DEFAULT NULL,
+  localname varchar(200) DEFAULT NULL,
+  remain varchar(50) DEFAULT NULL,
+  date_recieve date DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- IPD Rx notes (f_note_rx, f_add_note_rx): shown while status = 'Y' and note_end is not past; triggerid ties
 -- a note to a trigger (oi.ipd.count_ipd_note_toopd)
 CREATE TABLE IF NOT EXISTS my_tbl_note (
@@ -921,6 +1017,47 @@ CREATE TABLE IF NOT EXISTS my_tbl_on_warfarin (
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- orders sent to the operating room, by floor (read by column position in f_main_ipd.chek_or_add)
+CREATE TABLE IF NOT EXISTS my_tbl_sent_drug_or (
+  order_no varchar(20) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  user_sent varchar(50) DEFAULT NULL,
+  date_sent date DEFAULT NULL,
+  time_sent time DEFAULT NULL,
+  or_floor varchar(2) DEFAULT NULL,
+  KEY order_no (order_no),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- trigger cases logged by drug (f_main_ipd.checkvitk: vitamin K with a warfarin history)
+CREATE TABLE IF NOT EXISTS my_tbl_triger_icode (
+  id int NOT NULL AUTO_INCREMENT,
+  an varchar(15) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  lab_number varchar(20) DEFAULT NULL,
+  lab_item varchar(20) DEFAULT NULL,
+  lab_group varchar(50) DEFAULT NULL,
+  lab_result varchar(50) DEFAULT NULL,
+  icode varchar(10) DEFAULT NULL,
+  reportdate date DEFAULT NULL,
+  reporttime time DEFAULT NULL,
+  manage text,
+  t_status varchar(1) DEFAULT NULL,
+  user varchar(50) DEFAULT NULL,
+  user_recieve varchar(50) DEFAULT NULL,
+  truecase varchar(1) DEFAULT NULL,
+  idnote int DEFAULT NULL,
+  recieve_time datetime DEFAULT NULL,
+  trigger_date date DEFAULT NULL,
+  trigger_time datetime DEFAULT NULL,
+  line_trigger varchar(1) DEFAULT NULL,
+  trigger_time_r datetime DEFAULT NULL,
+  line_ans_trigger varchar(1) DEFAULT NULL,
+  user_ans_trigger varchar(50) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- warfarin clinic types
 CREATE TABLE IF NOT EXISTS my_tbl_warfarin_type (
   idwarfarin int NOT NULL,
@@ -941,6 +1078,9 @@ CREATE TABLE IF NOT EXISTS nonfatal_di (
   objectdrug varchar(250) DEFAULT NULL,
   precipitatedrug varchar(250) DEFAULT NULL,
   note text,
+  interaction varchar(255) DEFAULT NULL,
+  effect varchar(255) DEFAULT NULL,
+  advice varchar(255) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1058,6 +1198,33 @@ CREATE TABLE IF NOT EXISTS rx_diag (
 CREATE TABLE IF NOT EXISTS rx_dispens_ipd (
   order_no varchar(20) NOT NULL,
   rx_dispens varchar(50) DEFAULT NULL,
+  hn varchar(15) DEFAULT NULL,
+  an varchar(15) DEFAULT NULL,
+  d_dispens date DEFAULT NULL,
+  t_dispens time DEFAULT NULL,
+  d_dispens_first date DEFAULT NULL,
+  t_dispens_first time DEFAULT NULL,
+  rx_dispens_first varchar(50) DEFAULT NULL,
+  dep_code varchar(10) DEFAULT NULL,
+  ot varchar(5) DEFAULT NULL,
+  order_type varchar(10) DEFAULT NULL,
+  dispens_replace varchar(1) DEFAULT NULL,
+  position_disp int DEFAULT NULL,
+  position_time varchar(30) DEFAULT NULL,
+  itemcount int DEFAULT NULL,
+  rx_date varchar(10) DEFAULT NULL,
+  rx_time varchar(8) DEFAULT NULL,
+  waittingtime varchar(30) DEFAULT NULL,
+  check1 varchar(50) DEFAULT NULL,
+  check2 varchar(50) DEFAULT NULL,
+  checktime1 datetime DEFAULT NULL,
+  checktime2 datetime DEFAULT NULL,
+  typeorderipd varchar(2) DEFAULT NULL,
+  check_waittime varchar(1) DEFAULT NULL,
+  rx_dispens_1 varchar(50) DEFAULT NULL,
+  dispens_1_datetime datetime DEFAULT NULL,
+  rx_dispens_2 varchar(50) DEFAULT NULL,
+  dispens_2_datetime datetime DEFAULT NULL,
   KEY order_no (order_no)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1142,6 +1309,13 @@ CREATE TABLE IF NOT EXISTS scan_detail (
   PRIMARY KEY (id),
   KEY order_no (order_no),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- a scan batch of scan_detail pages
+CREATE TABLE IF NOT EXISTS scan_head (
+  id_scan_head int NOT NULL AUTO_INCREMENT,
+  complete_scan varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id_scan_head)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- severity levels of medication errors, A to I (f_mederror, f_search_me)
@@ -1558,6 +1732,14 @@ CREATE TABLE IF NOT EXISTS t_drugcode_continuous (
   PRIMARY KEY (drugcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- forms closed when the IPD screen loads a patient (ipd Y; f_main_ipd.closeformipd)
+CREATE TABLE IF NOT EXISTS t_form_close (
+  id int NOT NULL AUTO_INCREMENT,
+  form_close varchar(100) DEFAULT NULL,
+  ipd varchar(1) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- expense categories (hospital income) whose items f_main_opd lists (f_income; f_main_opd.load_mr)
 CREATE TABLE IF NOT EXISTS t_income (
   income varchar(10) NOT NULL,
@@ -1577,6 +1759,11 @@ CREATE TABLE IF NOT EXISTS t_job_other (
   KEY date_job (date_job)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- address of the ward-order web page (KPHIS), saved from f_main_ipd's settings tab
+CREATE TABLE IF NOT EXISTS t_kphis (
+  url varchar(255) DEFAULT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- the pharmacy's lab groups (eGFR, Creatinine, INR ...; oi.lab, f_lab_pharms)
 CREATE TABLE IF NOT EXISTS t_lab_group (
   lab_group varchar(50) NOT NULL,
@@ -1594,6 +1781,14 @@ CREATE TABLE IF NOT EXISTS t_lab_group_detail (
   lab_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY lab_group (lab_group)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- daily LINE alerts already sent (name_alert wait_time; f_main_ipd.timer4_Tick)
+CREATE TABLE IF NOT EXISTS t_line_alert_day (
+  name_alert varchar(50) NOT NULL,
+  status_alert varchar(1) DEFAULT NULL,
+  datealert date DEFAULT NULL,
+  PRIMARY KEY (name_alert)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- the first queue number of each line (1-6) of a service point; read by position: 1 = number (f_recive, oi.c_q)
@@ -1665,6 +1860,13 @@ CREATE TABLE IF NOT EXISTS t_usage_cal (
   PRIMARY KEY (usage_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- TB drugs (f_main_ipd.Getdrugtb, oi.tb.icodetb)
+CREATE TABLE IF NOT EXISTS tbl_consult_tb (
+  id int NOT NULL AUTO_INCREMENT,
+  icode varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- tables whose rows f_hos_config's export writes as inserts (UpdateData\inserttable)
 CREATE TABLE IF NOT EXISTS tbl_re_insert (
   tablename varchar(100) NOT NULL,
@@ -1675,6 +1877,13 @@ CREATE TABLE IF NOT EXISTS tbl_re_insert (
 CREATE TABLE IF NOT EXISTS tbl_re_insert_no_row (
   tablename varchar(100) NOT NULL,
   PRIMARY KEY (tablename)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- admissions whose home-medication labels are to print (print_hme N) or printed (Y); f_main_ipd.timer1_Tick reads column 1 by position
+CREATE TABLE IF NOT EXISTS temp_p_hme (
+  an varchar(15) NOT NULL,
+  print_hme varchar(1) DEFAULT NULL,
+  PRIMARY KEY (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Thai Medicines Terminology products by TPU code (oi.drugallergy, oi.C_tmt)
@@ -1694,6 +1903,13 @@ CREATE TABLE IF NOT EXISTS tptotpu (
   tp varchar(20) NOT NULL,
   tpu varchar(20) DEFAULT NULL,
   PRIMARY KEY (tp)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- wards served by a pharmacy service point (f_main_ipd home-medication printing)
+CREATE TABLE IF NOT EXISTS trigger_depcode (
+  depcode varchar(10) NOT NULL,
+  ward varchar(255) DEFAULT NULL,
+  PRIMARY KEY (depcode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- suggested schedules for a total weekly warfarin dose (f_cal_warfarin)

@@ -23,6 +23,15 @@ CREATE TABLE IF NOT EXISTS an_stat (
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
   vn varchar(13) DEFAULT NULL,
+  ward varchar(4) DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  age_y int DEFAULT NULL,
+  age_m int DEFAULT NULL,
+  age_d int DEFAULT NULL,
+  sex varchar(1) DEFAULT NULL,
+  income double DEFAULT NULL,
+  lastvisit int DEFAULT NULL,
+  admdate int DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -218,6 +227,8 @@ CREATE TABLE IF NOT EXISTS drugitems (
   pregnancy_notify_text text,
   breast_feeding_alert_text text,
   oldcode varchar(20) DEFAULT NULL,
+  dosageform varchar(100) DEFAULT NULL,
+  stdtaken varchar(50) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -242,6 +253,7 @@ CREATE TABLE IF NOT EXISTS drugusage (
   name3 varchar(200) DEFAULT NULL,
   iperday double DEFAULT NULL,
   iperdose double DEFAULT NULL,
+  common_name varchar(200) DEFAULT NULL,
   PRIMARY KEY (drugusage)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -285,8 +297,36 @@ CREATE TABLE IF NOT EXISTS ipt (
   regtime time DEFAULT NULL,
   dchdate date DEFAULT NULL,
   ward varchar(4) DEFAULT NULL,
+  dchtime time DEFAULT NULL,
+  pttype varchar(2) DEFAULT NULL,
+  prediag varchar(255) DEFAULT NULL,
+  bw int DEFAULT NULL,
+  adjrw double DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- scanned doctor orders of an admission
+CREATE TABLE IF NOT EXISTS ipt_doctor_scan (
+  ipt_doctor_scan_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  rxtime time DEFAULT NULL,
+  page_count int DEFAULT NULL,
+  confirm_prescription varchar(1) DEFAULT NULL,
+  confirm_datetime datetime DEFAULT NULL,
+  PRIMARY KEY (ipt_doctor_scan_id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- pages of an ipt_doctor_scan
+CREATE TABLE IF NOT EXISTS ipt_doctor_scan_image (
+  ipt_doctor_scan_image_id int NOT NULL AUTO_INCREMENT,
+  ipt_doctor_scan_id int DEFAULT NULL,
+  page_scan_datetime datetime DEFAULT NULL,
+  page_image longblob,
+  PRIMARY KEY (ipt_doctor_scan_image_id),
+  KEY ipt_doctor_scan_id (ipt_doctor_scan_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- IPD orders
@@ -299,8 +339,21 @@ CREATE TABLE IF NOT EXISTS ipt_order_no (
   order_type varchar(10) DEFAULT NULL,
   entry_staff varchar(50) DEFAULT NULL,
   item_count int DEFAULT NULL,
+  order_locked varchar(1) DEFAULT NULL,
+  confirm_prepare varchar(1) DEFAULT NULL,
+  confirm_staff varchar(50) DEFAULT NULL,
+  confirm_datetime datetime DEFAULT NULL,
   PRIMARY KEY (order_no),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- bed of an admission
+CREATE TABLE IF NOT EXISTS iptadm (
+  an varchar(9) NOT NULL,
+  bedno varchar(10) DEFAULT NULL,
+  bedtype varchar(10) DEFAULT NULL,
+  roomno varchar(10) DEFAULT NULL,
+  PRIMARY KEY (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- IPD diagnoses
@@ -353,6 +406,32 @@ CREATE TABLE IF NOT EXISTS lab_order (
   PRIMARY KEY (lab_order_number, lab_items_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- medication reconciliation recorded in the hospital system (imported by f_main_ipd.check_mr_new)
+CREATE TABLE IF NOT EXISTS medication_reconciliation (
+  medication_reconciliation_id int NOT NULL AUTO_INCREMENT,
+  an varchar(9) DEFAULT NULL,
+  hn varchar(9) DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  PRIMARY KEY (medication_reconciliation_id),
+  KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs of a medication_reconciliation
+CREATE TABLE IF NOT EXISTS medication_reconciliation_detail (
+  medication_reconciliation_detail_id int NOT NULL AUTO_INCREMENT,
+  medication_reconciliation_id int DEFAULT NULL,
+  medication_name varchar(255) DEFAULT NULL,
+  qty varchar(20) DEFAULT NULL,
+  usage_name varchar(255) DEFAULT NULL,
+  doctor_reconciliation_command_id int DEFAULT NULL,
+  medication_change_cause varchar(255) DEFAULT NULL,
+  medication_reconciliation_manage_id int DEFAULT NULL,
+  last_receive_date date DEFAULT NULL,
+  receive_location varchar(200) DEFAULT NULL,
+  PRIMARY KEY (medication_reconciliation_detail_id),
+  KEY medication_reconciliation_id (medication_reconciliation_id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- continuing drug plan of an admission; offdate is set when the drug is stopped
 CREATE TABLE IF NOT EXISTS medplan_ipd (
   med_plan_number int NOT NULL,
@@ -363,8 +442,28 @@ CREATE TABLE IF NOT EXISTS medplan_ipd (
   qty int DEFAULT NULL,
   orderdate date DEFAULT NULL,
   offdate date DEFAULT NULL,
+  doctor varchar(7) DEFAULT NULL,
+  orderstatus varchar(1) DEFAULT NULL,
+  frequency varchar(10) DEFAULT NULL,
+  med_interval_type_id int DEFAULT NULL,
+  week_day_check varchar(1) DEFAULT NULL,
+  off_staff varchar(50) DEFAULT NULL,
+  first_dose_date_time datetime DEFAULT NULL,
+  icode_type varchar(1) DEFAULT NULL,
+  first_qty int DEFAULT NULL,
+  qty_2 int DEFAULT NULL,
+  frequency_2 varchar(10) DEFAULT NULL,
+  last_update datetime DEFAULT NULL,
+  first_update datetime DEFAULT NULL,
   PRIMARY KEY (med_plan_number),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- week days (0 Monday) of a medplan_ipd drug given on set days
+CREATE TABLE IF NOT EXISTS medplan_ipd_week_day (
+  med_plan_number int NOT NULL,
+  week_day_id int NOT NULL,
+  PRIMARY KEY (med_plan_number, week_day_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- appointments
