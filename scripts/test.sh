@@ -8,7 +8,7 @@ dotnet build tests/PharMS.Tests.csproj -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -1)
 out=$(mktemp)
 cd tests/bin/Debug/net48
-mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+mkdir -p 'C:/ConfigPharMS/Order' 'C:/ConfigPharMS/OrderTest'; [ -e 'c:' ] || ln -s 'C:' 'c:'
 # C:\ConfigPharMS\... paths resolve under this folder (see scripts/start.sh).
 # The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).

@@ -32,8 +32,15 @@ CREATE TABLE IF NOT EXISTS an_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  dx_doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- beds of the wards
+CREATE TABLE IF NOT EXISTS bedno (
+  bedno varchar(10) NOT NULL,
+  PRIMARY KEY (bedno)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS clinic (
@@ -162,6 +169,13 @@ CREATE TABLE IF NOT EXISTS drug_interaction (
   PRIMARY KEY (drug_interaction_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- label hints of a drug (drugitems.hintcode)
+CREATE TABLE IF NOT EXISTS drughint (
+  hc varchar(2) NOT NULL,
+  hinttext varchar(255) DEFAULT NULL,
+  PRIMARY KEY (hc)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- a: the store's own code of the item (IVstockWard shows it as รหัสคลัง)
 CREATE TABLE IF NOT EXISTS drugitems (
   icode varchar(7) NOT NULL,
@@ -184,6 +198,10 @@ CREATE TABLE IF NOT EXISTS drugitems (
   dosageform varchar(100) DEFAULT NULL,
   stdtaken varchar(50) DEFAULT NULL,
   did varchar(30) DEFAULT NULL,
+  hintcode varchar(2) DEFAULT NULL,
+  therapeutic varchar(255) DEFAULT NULL,
+  thai_name varchar(200) DEFAULT NULL,
+  drugaccount varchar(1) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -207,6 +225,14 @@ CREATE TABLE IF NOT EXISTS drugusage (
   name2 varchar(200) DEFAULT NULL,
   name3 varchar(200) DEFAULT NULL,
   common_name varchar(200) DEFAULT NULL,
+  code varchar(10) DEFAULT NULL,
+  iperday int DEFAULT NULL,
+  iperdose int DEFAULT NULL,
+  interval1 varchar(1) DEFAULT NULL,
+  interval2 varchar(1) DEFAULT NULL,
+  interval3 varchar(1) DEFAULT NULL,
+  interval4 varchar(1) DEFAULT NULL,
+  interval5 varchar(1) DEFAULT NULL,
   PRIMARY KEY (drugusage)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -646,6 +672,7 @@ CREATE TABLE IF NOT EXISTS tmt_tpu_code (
   cont_value varchar(20) DEFAULT NULL,
   cont_unit varchar(50) DEFAULT NULL,
   disp_unit varchar(50) DEFAULT NULL,
+  manufacturer varchar(255) DEFAULT NULL,
   PRIMARY KEY (tpu_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -188,11 +188,11 @@ namespace PharMS.robot_pelsato
                     // file.
                     if (!checkBox1.Checked)
                     {
-                        path = @"\\192.168.181.201\Order\" + item["order_no"].ToString() + ".json"; //real
+                        path = System.Configuration.ConfigurationManager.AppSettings["robot_order"] + item["order_no"].ToString() + ".json"; //real
                     }
                     else
                     {
-                        path = @"\\192.168.181.201\OrderTest\" + item["order_no"].ToString() + ".json"; //test
+                        path = System.Configuration.ConfigurationManager.AppSettings["robot_order_test"] + item["order_no"].ToString() + ".json"; //test
                     }
                     // A failed write is only logged to the console. The loop goes on with the next
                     // order, and the user still sees the finish message.
@@ -1336,7 +1336,7 @@ namespace PharMS.robot_pelsato
                 "    '" + pgtext(JsonConvert.SerializeObject(Tbl_ipd, Newtonsoft.Json.Formatting.Indented)) + "',\n" +
                 "    '',\n" +
                 "    '" + pgtext(dtOrderTable_ipd.Rows[0]["request_datetime"].ToString()) + "',\n" +
-                "    '" + DrugTable_ipd.Rows.Count.ToString() + "',\n" +
+                "    '" + Tbl_ipd.Rows.Count.ToString() + "',\n" +
                 "    '',\n" +
                 "    '',\n" +
                 "    '" + pgtext(dtOrderTable_ipd.Rows[0]["read_datetime"].ToString()) + "',\n" +
@@ -1351,7 +1351,7 @@ namespace PharMS.robot_pelsato
                 "    '" + pgtext(dtOrderTable_ipd.Rows[0]["rx_que"].ToString()) + "'\n" +
                 "  );";
             File.WriteAllText("c:\\a.txt", sql);
-            string connectionString = "Host=192.168.181.248;Username=<username>;Password=<password>;Database=dms_dispensing";
+            string connectionString = System.Configuration.ConfigurationManager.AppSettings["robot_pg"];
             using (NpgsqlConnection conn = new NpgsqlConnection(connectionString))
             {
                 conn.Open();
