@@ -32,8 +32,15 @@ CREATE TABLE IF NOT EXISTS an_stat (
   income double DEFAULT NULL,
   lastvisit int DEFAULT NULL,
   admdate int DEFAULT NULL,
+  dx_doctor varchar(7) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- beds of the wards
+CREATE TABLE IF NOT EXISTS bedno (
+  bedno varchar(10) NOT NULL,
+  PRIMARY KEY (bedno)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS clinic (
@@ -254,6 +261,12 @@ CREATE TABLE IF NOT EXISTS drugusage (
   iperday double DEFAULT NULL,
   iperdose double DEFAULT NULL,
   common_name varchar(200) DEFAULT NULL,
+  code varchar(10) DEFAULT NULL,
+  interval1 varchar(1) DEFAULT NULL,
+  interval2 varchar(1) DEFAULT NULL,
+  interval3 varchar(1) DEFAULT NULL,
+  interval4 varchar(1) DEFAULT NULL,
+  interval5 varchar(1) DEFAULT NULL,
   PRIMARY KEY (drugusage)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -879,6 +892,7 @@ CREATE TABLE IF NOT EXISTS tmt_tpu_code (
   cont_value varchar(20) DEFAULT NULL,
   cont_unit varchar(50) DEFAULT NULL,
   disp_unit varchar(50) DEFAULT NULL,
+  manufacturer varchar(255) DEFAULT NULL,
   PRIMARY KEY (tpu_code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
