@@ -396,6 +396,14 @@ CREATE TABLE IF NOT EXISTS group_drug_alg_genericname (
   KEY groupdrugid (groupdrugid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- ward groups for drug profiles: the member ward codes comma-joined (f_group_ward ticks and saves
+-- them; f_profile_print puts them in an "in (...)" list for a group whose name holds ALL)
+CREATE TABLE IF NOT EXISTS group_ward_profile (
+  name_group_ward varchar(100) NOT NULL,
+  ward text,
+  PRIMARY KEY (name_group_ward)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- earlier counselling of the patient (drugcounselling.history_recieve)
 CREATE TABLE IF NOT EXISTS history_recieve (
   idhistory int NOT NULL AUTO_INCREMENT,

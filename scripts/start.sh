@@ -6,9 +6,10 @@ cd "$(dirname "$0")/.."
 bash scripts/db.sh
 dotnet build src/PharMS.csproj -nologo -v q
 cd src/bin/Debug/net48
-# C:\ConfigPharMS\... paths resolve under this folder: MONO_IOMAP maps the backslashes of file reads and writes
-# (not of File.Exists or Directory.*, so the folders the code writes into are made here), and c: is C:.
-mkdir -p C:/ConfigPharMS/UpdateData/{tablestructure,tableindex,createtable,inserttable,descriptable} C:/ConfigPharMS/PharMSsetup C:/ConfigPharMS/pharupdate
+# C:\ConfigPharMS\... and C:\Refer_Data\ (f_refer's Excel files) paths resolve under this folder: MONO_IOMAP maps the
+# backslashes of file reads and writes (not of File.Exists or Directory.*, so the folders the code writes into are made
+# here), and c: is C:.
+mkdir -p C:/ConfigPharMS/UpdateData/{tablestructure,tableindex,createtable,inserttable,descriptable} C:/ConfigPharMS/PharMSsetup C:/ConfigPharMS/pharupdate C:/Refer_Data
 [ -e 'c:' ] || ln -s 'C:' 'c:'
 # The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).

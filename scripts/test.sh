@@ -8,8 +8,8 @@ dotnet build tests/PharMS.Tests.csproj -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -1)
 out=$(mktemp)
 cd tests/bin/Debug/net48
-mkdir -p 'C:/ConfigPharMS'; [ -e 'c:' ] || ln -s 'C:' 'c:'
-# C:\ConfigPharMS\... paths resolve under this folder (see scripts/start.sh).
+mkdir -p 'C:/ConfigPharMS' 'C:/Refer_Data'; [ -e 'c:' ] || ln -s 'C:' 'c:'
+# C:\ConfigPharMS\... and C:\Refer_Data\ paths resolve under this folder (see scripts/start.sh).
 # The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
 mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../../src/sound/*.wav 'C:/ConfigPharMS/sound/'

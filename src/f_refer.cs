@@ -104,7 +104,7 @@ namespace PharMS
                 {
                     ptname.Text = dt.Rows[0]["ptname"].ToString();
                     an.Text = dt.Rows[0]["an"].ToString();
-                    wardname.Text = dt.Rows[0]["hn"].ToString();
+                    wardname.Text = dt.Rows[0]["nameward"].ToString();
                 }
                 button1.PerformClick();
             }
@@ -634,9 +634,9 @@ namespace PharMS
                     opdipd.sqllist(ssrt);
                     DataTable dtsql = ConnectionStr.executsql(ssrt);
 
-                    // Values are placed by position against the 25 columns declared above. Adding
-                    // or removing one of the blanks shifts every value after it into a different
-                    // column. Column 25 gets no value here.
+                    // Values are placed by position against the 25 columns declared above: the drug
+                    // value under ค่ายาส่งต่อไปรพช, the scheme name under name. Adding or removing one
+                    // of the blanks shifts every value after it into a different column.
                     dt_excel.Rows.Add(dt.Rows[a][0].ToString()
                         , dt.Rows[a][1].ToString()
                         , dtsql.Rows[0]["hn"].ToString()
@@ -648,6 +648,7 @@ namespace PharMS
                         , dtsql.Rows[0]["age_y"].ToString()
                         , dtsql.Rows[0]["prediag"].ToString()
                         , dtsql.Rows[0]["dx0"].ToString()
+                        , ""
                         , ""
                         , ""
                         , ""

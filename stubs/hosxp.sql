@@ -32,6 +32,7 @@ CREATE TABLE IF NOT EXISTS an_stat (
   dx3 varchar(9) DEFAULT NULL,
   dx4 varchar(9) DEFAULT NULL,
   dx5 varchar(9) DEFAULT NULL,
+  pttypeno varchar(50) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -192,6 +193,10 @@ CREATE TABLE IF NOT EXISTS drugitems (
   stdtaken varchar(50) DEFAULT NULL,
   did varchar(30) DEFAULT NULL,
   hintcode varchar(2) DEFAULT NULL,
+  therapeutic varchar(255) DEFAULT NULL,
+  drugaccount varchar(10) DEFAULT NULL,
+  unitprice double DEFAULT NULL,
+  gpo_code varchar(30) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -226,6 +231,13 @@ CREATE TABLE IF NOT EXISTS hospcode (
   amppart varchar(2) DEFAULT NULL,
   hospital_type_id int DEFAULT NULL,
   PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- ICD-10 codes and names
+CREATE TABLE IF NOT EXISTS icd101 (
+  code varchar(9) NOT NULL,
+  name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (code)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- charge groups (opitemrece.income; class_main.finance_disp)
@@ -391,6 +403,7 @@ CREATE TABLE IF NOT EXISTS medplan_ipd (
   frequency_2 varchar(10) DEFAULT NULL,
   last_update datetime DEFAULT NULL,
   first_update datetime DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
   PRIMARY KEY (med_plan_number),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -603,6 +616,7 @@ CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
   hipdata_code varchar(3) DEFAULT NULL,
+  pcode varchar(2) DEFAULT NULL,
   PRIMARY KEY (pttype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -620,6 +634,8 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   name varchar(200) DEFAULT NULL,
   strength varchar(100) DEFAULT NULL,
   units varchar(50) DEFAULT NULL,
+  dosageform varchar(100) DEFAULT NULL,
+  cost double DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -1,7 +1,14 @@
--- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms.
+-- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms, and the drugs sent with referred patients (f_refer).
 CREATE DATABASE IF NOT EXISTS internet CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE internet;
 -- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
+
+-- injection drugs each receiving hospital keeps, by active ingredient (f_refer marks such drugs มียา)
+CREATE TABLE IF NOT EXISTS drug_injection_hos (
+  hospcode varchar(5) NOT NULL,
+  active_ingredient varchar(255) NOT NULL,
+  PRIMARY KEY (hospcode, active_ingredient)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- community drug stores (pharmcode is the store's NHSO code)
 CREATE TABLE IF NOT EXISTS drugstroe (
@@ -81,4 +88,38 @@ CREATE TABLE IF NOT EXISTS drugstroe_order (
   PRIMARY KEY (id),
   KEY vn (vn),
   KEY drugstroeid (drugstroeid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- hospital names by code, for f_refer's summaries of what went to each receiving hospital
+CREATE TABLE IF NOT EXISTS hospcode (
+  hospcode varchar(5) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drugs sent with a referred admission (f_refer): one row per drug; pttype (UCS / A2) is set by
+-- its Excel by-scheme export
+CREATE TABLE IF NOT EXISTS ordersale (
+  id int NOT NULL AUTO_INCREMENT,
+  HN varchar(9) DEFAULT NULL,
+  HOSPITAL varchar(200) DEFAULT NULL,
+  USER varchar(50) DEFAULT NULL,
+  DATE date DEFAULT NULL,
+  TIME time DEFAULT NULL,
+  AN varchar(9) DEFAULT NULL,
+  DRUGITEMS varchar(7) DEFAULT NULL,
+  DRUGUSAGE varchar(7) DEFAULT NULL,
+  QTY int DEFAULT NULL,
+  UNITCOST double DEFAULT NULL,
+  LOGINNAME varchar(50) DEFAULT NULL,
+  NAMEUSER varchar(50) DEFAULT NULL,
+  line1 varchar(255) DEFAULT NULL,
+  line2 varchar(255) DEFAULT NULL,
+  line3 varchar(255) DEFAULT NULL,
+  hospcode varchar(5) DEFAULT NULL,
+  drugname varchar(255) DEFAULT NULL,
+  ptname varchar(200) DEFAULT NULL,
+  pttype varchar(5) DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY AN (AN)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
