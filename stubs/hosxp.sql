@@ -33,6 +33,7 @@ CREATE TABLE IF NOT EXISTS an_stat (
   lastvisit int DEFAULT NULL,
   admdate int DEFAULT NULL,
   dx_doctor varchar(7) DEFAULT NULL,
+  pttypeno varchar(50) DEFAULT NULL,
   PRIMARY KEY (an),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -236,6 +237,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   oldcode varchar(20) DEFAULT NULL,
   dosageform varchar(100) DEFAULT NULL,
   stdtaken varchar(50) DEFAULT NULL,
+  gpo_code varchar(30) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -468,6 +470,7 @@ CREATE TABLE IF NOT EXISTS medplan_ipd (
   frequency_2 varchar(10) DEFAULT NULL,
   last_update datetime DEFAULT NULL,
   first_update datetime DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
   PRIMARY KEY (med_plan_number),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -759,6 +762,7 @@ CREATE TABLE IF NOT EXISTS pttype (
   pttype varchar(2) NOT NULL,
   name varchar(150) DEFAULT NULL,
   hipdata_code varchar(3) DEFAULT NULL,
+  pcode varchar(2) DEFAULT NULL,
   PRIMARY KEY (pttype)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -833,6 +837,7 @@ CREATE TABLE IF NOT EXISTS s_drugitems (
   units varchar(50) DEFAULT NULL,
   ename varchar(200) DEFAULT NULL,
   cost double DEFAULT NULL,
+  dosageform varchar(100) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
