@@ -35,6 +35,7 @@ namespace PharMS.Tests
         public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Application.DoEvents();
         }
 
         static T C<T>(Form f, string name) where T : Control
@@ -336,8 +337,6 @@ namespace PharMS.Tests
             Db.Phar("insert into rx_diag (an, hn) values (@p0, @p1)", An, Hn);
             Db.Phar("insert into diag (id_rx_diag, diagtext) select id_rx_diag, 'Pneumonia' from rx_diag where an = @p0", An);
             Db.Hos("insert into lab_head (lab_order_number, vn, hn, order_date, order_time) values (91000, @p0, @p1, curdate(), '08:00')", An, Hn);
-            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91000, 9100, '45')");
-            Db.Phar("insert into t_drug_lab (icode, firstpoint, lastpoint) values ('1010001', '30', '60')");
             Db.Phar("insert into feed (an, status_feed) values (@p0, 'Y')", An);
             Db.Phar("insert into drug_group_detail (drug_group_id, icode) values (9, '1010002')");
             Db.Phar("insert into mr_head (id_mr, an, hn, follow_drug, mr_type) values (910001, @p0, @p1, 'N', 'N')", An, Hn);
@@ -350,25 +349,26 @@ namespace PharMS.Tests
                 List<string> shown = box.Shown();
                 Assert.Contains("f_pop_finance_ipd_paid", shown);   // chk_finance
                 Assert.Contains("f_diag_rx", shown);                // load_rxdiag
-                Assert.Contains("f_drug_lab", shown);               // drug_lab_pop: 30 < eGFR 45 < 60
                 Assert.Contains("f_alert_msg_total", shown);        // chk_drug_not_ngfeed, popup_when_load
                 Assert.Contains("f_mr_cf_drugouthos", shown);       // loadchk_mr_drug_outhos
             }
         }
 
-        [Fact]
-        public void TheRenalDoseAlertLeavesOutAnEgfrOnItsBounds()
+        [Theory]
+        [InlineData("45", true)]    // drug_lab_pop: 30 < eGFR 45 < 60
+        [InlineData("30", false)]   // the bounds are left out
+        public void TheRenalDoseAlertShowsForAnEgfrInsideItsBoundsOnly(string egfr, bool shown)
         {
             Admission();
             Db.Hos("insert into lab_head (lab_order_number, vn, hn, order_date, order_time) values (91000, @p0, @p1, curdate(), '08:00')", An, Hn);
-            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91000, 9100, '30')");
+            Db.Hos("insert into lab_order (lab_order_number, lab_items_code, lab_order_result) values (91000, 9100, @p0)", egfr);
             Db.Phar("insert into t_drug_lab (icode, firstpoint, lastpoint) values ('1010001', '30', '60')");
             using (var box = new MsgBoxes())
             {
                 f_main_ipd f = Open();
                 f.an.Text = An;
                 f.key_an();
-                Assert.DoesNotContain("f_drug_lab", box.Shown());
+                Assert.Equal(shown, box.Shown().Contains("f_drug_lab"));
             }
         }
 

@@ -47,7 +47,7 @@ namespace PharMS.Tests
             Db.Hos("delete from patient where hn in ('000017011', '000017012', '000017013', '000017014')");
             Db.Hos("insert into patient (hn, pname, fname, lname, drugallergy) values ('000017011', 'นาย', 'หนึ่ง', 'โปรไฟล์', 'Penicillin'), ('000017012', 'นาง', 'สอง', 'โปรไฟล์', ''),"
                 + " ('000017013', 'นาย', 'สาม', 'โปรไฟล์', ''), ('000017014', 'นาย', 'สี่', 'โปรไฟล์', '')");
-            Db.Hos("delete from ipt where an in ('670017011', '670017012', '670017013', '670017014')");
+            Db.Hos("delete from ipt where an in ('670017011', '670017012', '670017013', '670017014') or ward in ('1701', '1702', '1703')");
             Db.Hos("insert into ipt (an, hn, regdate, ward, dchdate) values ('670017011', '000017011', '2024-05-01', '1701', null), ('670017012', '000017012', '2024-05-01', '1702', null),"
                 + " ('670017013', '000017013', '2024-05-01', '1703', null), ('670017014', '000017014', '2024-05-01', '1701', '2024-05-05')");
             Db.Hos("delete from iptadm where an in ('670017011', '670017012')");
