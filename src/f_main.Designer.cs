@@ -52,6 +52,15 @@ namespace PharMS
             this.mn_rp_opd1 = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_allert_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_druggroupcombine = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_main_opd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_main_ipd = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_manage_lab_drug = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_note_rx = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_send_robot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_refer = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_profile_print = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_group_ward = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_allergy_amp = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -87,7 +96,9 @@ namespace PharMS
             this.mn_recive,
             this.mn_q_control,
             this.mn_q_show,
-            this.mn_drugstroe_monitor});
+            this.mn_drugstroe_monitor,
+            this.mn_main_opd,
+            this.mn_allergy_amp});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
             // 
@@ -96,7 +107,13 @@ namespace PharMS
             this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_ipd_home_sum,
             this.mn_stock_summary,
-            this.mn_iv_monitor});
+            this.mn_iv_monitor,
+            this.mn_main_ipd,
+            this.mn_manage_lab_drug,
+            this.mn_note_rx,
+            this.mn_send_robot,
+            this.mn_refer,
+            this.mn_profile_print});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -121,7 +138,8 @@ namespace PharMS
             this.mn_agent_allergy,
             this.mn_set_drug_robot,
             this.mn_allert_setting,
-            this.mn_druggroupcombine});
+            this.mn_druggroupcombine,
+            this.mn_group_ward});
             this.mn_setting.Name = "mn_setting";
             this.mn_setting.Text = "ตั้งค่า";
             // 
@@ -317,6 +335,60 @@ namespace PharMS
             this.mn_druggroupcombine.Text = "ตั้งค่ากลุ่มยาที่ใช้ร่วมกัน";
             this.mn_druggroupcombine.Click += new System.EventHandler(this.mn_druggroupcombine_Click);
             // 
+            // mn_main_opd
+            // 
+            this.mn_main_opd.Name = "mn_main_opd";
+            this.mn_main_opd.Text = "จ่ายยาผู้ป่วยนอก (OPD)";
+            this.mn_main_opd.Click += new System.EventHandler(this.mn_main_opd_Click);
+            // 
+            // mn_main_ipd
+            // 
+            this.mn_main_ipd.Name = "mn_main_ipd";
+            this.mn_main_ipd.Text = "จ่ายยาผู้ป่วยใน (IPD)";
+            this.mn_main_ipd.Click += new System.EventHandler(this.mn_main_ipd_Click);
+            // 
+            // mn_manage_lab_drug
+            // 
+            this.mn_manage_lab_drug.Name = "mn_manage_lab_drug";
+            this.mn_manage_lab_drug.Text = "จัดการ ADE / Trigger / Drug-Lab";
+            this.mn_manage_lab_drug.Click += new System.EventHandler(this.mn_manage_lab_drug_Click);
+            // 
+            // mn_note_rx
+            // 
+            this.mn_note_rx.Name = "mn_note_rx";
+            this.mn_note_rx.Text = "Rx Note";
+            this.mn_note_rx.Click += new System.EventHandler(this.mn_note_rx_Click);
+            // 
+            // mn_send_robot
+            // 
+            this.mn_send_robot.Name = "mn_send_robot";
+            this.mn_send_robot.Text = "ส่งยา Cont เข้าเครื่องจัดยา (Robot)";
+            this.mn_send_robot.Click += new System.EventHandler(this.mn_send_robot_Click);
+            // 
+            // mn_refer
+            // 
+            this.mn_refer.Name = "mn_refer";
+            this.mn_refer.Text = "ยาส่งต่อผู้ป่วย Refer (รพช.)";
+            this.mn_refer.Click += new System.EventHandler(this.mn_refer_Click);
+            // 
+            // mn_profile_print
+            // 
+            this.mn_profile_print.Name = "mn_profile_print";
+            this.mn_profile_print.Text = "พิมพ์ Drug Profile / สติ๊กเกอร์ IPD ตาม Ward";
+            this.mn_profile_print.Click += new System.EventHandler(this.mn_profile_print_Click);
+            // 
+            // mn_group_ward
+            // 
+            this.mn_group_ward.Name = "mn_group_ward";
+            this.mn_group_ward.Text = "กำหนดกลุ่ม Ward พิมพ์ Profile";
+            this.mn_group_ward.Click += new System.EventHandler(this.mn_group_ward_Click);
+            // 
+            // mn_allergy_amp
+            // 
+            this.mn_allergy_amp.Name = "mn_allergy_amp";
+            this.mn_allergy_amp.Text = "แพ้ยาในจังหวัด (ร้อยเอ็ด)";
+            this.mn_allergy_amp.Click += new System.EventHandler(this.mn_allergy_amp_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -385,6 +457,15 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_rp_opd1;
         private System.Windows.Forms.ToolStripMenuItem mn_allert_setting;
         private System.Windows.Forms.ToolStripMenuItem mn_druggroupcombine;
+        private System.Windows.Forms.ToolStripMenuItem mn_main_opd;
+        private System.Windows.Forms.ToolStripMenuItem mn_main_ipd;
+        private System.Windows.Forms.ToolStripMenuItem mn_manage_lab_drug;
+        private System.Windows.Forms.ToolStripMenuItem mn_note_rx;
+        private System.Windows.Forms.ToolStripMenuItem mn_send_robot;
+        private System.Windows.Forms.ToolStripMenuItem mn_refer;
+        private System.Windows.Forms.ToolStripMenuItem mn_profile_print;
+        private System.Windows.Forms.ToolStripMenuItem mn_group_ward;
+        private System.Windows.Forms.ToolStripMenuItem mn_allergy_amp;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -307,6 +307,63 @@ namespace PharMS
             new f_druggroupcombine().Show();
         }
 
+        private void mn_main_opd_Click(object sender, EventArgs e)
+        {
+            new f_main_opd(f_login.depcode_st, f_login.ot_st, f_login.doctorcode_st).Show();
+        }
+
+        private void mn_main_ipd_Click(object sender, EventArgs e)
+        {
+            open_main_ipd();
+        }
+
+        private void mn_manage_lab_drug_Click(object sender, EventArgs e)
+        {
+            f_manage_lab_drug.typepop = "i";
+            f_manage_lab_drug.drugevent = "";
+            f_manage_lab_drug.an_event = "";
+            f_manage_lab_drug.show_manager = "N";
+            f_manage_lab_drug.showpop = false;
+            new f_manage_lab_drug().Show();
+        }
+
+        private void mn_note_rx_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            new f_note_rx { hnnote = hn }.Show();
+        }
+
+        private void mn_send_robot_Click(object sender, EventArgs e)
+        {
+            oi.C_time.Settimefromsever();
+            new robot_pelsato.f_send_robot().Show();
+        }
+
+        private void mn_refer_Click(object sender, EventArgs e)
+        {
+            new f_refer().Show();
+        }
+
+        private void mn_profile_print_Click(object sender, EventArgs e)
+        {
+            new f_profile_print().Show();
+        }
+
+        private void mn_group_ward_Click(object sender, EventArgs e)
+        {
+            new f_group_ward().Show();
+        }
+
+        private void mn_allergy_amp_Click(object sender, EventArgs e)
+        {
+            string hn = askhn();
+            if (hn == "") return;
+            f_main_opd.amp_allergy = oi.C_hos.table("select * from nemo.drug_allergy where patient_cid = @cid and hospcode <> '10708'",
+                new System.Collections.Generic.Dictionary<string, object> { { "@cid", oi.opdipd.cidpt(hn) } });
+            new f_allergy_amp().ShowDialog();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
