@@ -3,6 +3,15 @@ USE db_phar;
 -- Schema of the pharmacy's own database db_phar (strcon_intra): the tables and columns the code reads and writes.
 -- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
 
+-- admissions logged at the registration desk, newest first (f_bud_room reads id, hn, ptname, ward by position)
+CREATE TABLE IF NOT EXISTS b_ward_admit (
+  id int NOT NULL AUTO_INCREMENT,
+  hn varchar(15) DEFAULT NULL,
+  ptname varchar(200) DEFAULT NULL,
+  ward varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- the pharmacy's clinic notes of a patient (f_clinic_note; chkclinicnote of the OPD screen)
 CREATE TABLE IF NOT EXISTS clinic_note (
   id int NOT NULL AUTO_INCREMENT,
@@ -63,6 +72,13 @@ CREATE TABLE IF NOT EXISTS doctor_usage (
   drugusage varchar(7) NOT NULL,
   interval_time varchar(100) DEFAULT NULL,
   PRIMARY KEY (drugusage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug-related problem topics found while reconciling on admission (mr_head.drp_amr; f_rp_ipd_new)
+CREATE TABLE IF NOT EXISTS drp (
+  drp_id int NOT NULL AUTO_INCREMENT,
+  drp varchar(255) DEFAULT NULL,
+  PRIMARY KEY (drp_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug codes and names (f_mederror button4 turns codes in mederror.drugcode_f into names)
@@ -702,6 +718,14 @@ CREATE TABLE IF NOT EXISTS mederror_incident_srp (
   KEY idmederror (idmederror)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- whether the admission orders matched the reconciled drugs (mr_head.amr_appropriate), with the rows oi.C_update_data.create_group_mr makes
+CREATE TABLE IF NOT EXISTS mr_appropiate (
+  mr_appropiate varchar(11) NOT NULL,
+  mr_appropiate_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (mr_appropiate)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO mr_appropiate VALUES ('N', 'ไม่เหมาะสม'), ('Y', 'เหมาะสม');
+
 -- medication reconciliation drugs of an admission (f_mr_detail; f_main_ipd MR import, f_mr_history)
 CREATE TABLE IF NOT EXISTS mr_detail (
   id int NOT NULL AUTO_INCREMENT,
@@ -735,9 +759,18 @@ CREATE TABLE IF NOT EXISTS mr_detail (
   oapp varchar(50) DEFAULT NULL,
   lastdate varchar(10) DEFAULT NULL,
   out_hos varchar(255) DEFAULT NULL,
+  oapp_out_hos date DEFAULT NULL,
   PRIMARY KEY (id),
   KEY an (an)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- where the patient's chronic drugs come from (mr_head.mr_drug_source), with the rows of create_group_mr
+CREATE TABLE IF NOT EXISTS mr_drug_source (
+  mr_drug_source int NOT NULL,
+  mr_drug_source_name varchar(255) DEFAULT NULL,
+  PRIMARY KEY (mr_drug_source)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO mr_drug_source VALUES (1, 'มียาโรคเรื้อรังในโรงพยาบาล'), (2, 'มียาโรคเรื่องรังจากสถานพยาบาลอื่น'), (3, 'มียาโรคเรื้อรังในโรงพยาบาลและสถานบริการอื่น');
 
 -- medication reconciliation of an admission; id_mr from opdipd.autoid (f_main_ipd.check_mr_new, f_mr_cf_drugouthos)
 CREATE TABLE IF NOT EXISTS mr_head (
@@ -767,6 +800,25 @@ CREATE TABLE IF NOT EXISTS mr_head (
   mr_drug_bring varchar(1) DEFAULT NULL,
   PRIMARY KEY (id_mr),
   KEY an (an)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- who handles the patient's own drugs on the ward (mr_head.mr_manage), with the rows of create_group_mr
+CREATE TABLE IF NOT EXISTS mr_manage (
+  mr_manage int NOT NULL AUTO_INCREMENT,
+  manage varchar(255) DEFAULT NULL,
+  PRIMARY KEY (mr_manage)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO mr_manage VALUES (1, 'ผู้ป่วยจัดการเอง'), (2, 'เข้าระบบโรงพยาบาล'), (3, 'พยาบาลจัดการบน Ward');
+
+-- notes on a reconciliation (f_bud_room prints mr_note; f_rp_ipd_new's "Note MR" lists five columns of each row)
+CREATE TABLE IF NOT EXISTS mr_note (
+  id int NOT NULL AUTO_INCREMENT,
+  id_mr int DEFAULT NULL,
+  mr_note text,
+  note_user varchar(50) DEFAULT NULL,
+  note_datetime datetime DEFAULT NULL,
+  PRIMARY KEY (id),
+  KEY id_mr (id_mr)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- warfarin assessments of f_main_opd's warfarin tab (f_r_as_warfarin)

@@ -1016,7 +1016,7 @@ namespace PharMS
                 DialogResult dialogResult = MessageBox.Show("มีการบันทึกข้อมูลแล้ว คุณต้องการลบบันทึกใหม่หรือไม่", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
-                    ConnectionStr.executsql("delete from my_tbl_mr_consult where an = '" + esc_sql(an_mr.Text) + "'");
+                    ConnectionStr.executsql_intra("delete from my_tbl_mr_consult where an = '" + esc_sql(an_mr.Text) + "'");
                 }
              
                 else

@@ -192,6 +192,7 @@ CREATE TABLE IF NOT EXISTS drugitems (
   stdtaken varchar(50) DEFAULT NULL,
   did varchar(30) DEFAULT NULL,
   hintcode varchar(2) DEFAULT NULL,
+  continuous varchar(1) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -457,6 +458,7 @@ CREATE TABLE IF NOT EXISTS opdscreen (
   hpi text,
   fh text,
   rr int DEFAULT NULL,
+  fbs decimal(6,2) DEFAULT NULL,
   PRIMARY KEY (vn),
   KEY hn (hn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -614,6 +616,12 @@ CREATE TABLE IF NOT EXISTS rcpt_print (
   KEY vn (vn)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- patients referred in from another hospital, by visit
+CREATE TABLE IF NOT EXISTS referin (
+  vn varchar(13) NOT NULL,
+  PRIMARY KEY (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- drugs and supplies together
 CREATE TABLE IF NOT EXISTS s_drugitems (
   icode varchar(7) NOT NULL,
@@ -698,5 +706,6 @@ CREATE TABLE IF NOT EXISTS vn_stat (
 CREATE TABLE IF NOT EXISTS ward (
   ward varchar(4) NOT NULL,
   name varchar(150) DEFAULT NULL,
+  spclty varchar(2) DEFAULT NULL,
   PRIMARY KEY (ward)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

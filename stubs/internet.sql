@@ -1,4 +1,4 @@
--- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms.
+-- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms; the drug allergies that the community hospitals send (t_drugallergy, with hospcode), checked by f_mr_history and f_show_an_admit.
 CREATE DATABASE IF NOT EXISTS internet CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE internet;
 -- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
@@ -81,4 +81,21 @@ CREATE TABLE IF NOT EXISTS drugstroe_order (
   PRIMARY KEY (id),
   KEY vn (vn),
   KEY drugstroeid (drugstroeid)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- the hospitals that send data (t_drugallergy.hospcode)
+CREATE TABLE IF NOT EXISTS hospcode (
+  hospcode varchar(5) NOT NULL,
+  name varchar(200) DEFAULT NULL,
+  PRIMARY KEY (hospcode)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- drug allergies recorded at each hospital, by citizen id
+CREATE TABLE IF NOT EXISTS t_drugallergy (
+  cid varchar(13) DEFAULT NULL,
+  hospcode varchar(5) DEFAULT NULL,
+  agent varchar(150) DEFAULT NULL,
+  symptom varchar(255) DEFAULT NULL,
+  note varchar(255) DEFAULT NULL,
+  KEY cid (cid)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -63,7 +63,7 @@ namespace PharMS.consult
             {
 
                 f_dgv f11gv = new f_dgv();
-                f11gv.dataGridView1.ColumnCount = 20;
+                f11gv.dataGridView1.ColumnCount = 21;
 
                 foreach (DataRow dr in dt.Rows)
                 {
