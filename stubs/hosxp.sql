@@ -785,6 +785,12 @@ CREATE TABLE IF NOT EXISTS rdu_setting_usage (
   PRIMARY KEY (drugusage)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- patients referred in from another hospital, by visit
+CREATE TABLE IF NOT EXISTS referin (
+  vn varchar(13) NOT NULL,
+  PRIMARY KEY (vn)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- dispensing record of a visit in the hospital system (written at the save when hos_config.dispens = 1)
 CREATE TABLE IF NOT EXISTS rx_operator (
   rx_operator_id int NOT NULL,
@@ -932,5 +938,6 @@ CREATE TABLE IF NOT EXISTS vn_stat (
 CREATE TABLE IF NOT EXISTS ward (
   ward varchar(4) NOT NULL,
   name varchar(150) DEFAULT NULL,
+  spclty varchar(2) DEFAULT NULL,
   PRIMARY KEY (ward)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
