@@ -61,6 +61,13 @@ namespace PharMS
             this.mn_profile_print = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_group_ward = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_allergy_amp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_bud_room = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_er_print = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_rp_ipd_new = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_ipd_rp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_consultdetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_consultprint = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_consult_sum = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -82,6 +89,7 @@ namespace PharMS
             // mn_opd
             // 
             this.mn_opd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_main_opd,
             this.mn_nurse_drugstroe,
             this.mn_rp_screen_drugstroe,
             this.mn_recieve_cri,
@@ -97,7 +105,6 @@ namespace PharMS
             this.mn_q_control,
             this.mn_q_show,
             this.mn_drugstroe_monitor,
-            this.mn_main_opd,
             this.mn_allergy_amp});
             this.mn_opd.Name = "mn_opd";
             this.mn_opd.Text = "ผู้ป่วยนอก (OPD)";
@@ -105,15 +112,17 @@ namespace PharMS
             // mn_ipd
             // 
             this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mn_main_ipd,
             this.mn_ipd_home_sum,
             this.mn_stock_summary,
             this.mn_iv_monitor,
-            this.mn_main_ipd,
             this.mn_manage_lab_drug,
             this.mn_note_rx,
             this.mn_send_robot,
             this.mn_refer,
-            this.mn_profile_print});
+            this.mn_profile_print,
+            this.mn_bud_room,
+            this.mn_er_print});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -123,7 +132,12 @@ namespace PharMS
             this.mn_patient_dx,
             this.mn_drugcatalog,
             this.mn_search_me,
-            this.mn_rp_opd1});
+            this.mn_rp_opd1,
+            this.mn_rp_ipd_new,
+            this.mn_ipd_rp,
+            this.mn_consultdetail,
+            this.mn_consultprint,
+            this.mn_consult_sum});
             this.mn_report.Name = "mn_report";
             this.mn_report.Text = "รายงาน";
             // 
@@ -389,6 +403,48 @@ namespace PharMS
             this.mn_allergy_amp.Text = "แพ้ยาในจังหวัด (ร้อยเอ็ด)";
             this.mn_allergy_amp.Click += new System.EventHandler(this.mn_allergy_amp_Click);
             // 
+            // mn_bud_room
+            // 
+            this.mn_bud_room.Name = "mn_bud_room";
+            this.mn_bud_room.Text = "ห้องบัตร: ลงทะเบียน Admit และพิมพ์ใบ MR / Sticker";
+            this.mn_bud_room.Click += new System.EventHandler(this.mn_bud_room_Click);
+            // 
+            // mn_er_print
+            // 
+            this.mn_er_print.Name = "mn_er_print";
+            this.mn_er_print.Text = "ER: พิมพ์ใบ Medication Reconciliation และ MAR";
+            this.mn_er_print.Click += new System.EventHandler(this.mn_er_print_Click);
+            // 
+            // mn_rp_ipd_new
+            // 
+            this.mn_rp_ipd_new.Name = "mn_rp_ipd_new";
+            this.mn_rp_ipd_new.Text = "รายงาน MR / AMR ผู้ป่วยใน";
+            this.mn_rp_ipd_new.Click += new System.EventHandler(this.mn_rp_ipd_new_Click);
+            // 
+            // mn_ipd_rp
+            // 
+            this.mn_ipd_rp.Name = "mn_ipd_rp";
+            this.mn_ipd_rp.Text = "ระบบรายงานผู้ป่วยใน (ติดตาม MR, ค่าไต, Trigger, Consult)";
+            this.mn_ipd_rp.Click += new System.EventHandler(this.mn_ipd_rp_Click);
+            // 
+            // mn_consultdetail
+            // 
+            this.mn_consultdetail.Name = "mn_consultdetail";
+            this.mn_consultdetail.Text = "รายงาน Consult (รายละเอียด)";
+            this.mn_consultdetail.Click += new System.EventHandler(this.mn_consultdetail_Click);
+            // 
+            // mn_consultprint
+            // 
+            this.mn_consultprint.Name = "mn_consultprint";
+            this.mn_consultprint.Text = "พิมพ์รายงาน Consult";
+            this.mn_consultprint.Click += new System.EventHandler(this.mn_consultprint_Click);
+            // 
+            // mn_consult_sum
+            // 
+            this.mn_consult_sum.Name = "mn_consult_sum";
+            this.mn_consult_sum.Text = "สรุป Consult ตามหัวข้อ";
+            this.mn_consult_sum.Click += new System.EventHandler(this.mn_consult_sum_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -466,6 +522,13 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_profile_print;
         private System.Windows.Forms.ToolStripMenuItem mn_group_ward;
         private System.Windows.Forms.ToolStripMenuItem mn_allergy_amp;
+        private System.Windows.Forms.ToolStripMenuItem mn_bud_room;
+        private System.Windows.Forms.ToolStripMenuItem mn_er_print;
+        private System.Windows.Forms.ToolStripMenuItem mn_rp_ipd_new;
+        private System.Windows.Forms.ToolStripMenuItem mn_ipd_rp;
+        private System.Windows.Forms.ToolStripMenuItem mn_consultdetail;
+        private System.Windows.Forms.ToolStripMenuItem mn_consultprint;
+        private System.Windows.Forms.ToolStripMenuItem mn_consult_sum;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -364,6 +364,41 @@ namespace PharMS
             new f_allergy_amp().ShowDialog();
         }
 
+        private void mn_bud_room_Click(object sender, EventArgs e)
+        {
+            new f_bud_room().Show();
+        }
+
+        private void mn_er_print_Click(object sender, EventArgs e)
+        {
+            new f_er_print().Show();
+        }
+
+        private void mn_rp_ipd_new_Click(object sender, EventArgs e)
+        {
+            new f_rp_ipd_new().Show();
+        }
+
+        private void mn_ipd_rp_Click(object sender, EventArgs e)
+        {
+            new f_ipd_rp().Show();
+        }
+
+        private void mn_consultdetail_Click(object sender, EventArgs e)
+        {
+            consult.C_consult.rp_consultdetail();
+        }
+
+        private void mn_consultprint_Click(object sender, EventArgs e)
+        {
+            consult.C_consult.rpconsultprint();
+        }
+
+        private void mn_consult_sum_Click(object sender, EventArgs e)
+        {
+            consult.C_consult.rp_consult_sum();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
