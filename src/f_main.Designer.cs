@@ -68,6 +68,7 @@ namespace PharMS
             this.mn_consultdetail = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_consultprint = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_consult_sum = new System.Windows.Forms.ToolStripMenuItem();
+            this.mn_mr_nonchronic = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -122,7 +123,8 @@ namespace PharMS
             this.mn_refer,
             this.mn_profile_print,
             this.mn_bud_room,
-            this.mn_er_print});
+            this.mn_er_print,
+            this.mn_mr_nonchronic});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -445,6 +447,12 @@ namespace PharMS
             this.mn_consult_sum.Text = "สรุป Consult ตามหัวข้อ";
             this.mn_consult_sum.Click += new System.EventHandler(this.mn_consult_sum_Click);
             // 
+            // mn_mr_nonchronic
+            // 
+            this.mn_mr_nonchronic.Name = "mn_mr_nonchronic";
+            this.mn_mr_nonchronic.Text = "เปรียบเทียบยากลับบ้านกับยาเดิม (MR)";
+            this.mn_mr_nonchronic.Click += new System.EventHandler(this.mn_mr_nonchronic_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -529,6 +537,7 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_consultdetail;
         private System.Windows.Forms.ToolStripMenuItem mn_consultprint;
         private System.Windows.Forms.ToolStripMenuItem mn_consult_sum;
+        private System.Windows.Forms.ToolStripMenuItem mn_mr_nonchronic;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

@@ -399,6 +399,16 @@ namespace PharMS
             consult.C_consult.rp_consult_sum();
         }
 
+        private void mn_mr_nonchronic_Click(object sender, EventArgs e)
+        {
+            f_criteria.f_text f = new f_criteria.f_text();
+            f.Text = "AN";
+            f.ShowDialog();
+            if (f_criteria.f_text.txtsearch.Trim() == "") return;
+            f_main_ipd.an_st = oi.opdipd.an_return(f_criteria.f_text.txtsearch);
+            new f_mr_nonchronic().ShowDialog();
+        }
+
         private void mn_exit_Click(object sender, EventArgs e)
         {
             Close();
