@@ -96,35 +96,6 @@ namespace PharMS.Tests
                 .Invoke(f, new object[] { f.hn, new KeyEventArgs(Keys.Return) });
         }
 
-        /// <summary>Answers every message box with Answer and keeps their texts.</summary>
-        sealed class MsgBoxes : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            public DialogResult Answer = DialogResult.OK;
-            readonly EventHandler h;
-
-            public MsgBoxes()
-            {
-                h = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
-                        {
-                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = Answer;
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += h;
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= h;
-            }
-        }
 
         [Fact]
         public void ReceivingAPrescriptionIssuesTheNextTicketOfTheLineAndPrintsIt()

@@ -68,34 +68,6 @@ namespace PharMS.Tests
                 .Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
-        /// <summary>Answers every message box with OK and keeps their texts.</summary>
-        sealed class MsgBoxes : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            readonly EventHandler h;
-
-            public MsgBoxes()
-            {
-                h = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
-                        {
-                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = DialogResult.OK;
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += h;
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= h;
-            }
-        }
 
         /// <summary>Answers the next f_date_list with the range from..to and OK.</summary>
         static void Range(string from, string to)

@@ -70,33 +70,12 @@ namespace PharMS.Tests
             return dt;
         }
 
-        /// <summary>
-        /// Answers every message box with OK while in use.
-        /// </summary>
-        sealed class Messages : IDisposable
-        {
-            public Messages() { Application.Idle += OnIdle; }
-
-            void OnIdle(object sender, EventArgs e)
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                }
-            }
-
-            public void Dispose() { Application.Idle -= OnIdle; }
-        }
 
         [Fact]
         public void AnAlertIsRatedFollowedUpAndClosedThroughManageLabDrug()
         {
             using (var f = new f_manage_lab_drug())
-            using (new Messages())
+            using (new MsgBoxes())
             {
                 f.Show();
                 var grid = C<DataGridView>(f, "dataGridView1");
@@ -167,7 +146,7 @@ namespace PharMS.Tests
         public void DeletingAnAlertNeedsThePasswordAndAWrongOneDeletesNothing()
         {
             using (var f = new f_manage_lab_drug())
-            using (new Messages())
+            using (new MsgBoxes())
             {
                 f.Show();
                 Ui.WhenShown<f_criteria.f_text>(d =>

@@ -61,27 +61,6 @@ namespace PharMS.Tests
             return dt;
         }
 
-        /// <summary>
-        /// Answers every message box with OK while in use.
-        /// </summary>
-        sealed class Messages : IDisposable
-        {
-            public Messages() { Application.Idle += OnIdle; }
-
-            void OnIdle(object sender, EventArgs e)
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        f.DialogResult = DialogResult.OK;
-                        return;
-                    }
-                }
-            }
-
-            public void Dispose() { Application.Idle -= OnIdle; }
-        }
 
         [Fact]
         public void AlertSettingDefinesALabRuleWithItsLabAndDrugAndShowsItAgain()
@@ -142,7 +121,7 @@ namespace PharMS.Tests
         public void AlertItemWithoutALabValueIsRefusedAndSavesNothing()
         {
             using (var f = new f_allert_setting())
-            using (var boxes = new Messages())
+            using (var boxes = new MsgBoxes())
             {
                 f.Show();
                 Ui.Click(f, "bt_add_dgv_2");
@@ -182,7 +161,7 @@ namespace PharMS.Tests
         public void DrugGroupCombineAddsAGroupToTheChosenCheckListAndListsItByName()
         {
             using (var f = new f_druggroupcombine())
-            using (var boxes = new Messages())
+            using (var boxes = new MsgBoxes())
             {
                 f.Show();
                 var cbname = C<ComboBox>(f, "cbnamecombine");
@@ -207,7 +186,7 @@ namespace PharMS.Tests
         {
             Db.Phar("insert into drug_group_combind (id, drug_group_id, drug_group_combine_id) values (11, 1, 1), (12, 2, 1)");
             using (var f = new f_druggroupcombine())
-            using (var boxes = new Messages())
+            using (var boxes = new MsgBoxes())
             {
                 f.Show();
                 C<ComboBox>(f, "cbgropdrug").SelectedValue = 1;

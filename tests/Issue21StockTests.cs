@@ -51,35 +51,6 @@ namespace PharMS.Tests
             }
         }
 
-        /// <summary>Answers every message box with Answer and keeps their texts.</summary>
-        sealed class MsgBoxes : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            public DialogResult Answer = DialogResult.OK;
-            readonly EventHandler h;
-
-            public MsgBoxes()
-            {
-                h = (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
-                        {
-                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.DialogResult = Answer;
-                            return;
-                        }
-                    }
-                };
-                Application.Idle += h;
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= h;
-            }
-        }
 
         /// <summary>Sets the database server's clock (NOW()) to the given hour for new connections.</summary>
         sealed class ServerClock : IDisposable

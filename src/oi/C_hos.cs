@@ -2,6 +2,7 @@ using MySqlConnector;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace PharMS.oi
 {
@@ -15,24 +16,7 @@ namespace PharMS.oi
     {
         public static DataTable table(string sql, Dictionary<string, object> p = null)
         {
-            DataTable dt = new DataTable();
-            try
-            {
-                ConnectionStr.addsql(sql);
-                using (MySqlConnection conn = new MySqlConnection(ConnectionStr.strcon))
-                using (MySqlCommand cmd = command(sql, conn, p))
-                using (MySqlDataAdapter ada = new MySqlDataAdapter(cmd))
-                {
-                    conn.Open();
-                    ada.Fill(dt);
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
-                opdipd.sqlprofile(sql, "N");
-            }
-            return dt;
+            return opdipd.query(ConnectionStr.strcon, sql, (p ?? new Dictionary<string, object>()).SelectMany(kv => new[] { kv.Key, kv.Value }).ToArray());
         }
 
         /// <summary>

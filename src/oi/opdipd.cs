@@ -727,7 +727,7 @@ values (@sql, @flag, @login, @pc, now())", conn))
         /// it lists the statement (addsql) and profiles a failure, but it returns an empty table
         /// instead of null and shows no message.
         /// </summary>
-        private static DataTable query(string constr, string q, object[] p)
+        internal static DataTable query(string constr, string q, object[] p)
         {
             DataTable dt = new DataTable();
             try
