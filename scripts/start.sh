@@ -4,6 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 bash scripts/db.sh
+bash scripts/services.sh
 dotnet build src/PharMS.csproj -nologo -v q
 cd src/bin/Debug/net48
 # C:\ConfigPharMS\... and C:\Refer_Data\ (f_refer's Excel files) paths resolve under this folder: MONO_IOMAP maps the
@@ -15,4 +16,5 @@ mkdir -p C:/ConfigPharMS/UpdateData/{tablestructure,tableindex,createtable,inser
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
 mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../sound/*.wav 'C:/ConfigPharMS/sound/'
 for f in C:/ConfigPharMS/sound/*.wav; do ln -sf "$f" "C:\\ConfigPharMS\\sound\\${f##*/}"; ln -sf "$f" "C:\\ConfigPharMS\\sound\\\\${f##*/}"; done
-MONO_IOMAP=all exec mono PharMS.exe
+# Day-first dates, as the regional format of the hospital's machines (some forms read dates typed so).
+LANG=en_GB.UTF-8 MONO_IOMAP=all exec mono PharMS.exe

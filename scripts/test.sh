@@ -4,6 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 bash scripts/db.sh --fresh
+bash scripts/services.sh --no-printer
 dotnet build tests/PharMS.Tests.csproj -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -1)
 out=$(mktemp)
@@ -15,7 +16,7 @@ mkdir -p 'C:/ConfigPharMS/Order' 'C:/ConfigPharMS/OrderTest' 'C:/Refer_Data'; [ 
 mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../../src/sound/*.wav 'C:/ConfigPharMS/sound/'
 for f in C:/ConfigPharMS/sound/*.wav; do ln -sf "$f" "C:\\ConfigPharMS\\sound\\${f##*/}"; ln -sf "$f" "C:\\ConfigPharMS\\sound\\\\${f##*/}"; done
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner/xunit.console.exe" PharMS.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
+LANG=en_GB.UTF-8 MONO_IOMAP=all xvfb-run -a mono "$runner/xunit.console.exe" PharMS.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 set -e
 line=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
 total=$(echo "$line" | grep -oP 'Total: \K[0-9]+')
