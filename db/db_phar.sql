@@ -394,12 +394,15 @@ CREATE TABLE IF NOT EXISTS drugitem_group_std_detail (
   KEY drug_group_std_id (drug_group_std_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot)
+-- per-drug settings; robot = '1' marks drugs the dispensing robot handles (opdipd.chk_robot);
+-- chk_pregnancy = 'Y' drugs to avoid in pregnancy (f_main_opd.drugpreg); strength (check_amlo_simvas)
 CREATE TABLE IF NOT EXISTS drugsetting (
   icode varchar(10) NOT NULL,
   activeingredient varchar(255) DEFAULT NULL,
   robot varchar(1) DEFAULT '0',
   had varchar(1) DEFAULT '0',
+  chk_pregnancy varchar(1) DEFAULT NULL,
+  strength varchar(100) DEFAULT NULL,
   PRIMARY KEY (icode)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -524,7 +527,7 @@ CREATE TABLE IF NOT EXISTS hos_config (
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 -- the row that f_hos_config loads and updates
-INSERT IGNORE INTO hos_config (id) VALUES (1);
+INSERT IGNORE INTO hos_config (id, version_hos) VALUES (1, '3');
 
 -- other hospitals a favipiravir row may name (f_stock_drug; HOSPITALID is shown after the patient name)
 CREATE TABLE IF NOT EXISTS hospital (
@@ -654,12 +657,16 @@ CREATE TABLE IF NOT EXISTS lab_drug_appropriate (
   appropriate_name varchar(100) DEFAULT NULL,
   PRIMARY KEY (appropriate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the codes f_manage_lab_drug and trigger.f_manage write, named as the forms name them
+INSERT IGNORE INTO lab_drug_appropriate VALUES ('1', 'เหมาะสม'), ('2', 'ไม่เหมาะสม'),
+('3', 'มีการจัดการก่อนหน้าแล้ว'), ('4', 'ประเมินไม่ได้');
 
 CREATE TABLE IF NOT EXISTS lab_drug_appropriate_y (
   appropriate varchar(2) NOT NULL,
   appropriate_name varchar(100) DEFAULT NULL,
   PRIMARY KEY (appropriate)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+INSERT IGNORE INTO lab_drug_appropriate_y VALUES ('1', 'ขนาด/interval เหมาะสม'), ('2', 'ใช้อื่นๆเหมาะสม'), ('3', 'อื่นๆ');
 
 -- follow-up management of an alert (trigger.f_manage); id is the lab_drug_result id
 CREATE TABLE IF NOT EXISTS lab_drug_manager (
@@ -1132,15 +1139,15 @@ CREATE TABLE IF NOT EXISTS name_function (
   PRIMARY KEY (name_function)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- non-fatal drug interactions (f_main_opd.nonfatal_di lists columns 1 to 3 by position)
+-- non-fatal drug interactions (f_main_opd.nonfatal_di lists columns 1 to 3 by position:
+-- interaction, effect, advice)
 CREATE TABLE IF NOT EXISTS nonfatal_di (
   id int NOT NULL AUTO_INCREMENT,
-  objectdrug varchar(250) DEFAULT NULL,
-  precipitatedrug varchar(250) DEFAULT NULL,
-  note text,
   interaction varchar(255) DEFAULT NULL,
   effect varchar(255) DEFAULT NULL,
   advice varchar(255) DEFAULT NULL,
+  objectdrug varchar(250) DEFAULT NULL,
+  precipitatedrug varchar(250) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -853,6 +853,9 @@ CREATE TABLE IF NOT EXISTS serial (
   serial_no int DEFAULT NULL,
   PRIMARY KEY (name)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- the names the code takes numbers for (oi.getserial; f_main_opd's rx_operator ids)
+INSERT IGNORE INTO serial (name, serial_no) VALUES ('drp_regist_id', 0), ('drp_problem_list_id', 0),
+('med_plan_number', 0), ('rx_operator_id', 0), ('rx_operator_log_id', 0);
 
 -- times a visit passed each service point (service6: prescription printed at the pharmacy)
 CREATE TABLE IF NOT EXISTS service_time (

@@ -1,4 +1,4 @@
--- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms, the drugs sent with referred patients (f_refer), and the community hospitals' drug allergies (t_drugallergy, hospcode; f_mr_history, f_show_an_admit).
+-- Stand-in schema of the vendor's internet database (strconinter = connect_inter, ConnectionStr.execut_internet): the community drug store referral tables of f_drugstroe, f_drugstroe_monitor and its detail and DRP forms, the drugs sent with referred patients (f_refer), the favipiravir stock rows sent to VMI Rxlink (f_stock_drug), and the community hospitals' drug allergies (t_drugallergy, hospcode; f_mr_history, f_show_an_admit).
 CREATE DATABASE IF NOT EXISTS internet CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE internet;
 -- One CREATE TABLE per table, in alphabetical order; add new tables in their place.
@@ -122,6 +122,30 @@ CREATE TABLE IF NOT EXISTS ordersale (
   pttype varchar(5) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY AN (AN)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- favipiravir dispensings and receipts that f_stock_drug's "ส่งเข้า VMI Rxlink" sends (addrxlink);
+-- chk 'wait' until the vendor takes them
+CREATE TABLE IF NOT EXISTS stockfavipiravir (
+  id int NOT NULL AUTO_INCREMENT,
+  mainhos varchar(5) DEFAULT NULL,
+  rxdate date DEFAULT NULL,
+  statustype varchar(2) DEFAULT NULL,
+  hoscode varchar(5) DEFAULT NULL,
+  hoscodename varchar(200) DEFAULT NULL,
+  qty int DEFAULT NULL,
+  qtystock int DEFAULT NULL,
+  lotno varchar(50) DEFAULT NULL,
+  typepatient varchar(1) DEFAULT NULL,
+  patientname varchar(200) DEFAULT NULL,
+  cidcard varchar(13) DEFAULT NULL,
+  typecard varchar(1) DEFAULT NULL,
+  nametypecard varchar(100) DEFAULT NULL,
+  nationly varchar(3) DEFAULT NULL,
+  namenationly varchar(100) DEFAULT NULL,
+  reason varchar(255) DEFAULT NULL,
+  chk varchar(10) DEFAULT NULL,
+  PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- drug allergies recorded at each hospital, by citizen id
