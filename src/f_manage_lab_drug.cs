@@ -99,7 +99,7 @@ namespace PharMS
 FROM
 lab_drug_result l
 LEFT OUTER JOIN lab_drug_appropriate a on a.appropriate=l.appropriate
-LEFT OUTER JOIN lab_drug_appropriate_y ay on ay.appropriate=l.appropriate
+LEFT OUTER JOIN lab_drug_appropriate_y ay on ay.appropriate=l.appropriate_y
 " + qqq + "ORDER BY id DESC";
             DataTable patient = ConnectionStr.executsql_intra(selectpatient);
             if (patient.Rows.Count > 0)
