@@ -6,14 +6,14 @@ namespace PharMS
 {
     /// <summary>
     /// Writes one IPD Rx note (db_phar my_tbl_note) for f_note_rx. typenote "add" makes a new
-    /// note for the patient of the IPD screen (f_main_ipd.hn_ipd_st, its trigger id
+    /// note for hnnote, the patient of the f_note_rx that opens it (trigger id of the IPD screen,
     /// f_main_ipd.trigger_id); "edit_head" changes the text of note idnote; "edit_ans" writes the
     /// answer to it. Each save also keeps close_note (dc_close), note_end (null: no end date) and
-    /// manager_user. An open f_note_rx is reloaded afterwards.
+    /// manager_user. Each open f_note_rx is reloaded afterwards for its own HN.
     /// </summary>
     public partial class f_add_note_rx : Form
     {
-        public string typenote, idnote, vn, close_note, note_end, manager_user;
+        public string typenote, idnote, vn, hnnote, close_note, note_end, manager_user;
 
         public f_add_note_rx()
         {
@@ -50,7 +50,7 @@ namespace PharMS
             };
             if (typenote == "add")
             {
-                p.Add("@hn", f_main_ipd.hn_ipd_st);
+                p.Add("@hn", hnnote);
                 p.Add("@vn", vn);
                 p.Add("@depart", f_login.depcode_st);
                 p.Add("@trigger", f_main_ipd.trigger_id ?? "");
@@ -72,7 +72,7 @@ values (@hn, @vn, @text, curdate(), curtime(), @note_end, @depart, @user, @manag
             {
                 if (f is f_note_rx)
                 {
-                    ((f_note_rx)f).load_rx_note(f_main_ipd.hn_ipd_st);
+                    ((f_note_rx)f).load_rx_note(((f_note_rx)f).hnnote);
                 }
             }
             Close();

@@ -28,7 +28,6 @@ namespace PharMS
             this.mn_set_hospcode = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_function_set = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_login_group = new System.Windows.Forms.ToolStripMenuItem();
-            this.mn_ipd_home_sum = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_hos_config = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_recieve_cri = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_stock_drug = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,7 +67,6 @@ namespace PharMS
             this.mn_consultdetail = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_consultprint = new System.Windows.Forms.ToolStripMenuItem();
             this.mn_consult_sum = new System.Windows.Forms.ToolStripMenuItem();
-            this.mn_mr_nonchronic = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.status_user = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1.SuspendLayout();
@@ -114,7 +112,6 @@ namespace PharMS
             // 
             this.mn_ipd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mn_main_ipd,
-            this.mn_ipd_home_sum,
             this.mn_stock_summary,
             this.mn_iv_monitor,
             this.mn_manage_lab_drug,
@@ -123,8 +120,7 @@ namespace PharMS
             this.mn_refer,
             this.mn_profile_print,
             this.mn_bud_room,
-            this.mn_er_print,
-            this.mn_mr_nonchronic});
+            this.mn_er_print});
             this.mn_ipd.Name = "mn_ipd";
             this.mn_ipd.Text = "ผู้ป่วยใน (IPD)";
             // 
@@ -206,12 +202,6 @@ namespace PharMS
             this.mn_login_group.Name = "mn_login_group";
             this.mn_login_group.Text = "ตั้งค่าสิทธิ์การเข้าถึง";
             this.mn_login_group.Click += new System.EventHandler(this.mn_login_group_Click);
-            // 
-            // mn_ipd_home_sum
-            // 
-            this.mn_ipd_home_sum.Name = "mn_ipd_home_sum";
-            this.mn_ipd_home_sum.Text = "สรุปยากลับบ้านผู้ป่วยใน (Home Med)";
-            this.mn_ipd_home_sum.Click += new System.EventHandler(this.mn_ipd_home_sum_Click);
             // 
             // mn_hos_config
             // 
@@ -447,12 +437,6 @@ namespace PharMS
             this.mn_consult_sum.Text = "สรุป Consult ตามหัวข้อ";
             this.mn_consult_sum.Click += new System.EventHandler(this.mn_consult_sum_Click);
             // 
-            // mn_mr_nonchronic
-            // 
-            this.mn_mr_nonchronic.Name = "mn_mr_nonchronic";
-            this.mn_mr_nonchronic.Text = "เปรียบเทียบยากลับบ้านกับยาเดิม (MR)";
-            this.mn_mr_nonchronic.Click += new System.EventHandler(this.mn_mr_nonchronic_Click);
-            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -497,7 +481,6 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_set_hospcode;
         private System.Windows.Forms.ToolStripMenuItem mn_function_set;
         private System.Windows.Forms.ToolStripMenuItem mn_login_group;
-        private System.Windows.Forms.ToolStripMenuItem mn_ipd_home_sum;
         private System.Windows.Forms.ToolStripMenuItem mn_hos_config;
         private System.Windows.Forms.ToolStripMenuItem mn_recieve_cri;
         private System.Windows.Forms.ToolStripMenuItem mn_stock_drug;
@@ -537,7 +520,6 @@ namespace PharMS
         private System.Windows.Forms.ToolStripMenuItem mn_consultdetail;
         private System.Windows.Forms.ToolStripMenuItem mn_consultprint;
         private System.Windows.Forms.ToolStripMenuItem mn_consult_sum;
-        private System.Windows.Forms.ToolStripMenuItem mn_mr_nonchronic;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel status_user;
     }

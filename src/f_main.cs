@@ -138,11 +138,6 @@ namespace PharMS
             new f_login_group().Show();
         }
 
-        private void mn_ipd_home_sum_Click(object sender, EventArgs e)
-        {
-            new r_ipd_home_sum().Show();
-        }
-
         private void mn_hos_config_Click(object sender, EventArgs e)
         {
             new f_hos_config().Show();
@@ -284,7 +279,7 @@ namespace PharMS
 
         private void mn_set_drug_robot_Click(object sender, EventArgs e)
         {
-            new robot_pelsato.f_set_drug_robot().Show();
+            new robot_pelsato.f_set_drug_robot().ShowDialog();
         }
 
         private void mn_drugstroe_monitor_Click(object sender, EventArgs e)
@@ -397,16 +392,6 @@ namespace PharMS
         private void mn_consult_sum_Click(object sender, EventArgs e)
         {
             consult.C_consult.rp_consult_sum();
-        }
-
-        private void mn_mr_nonchronic_Click(object sender, EventArgs e)
-        {
-            f_criteria.f_text f = new f_criteria.f_text();
-            f.Text = "AN";
-            f.ShowDialog();
-            if (f_criteria.f_text.txtsearch.Trim() == "") return;
-            f_main_ipd.an_st = oi.opdipd.an_return(f_criteria.f_text.txtsearch);
-            new f_mr_nonchronic().ShowDialog();
         }
 
         private void mn_exit_Click(object sender, EventArgs e)

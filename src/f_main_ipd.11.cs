@@ -191,7 +191,7 @@ from rx_dispens_ipd where an = @an", new Dictionary<string, object> { { "@an", a
                     r["usage_text"].ToString(), r["qty"].ToString(), r["med_interval_type_id"].ToString(), r["dateorder"].ToString(),
                     r["dateoff"].ToString(), r["frequency"].ToString(), r["week_day_check"].ToString(), "", r["off_staff"].ToString(),
                     r["med_plan_number"].ToString(), r["icode"].ToString(), r["text_use"].ToString(), r["drugusage"].ToString(),
-                    r["sp_use"].ToString());
+                    r["sp_use"].ToString(), r["icode"].ToString());
             }
             addoneday();
         }

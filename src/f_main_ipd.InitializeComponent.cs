@@ -5,6 +5,12 @@ namespace PharMS
         // used by the code (f_main_ipd.2.cs, .5.cs, .8.cs) but declared in no file
         private System.Windows.Forms.DataGridView dgv_kph_check;
         private System.Windows.Forms.CheckBox chk_open_web_kph;
+        // controls for bt_pf_Click, anamai_Click, button4_Click, button7_Click; dgv_con's icode (drug_ls_chk)
+        private System.Windows.Forms.Button bt_pf;
+        private System.Windows.Forms.Button anamai;
+        private System.Windows.Forms.Button bt_home_sum;
+        private System.Windows.Forms.Button bt_nonchronic;
+        private System.Windows.Forms.DataGridViewTextBoxColumn icode_con;
 
         /// <summary>
         /// Creates the controls of the IPD dispensing screen, sets what the code relies on and
@@ -197,6 +203,9 @@ namespace PharMS
             this.bt_trigger = new System.Windows.Forms.Button();
             this.bt_drughistory = new System.Windows.Forms.Button();
             this.status_mr = new System.Windows.Forms.Label();
+            this.anamai = new System.Windows.Forms.Button();
+            this.bt_home_sum = new System.Windows.Forms.Button();
+            this.bt_nonchronic = new System.Windows.Forms.Button();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.button9 = new System.Windows.Forms.Button();
             this.check_scan = new System.Windows.Forms.CheckBox();
@@ -228,6 +237,7 @@ namespace PharMS
             this.text_use = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.drugusage = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sp_use = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.icode_con = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.dgv_conoff = new System.Windows.Forms.DataGridView();
             this.tabPage7 = new System.Windows.Forms.TabPage();
@@ -287,6 +297,7 @@ namespace PharMS
             this.bt_cont_amr = new System.Windows.Forms.Button();
             this.note_ipd = new System.Windows.Forms.TextBox();
             this.button3 = new System.Windows.Forms.Button();
+            this.bt_pf = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.r_drug_non_bring = new System.Windows.Forms.RadioButton();
             this.r_drug_bring = new System.Windows.Forms.RadioButton();
@@ -1577,6 +1588,9 @@ namespace PharMS
             this.groupBox3.Controls.Add(this.button6);
             this.groupBox3.Controls.Add(this.button10);
             this.groupBox3.Controls.Add(this.button1);
+            this.groupBox3.Controls.Add(this.anamai);
+            this.groupBox3.Controls.Add(this.bt_home_sum);
+            this.groupBox3.Controls.Add(this.bt_nonchronic);
             this.groupBox3.Enter += new System.EventHandler(this.groupBox3_Enter);
             // 
             // button10
@@ -1627,6 +1641,30 @@ namespace PharMS
             this.button1.Name = "button1";
             this.button1.Click += new System.EventHandler(this.button1_Click_1);
             this.button1.Click += new System.EventHandler(this.button1_Click_2);
+            // 
+            // anamai
+            // 
+            this.anamai.Location = new System.Drawing.Point(374, 67);
+            this.anamai.Size = new System.Drawing.Size(72, 25);
+            this.anamai.Text = "ประวัติยา DHDC";
+            this.anamai.Name = "anamai";
+            this.anamai.Click += new System.EventHandler(this.anamai_Click);
+            // 
+            // bt_home_sum
+            // 
+            this.bt_home_sum.Location = new System.Drawing.Point(448, 67);
+            this.bt_home_sum.Size = new System.Drawing.Size(72, 25);
+            this.bt_home_sum.Text = "สรุปยากลับบ้าน";
+            this.bt_home_sum.Name = "bt_home_sum";
+            this.bt_home_sum.Click += new System.EventHandler(this.button4_Click);
+            // 
+            // bt_nonchronic
+            // 
+            this.bt_nonchronic.Location = new System.Drawing.Point(522, 67);
+            this.bt_nonchronic.Size = new System.Drawing.Size(72, 25);
+            this.bt_nonchronic.Text = "เทียบยากลับบ้าน";
+            this.bt_nonchronic.Name = "bt_nonchronic";
+            this.bt_nonchronic.Click += new System.EventHandler(this.button7_Click);
             // 
             // btmr
             // 
@@ -1859,7 +1897,7 @@ namespace PharMS
             // 
             // dgv_con
             // 
-            this.dgv_con.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.g3_no, this.g3_b, this.g3_had, this.g3_items, this.g3_usage_text, this.g3_qty, this.interval, this.dateorder, this.dateoff, this.f, this.weekday, this.list, this.off_staff, this.med_plan_number, this.g3_icode, this.text_use, this.drugusage, this.sp_use });
+            this.dgv_con.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.g3_no, this.g3_b, this.g3_had, this.g3_items, this.g3_usage_text, this.g3_qty, this.interval, this.dateorder, this.dateoff, this.f, this.weekday, this.list, this.off_staff, this.med_plan_number, this.g3_icode, this.text_use, this.drugusage, this.sp_use, this.icode_con });
             this.dgv_con.Size = new System.Drawing.Size(414, 530);
             this.dgv_con.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_con.AllowUserToAddRows = false;
@@ -1978,6 +2016,12 @@ namespace PharMS
             this.sp_use.HeaderText = "sp_use";
             this.sp_use.Name = "sp_use";
             this.sp_use.Width = 60;
+            // 
+            // icode_con
+            // 
+            this.icode_con.HeaderText = "icode";
+            this.icode_con.Name = "icode";
+            this.icode_con.Visible = false;
             // 
             // tabPage6
             // 
@@ -2376,6 +2420,7 @@ namespace PharMS
             this.panel6.Controls.Add(this.button2);
             this.panel6.Controls.Add(this.bt_cont_dmr);
             this.panel6.Controls.Add(this.button3);
+            this.panel6.Controls.Add(this.bt_pf);
             // 
             // label20
             // 
@@ -2472,6 +2517,14 @@ namespace PharMS
             this.button3.Text = "ลบ MR";
             this.button3.Name = "button3";
             this.button3.Click += new System.EventHandler(this.button3_Click);
+            // 
+            // bt_pf
+            // 
+            this.bt_pf.Location = new System.Drawing.Point(856, 36);
+            this.bt_pf.Size = new System.Drawing.Size(88, 26);
+            this.bt_pf.Text = "บันทึก MR ยาเดิม";
+            this.bt_pf.Name = "bt_pf";
+            this.bt_pf.Click += new System.EventHandler(this.bt_pf_Click);
             // 
             // groupBox2
             // 

@@ -403,6 +403,8 @@ LIMIT 2";
                     {
                         hn.Text = dt4.Rows[0][0].ToString();
                         txt_hn.Text = dt4.Rows[0][0].ToString();
+                        hn_st = dt4.Rows[0][0].ToString();
+                        c_value.hn = dt4.Rows[0][0].ToString();
                         hn_start();
                     }
                     else

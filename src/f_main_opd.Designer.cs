@@ -282,6 +282,7 @@ namespace PharMS
             this.mns_note_edit = new System.Windows.Forms.ToolStripMenuItem();
             this.mns_note_save = new System.Windows.Forms.ToolStripMenuItem();
             this.bt_sum = new System.Windows.Forms.Button();
+            this.button26 = new System.Windows.Forms.Button();
             this.label46 = new System.Windows.Forms.Label();
             this.cb_prt_sum = new System.Windows.Forms.ComboBox();
             this.bt_items_special = new System.Windows.Forms.Button();
@@ -2627,6 +2628,15 @@ namespace PharMS
             this.bt_sum.Name = "bt_sum";
             this.bt_sum.Click += new System.EventHandler(this.bt_sum_Click);
             // 
+            // button26
+            // 
+            this.button26.Location = new System.Drawing.Point(288, 37);
+            this.button26.Size = new System.Drawing.Size(78, 26);
+            this.button26.Text = "พิมพ์สรุปส่งต่อ";
+            this.button26.UseVisualStyleBackColor = true;
+            this.button26.Name = "button26";
+            this.button26.Click += new System.EventHandler(this.button26_Click);
+            // 
             // label46
             // 
             this.label46.Location = new System.Drawing.Point(90, 37);
@@ -3228,6 +3238,7 @@ namespace PharMS
             this.panel4.Controls.Add(this.bt_sum);
             this.panel4.Controls.Add(this.label46);
             this.panel4.Controls.Add(this.cb_prt_sum);
+            this.panel4.Controls.Add(this.button26);
             this.panel4.Controls.Add(this.label53);
             this.panel4.Controls.Add(this.chk_stk_detail);
             this.panel4.Controls.Add(this.chk_stk_rdu);
@@ -4018,6 +4029,8 @@ namespace PharMS
         }
 
         #endregion
+
+        private System.Windows.Forms.Button button26;
 
         
 

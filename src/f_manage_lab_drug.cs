@@ -149,7 +149,7 @@ GROUP BY txt_manage,user_last_update";
 
                     // Column 0 holds id_manage, which button21 passes to f_manage when editing.
                     dataGridView2.Rows.Add(mdr["id_manage"].ToString(), mdr["drug"].ToString(), mdr["txt_manage"].ToString(),
-                        mdr["drp"].ToString(), mdr["adr"].ToString(), mdr["me"].ToString(),
+                        mdr["adr"].ToString(), mdr["drp"].ToString(), mdr["me"].ToString(),
                                                       mdr["user_last_update"].ToString());
 
 
@@ -1565,7 +1565,6 @@ set
                 + @"', date_time_follow = '" + oi.C_time.datetimesever
                 + @"',consult_st = '1'  where id = '" + esc(dgv_manage.CurrentRow.Cells[0].Value.ToString()) + "'";
             ConnectionStr.ins_phar_ok(sql_ins);
-            loaddataevent();
             f_consult f_DD = new f_consult();
             f_DD.hn_cs.Text = dataGridView1.CurrentRow.Cells["g_hn"].Value.ToString();
             f_DD.an.Text = dataGridView1.CurrentRow.Cells["g_an"].Value.ToString();
@@ -1574,6 +1573,7 @@ set
             f_DD.wardname.Text = dataGridView1.CurrentRow.Cells["g_wardname"].Value.ToString();
             f_DD.ward = PharMS.oi.opdipd.wardcode(dataGridView1.CurrentRow.Cells["g_wardname"].Value.ToString());
             f_DD.age = "";
+            loaddataevent();
             f_DD.Show();
 
         }

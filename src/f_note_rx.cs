@@ -242,6 +242,7 @@ ORDER BY idnote desc");
             }
             f_rx_note_add.typenote = "add";
             f_rx_note_add.vn = "";
+            f_rx_note_add.hnnote = hnnote;
             // With nothing selected, manager_user is left unassigned on the child form.
             if (user_manager.SelectedIndex != -1)
             {
