@@ -16,5 +16,7 @@ mkdir -p C:/ConfigPharMS/UpdateData/{tablestructure,tableindex,createtable,inser
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
 mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../sound/*.wav 'C:/ConfigPharMS/sound/'
 for f in C:/ConfigPharMS/sound/*.wav; do ln -sf "$f" "C:\\ConfigPharMS\\sound\\${f##*/}"; ln -sf "$f" "C:\\ConfigPharMS\\sound\\\\${f##*/}"; done
+# The browser stand-in (stubs/chrome) on the PATH.
+export PATH="$(cd ../../../../stubs && pwd):$PATH"
 # Day-first dates, as the regional format of the hospital's machines (some forms read dates typed so).
 LANG=en_GB.UTF-8 MONO_IOMAP=all exec mono PharMS.exe
