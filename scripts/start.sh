@@ -11,6 +11,7 @@ cd src/bin/Debug/net48
 # here), and c: is C:.
 mkdir -p C:/ConfigPharMS/UpdateData/{tablestructure,tableindex,createtable,inserttable,descriptable} C:/ConfigPharMS/PharMSsetup C:/ConfigPharMS/pharupdate C:/ConfigPharMS/Order C:/ConfigPharMS/OrderTest C:/Refer_Data
 [ -e 'c:' ] || ln -s 'C:' 'c:'
+mkdir -p C:/PharMS; ln -sf "$PWD"/*.dll "$PWD"/PharMS.exe "$PWD"/PharMS.exe.config C:/PharMS/  # the program's files for f_hos_config's Zip (setting patch_build)
 # The announcer's sound files (blank placeholders from src/sound) in C:/ConfigPharMS/sound; as Mono maps no
 # backslashes, each is also linked under the names the code opens (C:\ConfigPharMS\sound\1.wav, ...\\Pre.wav).
 mkdir -p 'C:/ConfigPharMS/sound'; cp ../../../sound/*.wav 'C:/ConfigPharMS/sound/'

@@ -297,9 +297,10 @@ namespace PharMS
 
         public static void exportpacth()
         {
-            string folderA = @"C:\Users\evrodor\Documents\Project\PharMS\PharMS\bin\Debug";
-            string folderB = @"C:\ConfigPharMS\pacth"; // ชื่อโฟลเดอร์ใหม่
-            string zipFilePath = @"C:\ConfigPharMS\pacth.zip";
+            string folderA = System.Configuration.ConfigurationManager.AppSettings["patch_build"];
+            // '/' as Windows also takes it: under Mono, Directory.* and File.Exists read a '\' path as one name
+            string folderB = @"C:/ConfigPharMS/pacth"; // ชื่อโฟลเดอร์ใหม่
+            string zipFilePath = @"C:/ConfigPharMS/pacth.zip";
 
             try
             {
@@ -309,7 +310,7 @@ namespace PharMS
 
                 // คัดลอกโฟลเดอร์ A ไปยัง B
                 CopyDirectory(folderA, folderB);
-                CopyDirectory(@"C:\ConfigPharMS\UpdateData", @"C:\ConfigPharMS\pacth\UpdateData");
+                CopyDirectory(@"C:/ConfigPharMS/UpdateData", @"C:/ConfigPharMS/pacth/UpdateData");
                 // ลบไฟล์ ZIP เก่าถ้ามี
                 if (File.Exists(zipFilePath))
                     File.Delete(zipFilePath);
@@ -881,7 +882,7 @@ namespace PharMS
 
         private void button12_Click(object sender, EventArgs e)
         {
-            if (File.Exists(@"C:\ConfigPharMS\pacth.zip"))
+            if (File.Exists(@"C:/ConfigPharMS/pacth.zip"))
             {
                 File.Copy(@"C:\ConfigPharMS\pacth.zip", System.Configuration.ConfigurationManager.AppSettings["patch_share"] + "pacth.zip");
             }

@@ -51,8 +51,29 @@ namespace Microsoft.Office.Interop.Excel
             get { return ActiveSheet().AllColumns(); }
         }
 
-        /// <summary>Kept only; there is no window to show.</summary>
-        public bool Visible { get; set; }
+        private bool visible;
+
+        /// <summary>
+        /// There is no window to show: set to true, it writes each workbook added or opened as a CSV file (as
+        /// SaveAs does) into the Excel folder of the program's folder, named by the time and the workbook's number.
+        /// </summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (value)
+                {
+                    string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Excel");
+                    Directory.CreateDirectory(folder);
+                    for (int i = 0; i < Workbooks.Opened.Count; i++)
+                    {
+                        Csv.Write(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-Book" + (i + 1) + ".csv"), Workbooks.Opened[i].ActiveSheet);
+                    }
+                }
+            }
+        }
 
         public void Quit()
         {
@@ -79,6 +100,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly _Application application;
 
+        internal readonly List<Workbook> Opened = new List<Workbook>();
+
         internal Workbooks(_Application application)
         {
             this.application = application;
@@ -89,6 +112,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             var book = new Workbook();
             application.ActiveWorkbook = book;
+            Opened.Add(book);
             return book;
         }
 
@@ -98,6 +122,7 @@ namespace Microsoft.Office.Interop.Excel
             var book = new Workbook();
             Csv.Read(Filename, book.ActiveSheet);
             application.ActiveWorkbook = book;
+            Opened.Add(book);
             return book;
         }
     }

@@ -28,11 +28,14 @@ namespace Zen.Barcode
         /// <summary>Draws text as a barcode image whose bars (or symbol) are maxBarHeight pixels high.</summary>
         public abstract Image Draw(string text, int maxBarHeight);
 
-        /// <summary>Renders with ZXing and hands back a PNG-backed bitmap, so ImageConverter and Save work on it.</summary>
+        /// <summary>
+        /// Renders with ZXing and hands back a PNG-backed bitmap, so ImageConverter and Save work on it.
+        /// An empty text (ZXing throws on it) gives an image of the margins and height holding no bars.
+        /// </summary>
         internal static Image Render(BarcodeFormat format, EncodingOptions options, string text)
         {
             var writer = new BarcodeWriter { Format = format, Options = options };
-            using (Bitmap drawn = writer.Write(text))
+            using (Bitmap drawn = string.IsNullOrEmpty(text) ? new Bitmap(2 * options.Margin, options.Height) : writer.Write(text))
             {
                 var png = new System.IO.MemoryStream();
                 drawn.Save(png, System.Drawing.Imaging.ImageFormat.Png);
