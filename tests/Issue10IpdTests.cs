@@ -45,13 +45,7 @@ namespace PharMS.Tests
 
         static string Scalar(string key, string sql, params object[] values)
         {
-            using (var conn = new MySqlConnection(ConfigurationManager.AppSettings[key]))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return Db.Scalar(key, sql, values);
         }
 
         /// <summary>

@@ -54,13 +54,7 @@ namespace PharMS.Tests
 
         private static string Phar(string sql, params object[] values)
         {
-            using (var conn = new MySqlConnection(ConfigurationManager.AppSettings["connect_phar"]))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return Db.Scalar("connect_phar", sql, values);
         }
 
         /// <summary>A patient with a visit today at clinic mainDep and the drugs ordered at it.</summary>

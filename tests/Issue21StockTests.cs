@@ -42,13 +42,7 @@ namespace PharMS.Tests
 
         static string Scalar(string sql, params object[] values)
         {
-            using (var conn = new MySqlConnection(ConfigurationManager.AppSettings["connect_phar"]))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return Db.Scalar("connect_phar", sql, values);
         }
 
 

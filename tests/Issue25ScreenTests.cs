@@ -39,12 +39,7 @@ namespace PharMS.Tests
 
         static string Phar(string sql)
         {
-            using (var conn = new MySqlConnection(ConfigurationManager.AppSettings["connect_phar"]))
-            using (var cmd = new MySqlCommand(sql, conn))
-            {
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return Db.Scalar("connect_phar", sql);
         }
 
         [Fact]
