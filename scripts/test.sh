@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 bash scripts/db.sh --fresh
-bash scripts/services.sh --no-printer
+bash scripts/services.sh
 dotnet build tests/PharMS.Tests.csproj -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -1)
 out=$(mktemp)
