@@ -29,8 +29,8 @@ namespace PharMS
             // qtystock is recounted by f_stock_drug from the first row on; a row that starts the
             // stock holds its own amount (a receipt adds, a dispensing takes away).
             ConnectionStr.phar_insert(@"insert into stockfavipiravir
-(icode, hn, an, stinout, qty, qtystock, rxdate, rxtime, st, username, depcode, reason)
-values (NULL, '', '', @stinout, @qty, @qtystock, @rxdate, @rxtime, 0, @user, @dep, @reason)",
+(icode, hn, an, stinout, typeinout, qty, qtystock, rxdate, rxtime, st, username, depcode, reason)
+values (NULL, '', '', @stinout, '3', @qty, @qtystock, @rxdate, @rxtime, 0, @user, @dep, @reason)",
                 new Dictionary<string, object>
                 {
                     { "@stinout", stinout },

@@ -94,6 +94,8 @@ namespace PharMS
             depcode_st = cb_depcode.SelectedValue?.ToString() ?? "";
             namedepcode_st = cb_depcode.Text;
             ot_st = cb_ot.SelectedValue?.ToString() ?? "";
+            // Forms read the server time without setting it first.
+            oi.C_time.Settimefromsever();
             return true;
         }
 

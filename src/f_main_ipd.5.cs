@@ -462,6 +462,8 @@ VALUES ( ";
                             // An empty value, including a database NULL, is written as SQL NULL
                             // rather than an empty string.
                             if (dr[dc].ToString() == "") a = "NULL";
+                            // The copy belongs to the admission on screen, not to the source AN.
+                            if (dc.ColumnName == "an") a = "'" + MySqlHelper.EscapeString(an.Text) + "'";
                             in_ = in_ + a + ",";
                         }
                         i++;

@@ -324,7 +324,7 @@ ORDER BY idnote desc");
             // Closing only sets status to 'N'. The load filter then hides the row.
             ConnectionStr.executsql_intra(@"update my_tbl_note set status = 'N' " +
                  " where idnote = " + id_note_num + " ");
-            load_rx_note(f_main_ipd.hn_ipd_st);
+            load_rx_note(hnnote);
 
 
 

@@ -257,7 +257,7 @@ and depcode = '"+ f_login.depcode_st + @"'  and datetime_save >= '"+ txtdate_cut
         {
             f_stock_drug_add f = new f_stock_drug_add();
             f.ShowDialog();
-
+            f.Dispose();
         }
 
         private void button2_Click(object sender, EventArgs e)

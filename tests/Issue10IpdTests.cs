@@ -428,5 +428,30 @@ namespace PharMS.Tests
                 Assert.Equal("0", Scalar("connect_phar", "select count(*) from stock_drug where an = @p0", An));
             }
         }
+
+        [Fact]
+        public void APlanCopiedFromAnEarlierAnIsAddedToTheAnOnScreen()
+        {
+            Admission();
+            const string OldAn = "660010001";
+            Db.Hos("delete from ipt where an = @p0", OldAn);
+            Db.Hos("insert into ipt (an, hn, regdate, dchdate, ward) values (@p0, @p1, curdate() - interval 90 day, curdate() - interval 80 day, 'W10')", OldAn, Hn);
+            Db.Hos("delete from an_stat where an = @p0", OldAn);
+            Db.Hos("insert into an_stat (an, hn, regdate, dchdate) values (@p0, @p1, curdate() - interval 90 day, curdate() - interval 80 day)", OldAn, Hn);
+            Db.Hos("delete from medplan_ipd where an = @p0", OldAn);
+            Db.Hos("insert into medplan_ipd (med_plan_number, an, icode, drugusage, qty, orderdate, orderstatus, frequency) values (10003, @p0, '1010003', '1002', 0, curdate() - interval 85 day, 'C', '0')", OldAn);
+            f_main_ipd f = Open();
+            f.an.Text = An;
+            f.key_an();
+            Ui.WhenShown<f_an_select>(d =>
+            {
+                DataGridView g = C<DataGridView>(d, "dataGridView1");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["an"].Value.ToString() == OldAn).Cells[0];
+                Ui.Click(d, "bt_ok");
+            });
+            typeof(f_main_ipd).GetMethod("remedplanipd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal("1010001,1010002,1010003", Scalar("connect_hosxp", "select group_concat(icode order by icode) from medplan_ipd where an = @p0", An));
+            Assert.Equal("1010003", Scalar("connect_hosxp", "select group_concat(icode) from medplan_ipd where an = @p0", OldAn));
+        }
     }
 }

@@ -126,6 +126,25 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void RightAfterTheLoginARatingIsSavedWithTheServerTime()
+        {
+            Db.Hos("update opduser set passweb = md5('t19') where loginname = 't19_user'");
+            oi.C_time.datetimesever = null;
+            using (var login = new f_login())
+            {
+                Assert.True(login.checklogin("t19_user", "t19"));
+            }
+            using (var f = new f_manage_lab_drug())
+            using (new MsgBoxes())
+            {
+                f.Show();
+                C<TabControl>(f, "tabControl4").SelectedIndex = 1;
+                Ui.Click(f, "button26");
+            }
+            Assert.Equal("1", Phar("select count(*) from lab_drug_result where date(date_time_send) = curdate() and appropriate = '1'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void TheReportListsTheAlertsOfTheDaysUnderTheirOwnColumns()
         {
             using (var f = new f_manage_lab_drug())
@@ -162,7 +181,8 @@ namespace PharMS.Tests
         [Fact]
         public void AnRxNoteIsAddedAnsweredAndClosed()
         {
-            f_main_ipd.hn_ipd_st = "T19HN";
+            // the IPD screen is on another patient
+            f_main_ipd.hn_ipd_st = "T19HN2";
             f_main_ipd.trigger_id = "55";
             f_main_ipd.dtopduser = oi.opdipd.dtopduser();
             using (var f = new f_note_rx())
@@ -199,9 +219,10 @@ namespace PharMS.Tests
                 Assert.Equal("แพทย์สั่งแล้ว", grid.Rows[0].Cells[3].Value);
 
                 grid.CurrentCell = grid.Rows[0].Cells[0];
+                Db.Phar("insert into my_tbl_note (hn, note, note_start, status) values ('T19HN', 'ยังเปิดอยู่', curdate(), 'Y')");
                 Ui.Click(f, "button4");
-                Assert.Equal("N", Phar("select status from my_tbl_note").Rows[0][0]);
-                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal("N", Phar("select status from my_tbl_note order by idnote").Rows[0][0]);
+                Assert.Equal("ยังเปิดอยู่", grid.Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
             }
         }
     }

@@ -89,6 +89,24 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void SavedReceiptsAndIssuesWithoutHnReachVmiAsReceivedAndIssued()
+        {
+            Db.Phar("delete from stockfavipiravir where depcode = @p0", Dep);
+            f_main.hospcode = "00021";
+            Db.Exec("connect_inter", "delete from stockfavipiravir where mainhos = '00021'");
+            using (new MsgBoxes())
+            using (var f = new f_stock_drug())
+            {
+                f.Show();
+                Enter("button1", f, "100");
+                Enter("button4", f, "30");
+                Ui.WhenShown<f_rp_std>(r => r.Close());
+                Ui.Click(f, "button3");
+            }
+            Assert.Equal("13:100,23:30", ConnectionStr.execut_internet("select group_concat(statustype, ':', qty order by id) from stockfavipiravir where mainhos = '00021'").Rows[0][0]);
+        }
+
+        [Fact]
         public void OnlyTheLastSavedBalanceStartsTheCount()
         {
             Db.Phar("delete from stockfavipiravir where depcode = @p0", Dep);
@@ -136,8 +154,11 @@ values ('', '', 0, 500, 500, curdate(), '08:00:00', 1, 'x', @p0, 'ยกยอ�
             using (var f = new f_stock_summary())
             {
                 f.Show();
-                Ui.WhenShown<f_stock_drug_add>(d => { C<TextBox>(d, "txtqty").Text = "10"; Ui.Click(d, "bt_save"); });
+                f_stock_drug_add dialog = null;
+                Ui.WhenShown<f_stock_drug_add>(d => { dialog = d; C<TextBox>(d, "txtqty").Text = "10"; Ui.Click(d, "bt_save"); });
                 Ui.Click(f, "button1");
+                // left to the finalizer, its Dispose ends the program under Mono
+                Assert.True(dialog.IsDisposed);
                 Ui.Click(f, "button5");
                 var row = C<DataGridView>(f, "dataGridView1").Rows[0];
                 Assert.Equal(new[] { "5", "10", "0", "3", "12" }, new[] { 3, 4, 5, 6, 7 }.Select(i => row.Cells[i].Value.ToString()));
