@@ -331,6 +331,7 @@ namespace PharMS
 
         private void mn_send_robot_Click(object sender, EventArgs e)
         {
+            oi.C_time.Settimefromsever();
             new robot_pelsato.f_send_robot().Show();
         }
 

@@ -1556,7 +1556,7 @@ set
         /// </summary>
         private void button20_Click_1(object sender, EventArgs e)
         {
-
+            oi.C_time.Settimefromsever();
             string sql_ins = @"update lab_drug_result 
 set 
 `appropriate`='2'
@@ -1588,6 +1588,7 @@ set
         /// </summary>
         private void button26_Click(object sender, EventArgs e)
         {
+            oi.C_time.Settimefromsever();
             string sql_ins = @"update lab_drug_result 
 set 
 `appropriate`='1'

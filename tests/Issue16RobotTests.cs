@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Npgsql;
@@ -74,10 +75,12 @@ namespace PharMS.Tests
                 cmd.ExecuteNonQuery();
             }
 
-            // The IPD screen that opens the form has read the server time.
-            oi.C_time.Settimefromsever();
-            var f = new robot_pelsato.f_send_robot();
-            f.Show();
+            // The time read at login, long before the main menu opens the form.
+            oi.C_time.datesever = "2000-01-01";
+            oi.C_time.timesever = "08:00:00";
+            var menu = (ToolStripMenuItem)typeof(f_main).GetField("mn_send_robot", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new f_main());
+            menu.PerformClick();
+            var f = Application.OpenForms.OfType<robot_pelsato.f_send_robot>().Single();
             ((DateTimePicker)f.Controls.Find("dateTimePicker1", true)[0]).Value = Day;
             EventHandler answer = (s, e) =>
             {
@@ -139,6 +142,8 @@ namespace PharMS.Tests
             Assert.Equal(Order, (string)drugs[0]["drug_order_number"]);
             Assert.Equal("เมทฟอร์มิน", (string)drugs[0]["thainame"]);
             Assert.Equal("20", (string)drugs[0]["qty"]);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), (string)drugs[0]["start_date"]);
+            Assert.NotEqual("08:00:00", (string)drugs[0]["drug_order_time"]);
         }
     }
 }

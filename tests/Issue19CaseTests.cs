@@ -126,7 +126,7 @@ namespace PharMS.Tests
         }
 
         [Fact]
-        public void RightAfterTheLoginARatingIsSavedWithTheServerTime()
+        public void ARatingCarriesTheServerTimeOfTheClickNotOfTheLogin()
         {
             Db.Hos("update opduser set passweb = md5('t19') where loginname = 't19_user'");
             oi.C_time.datetimesever = null;
@@ -134,6 +134,9 @@ namespace PharMS.Tests
             {
                 Assert.True(login.checklogin("t19_user", "t19"));
             }
+            Assert.NotNull(oi.C_time.datetimesever);
+            // A shift later: the time read at login is long past.
+            oi.C_time.datetimesever = "2000-01-01 08:00:00";
             using (var f = new f_manage_lab_drug())
             using (new MsgBoxes())
             {

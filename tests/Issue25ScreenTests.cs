@@ -137,7 +137,8 @@ namespace PharMS.Tests
             f_manage_lab_drug.an_event = "";
             f_manage_lab_drug.show_manager = "N";
             f_manage_lab_drug.showpop = false;
-            oi.C_time.Settimefromsever();
+            // The time read at login, long before the click.
+            oi.C_time.datetimesever = "2000-01-01 08:00:00";
             var f = new f_manage_lab_drug();
             f.Show();
             DataGridView follow = C<DataGridView>(f, "dataGridView2");
@@ -149,6 +150,7 @@ namespace PharMS.Tests
             C<TabControl>(f, "tabControl4").SelectedIndex = 1;
             using (new MsgBoxes()) Ui.Click(f, "button20");
             Assert.Equal(chosen, C<TextBox>(Application.OpenForms.OfType<f_consult>().Single(), "hn_cs").Text);
+            Assert.Equal("1", Phar("select count(*) from lab_drug_result where consult_st = '1' and date(date_time_send) = curdate()"));
         }
     }
 }
