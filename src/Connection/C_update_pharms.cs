@@ -19,6 +19,10 @@ namespace PharMS.Connection
             {
                 Directory.Delete(@"C:\ConfigPharMS\UpdateData", true);
             }
+            if (Directory.Exists(@"C:\ConfigPharMS\pacth\UpdateData"))
+            {
+                Directory.Delete(@"C:\ConfigPharMS\pacth\UpdateData", true);
+            }
             if (!File.Exists(@"C:\ConfigPharMS\UpdateData.zip"))
             {
                 MessageBox.Show("ไม่พบ File C:\\ConfigPharMS\\UpdateData.zip"
