@@ -581,6 +581,7 @@ where mr_date between '" + d1_ + @"' and '" + d2_ + @"'  group by c.an ");
             {
                 ward_s = ward_s + "'" + s + "',";
             }
+            if (ward_s == "") { ward_sel = ""; return; }
             ward_s = ward_s.Substring(0, ward_s.Length - 1);
             string ward_it = "select group_concat('''',ward,'''') from ward where name in (" + ward_s + ")";
             DataTable dt_ward = ConnectionStr.executsql(ward_it);
