@@ -163,7 +163,7 @@ and an = '" + an_st + @"'";
 FROM
 ipd_med_reconciliation r
 JOIN ipd_med_reconciliation_item i on i.med_reconciliation_id=r.med_reconciliation_id
-where r.an = '" + an_st + @"'";
+where r.med_reconciliation_id = '" + dt_kphis.Rows[0]["med_reconciliation_id"].ToString() + @"'";
                             var dt_kphis_detail = ConnectionStr.execut_kph(sql);
 
                             if (dt_kphis_detail.Rows.Count > 0)
@@ -201,8 +201,8 @@ where r.an = '" + an_st + @"'";
 , `mr_order_status_hme`, `usage_hme`, `dmr_mederror`
 , `dmr_reason`, `hos_guid`, `an`, `mrdrug`,rx_date,recieve_location) 
 VALUES 
-( '" + ids.ToString() + @"', '" + rr["icode"].ToString() + @"','" + drugname + @"', '" + rr["receive_qty"].ToString() + @"', '" + rr["old_drugusage"].ToString() + @"', '" + order_status_amr + @"', NULL, NULL, NULL, 1 , NULL, NULL, NULL, '" + f_login.loginname_st + @"', '" + oi.C_time.datetimesever + @"', NULL, NULL, NULL, NULL, NULL, NULL
-, NULL, '', '" + an_st + @"', 'Y' , '" + rr["receive_date_c"].ToString() + @"'  , '" + rr["receive_from"].ToString() + @"' );";
+( '" + ids.ToString() + @"', '" + rr["icode"].ToString() + @"','" + sql_text(drugname) + @"', '" + rr["receive_qty"].ToString() + @"', '" + sql_text(rr["old_drugusage"].ToString()) + @"', '" + order_status_amr + @"', NULL, NULL, NULL, 1 , NULL, NULL, NULL, '" + f_login.loginname_st + @"', '" + oi.C_time.datetimesever + @"', NULL, NULL, NULL, NULL, NULL, NULL
+, NULL, '', '" + an_st + @"', 'Y' , '" + rr["receive_date_c"].ToString() + @"'  , '" + sql_text(rr["receive_from"].ToString()) + @"' );";
                                     ConnectionStr.executsql_intra(sql);
 
                                 }
@@ -287,8 +287,8 @@ where medication_reconciliation_id = '" + dt_kphis.Rows[0]["medication_reconcili
 , `mr_order_status_hme`, `usage_hme`, `dmr_mederror`
 , `dmr_reason`, `hos_guid`, `an`, `mrdrug`,rx_date,recieve_location) 
 VALUES 
-( '" + ids.ToString() + @"', '" + PharMS.oi.opdipd.Get_icode_fromname(rr["medication_name"].ToString()) + @"','" + rr["medication_name"].ToString() + @"', '" + rr["qty"].ToString() + @"', '" + rr["usage_name"].ToString() + @"', '" + order_status_amr + @"', NULL, '" + rr["medication_change_cause"].ToString() + @"', NULL, 1 , NULL, NULL, NULL, '" + f_login.loginname_st + @"', '" + oi.C_time.datetimesever + @"'" + dmr_user + @", NULL, NULL, NULL, NULL, NULL
-, NULL, '', '" + an_st + @"', 'Y' " + recive_date_c + @", '" + rr["receive_location"].ToString() + @"' );";
+( '" + ids.ToString() + @"', '" + PharMS.oi.opdipd.Get_icode_fromname(rr["medication_name"].ToString()) + @"','" + sql_text(rr["medication_name"].ToString()) + @"', '" + rr["qty"].ToString() + @"', '" + sql_text(rr["usage_name"].ToString()) + @"', '" + order_status_amr + @"', NULL, '" + sql_text(rr["medication_change_cause"].ToString()) + @"', NULL, 1 , NULL, NULL, NULL, '" + f_login.loginname_st + @"', '" + oi.C_time.datetimesever + @"'" + dmr_user + @", NULL, NULL, NULL, NULL, NULL
+, NULL, '', '" + an_st + @"', 'Y' " + recive_date_c + @", '" + sql_text(rr["receive_location"].ToString()) + @"' );";
                                     ConnectionStr.executsql_intra(sql);
 
                                 }
@@ -459,9 +459,11 @@ GROUP BY drug_group_combine_id";
                     else
                     {
                         var total = 0;
+                        var groups = 0;
                         var theicode = "";
                         foreach (var x in list_group)
                         {
+                            var before = total;
 
                             sql = @"SELECT icode
 FROM
@@ -493,8 +495,9 @@ where drug_group_id = '" + x + @"'";
                                 }
 
                             }
+                            if (total > before) groups = groups + 1;
                         }
-                        if (total > 1)
+                        if (groups > 1)
                         {
                             c = true;
 
@@ -602,7 +605,7 @@ where drug_group_combine_id = '" + r["drug_group_combine_id"].ToString() + @"' "
                 var sql = @"INSERT INTO `db_phar`.`drug_return` 
 (`id`, `order_no`, `an`, `hn`, `icode`, `qty`, `qty_return`
 , `date_return`, `date_recieve`, `ward`, `user_return`, `checkreturn`) VALUES 
-('" + id.ToString() + @"', '" + order_no.Text + @"', '" + an_st + @"', '" + hn_ipd_st + @"', '" + dgv_detail.CurrentRow.Cells["icode"].Value.ToString() + @"', '" + f_txt_insert.txt + @"', '0'
+('" + id.ToString() + @"', '" + sql_text(order_no.Text) + @"', '" + an_st + @"', '" + hn_ipd_st + @"', '" + dgv_detail.CurrentRow.Cells["icode"].Value.ToString() + @"', '" + sql_text(f_txt_insert.txt) + @"', '0'
 , '" + PharMS.oi.C_time.datesever + @"', NULL, '" + ward_st + @"', '" + f_login.loginname_st + @"', 'N');";
                 ConnectionStr.ins_phar_ok(sql);
 
@@ -654,11 +657,11 @@ where drug_group_combine_id = '" + r["drug_group_combine_id"].ToString() + @"' "
             var dt = ConnectionStr.executsql_intra(sql);
             if (dt.Rows.Count > 0)
             {
-                sql = @"update t_kphis set url = '" + txturl_kphis.Text + @"'";
+                sql = @"update t_kphis set url = '" + sql_text(txturl_kphis.Text) + @"'";
             }
             else
             {
-                sql = @"insert into t_kphis (url) values ('" + txturl_kphis.Text + @"')";
+                sql = @"insert into t_kphis (url) values ('" + sql_text(txturl_kphis.Text) + @"')";
             }
 
             ConnectionStr.ins_phar_ok(sql);
