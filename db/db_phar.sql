@@ -606,18 +606,18 @@ CREATE TABLE IF NOT EXISTS iv_order (
   KEY ward (ward)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 qty_disp_true given, 8 note).
--- qty_remain is left empty for items the ward does not ask for.
+-- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 note, 8 code_stock)
+-- and qty_disp_true (given) by name. qty_remain is left empty for items the ward does not ask for.
 CREATE TABLE IF NOT EXISTS iv_order_detail (
   id int NOT NULL AUTO_INCREMENT,
   iv_order_no varchar(20) DEFAULT NULL,
   icode varchar(10) DEFAULT NULL,
-  code_stock varchar(20) DEFAULT NULL,
+  qty_disp_true int DEFAULT NULL,
   qty_remain varchar(10) DEFAULT NULL,
   qty_max varchar(10) DEFAULT NULL,
   qty_disp varchar(10) DEFAULT NULL,
-  qty_disp_true int DEFAULT NULL,
   note varchar(255) DEFAULT NULL,
+  code_stock varchar(20) DEFAULT NULL,
   PRIMARY KEY (id),
   KEY iv_order_no (iv_order_no)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -299,7 +299,7 @@ namespace IVstockWard
                 if (dtx.Rows[0][3].ToString() == "") {
                     for (int i = 0; i < dgv_detail.Rows.Count; i++)
                     {
-                        if (dgv_detail.Rows[i].Cells[0].Value != null || dgv_detail.Rows[i].Cells[0].Value.ToString() != "")
+                        if (dgv_detail.Rows[i].Cells[0].Value != null && dgv_detail.Rows[i].Cells[0].Value.ToString() != "")
                         {
                             var qty_remain = int.Parse(dgv_detail.Rows[i].Cells[3].Value.ToString());
                             String iv = dgv_detail.Rows[i].Cells[0].Value.ToString();
@@ -363,12 +363,13 @@ namespace IVstockWard
                 String disp_qty = dt.Rows[i][6].ToString();
                 String note = dt.Rows[i][7].ToString();
                 String code_stock = dt.Rows[i][8].ToString();
+                String disp_true = dt.Rows[i]["qty_disp_true"].ToString();
                 DataTable dt3 = ConnectionStr.executsql("select concat(name,' ',strength,' ',units) as ivitems, a  from drugitems where icode = '" + escape_sql(icode) + "' ");
                 if (dt3.Rows.Count > 0)
                 {
                     String ivname = dt3.Rows[0][0].ToString();
                     String texticode = dt3.Rows[0][1].ToString();
-                    dgv_detail.Rows.Add(new object[] { icode, texticode, ivname, remain_qty, max_qty, disp_qty, note, code_stock });
+                    dgv_detail.Rows.Add(new object[] { icode, texticode, ivname, remain_qty, max_qty, disp_qty, disp_true, note });
 
                 }
             }
