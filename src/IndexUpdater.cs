@@ -119,16 +119,18 @@ public class IndexUpdater
         {
             await conn.OpenAsync();
 
+            var createdIndexes = new HashSet<string>();
             foreach (var fileIndex in fileIndexes)
             {
                 // Indexes are matched by name only. An existing index is never compared by column
                 // or uniqueness.
                 DataRow dbIndex = dbIndexes.AsEnumerable().FirstOrDefault(r => r["Key_name"].ToString() == fileIndex.IndexName);
 
-                if (dbIndex == null)
+                if (dbIndex == null && createdIndexes.Add(fileIndex.IndexName))
                 {
                     // The index doesn't exist, add it
-                    string createIndexQuery = $"CREATE {(fileIndex.IsUnique ? "UNIQUE" : "")} INDEX {QuoteName(fileIndex.IndexName)} ON {QuoteName(tableName)} ({QuoteName(fileIndex.ColumnName)});";
+                    string columns = string.Join(", ", fileIndexes.Where(fi => fi.IndexName == fileIndex.IndexName).Select(fi => QuoteName(fi.ColumnName)));
+                    string createIndexQuery = $"CREATE {(fileIndex.IsUnique ? "UNIQUE" : "")} INDEX {QuoteName(fileIndex.IndexName)} ON {QuoteName(tableName)} ({columns});";
                     MySqlCommand cmd = new MySqlCommand(createIndexQuery, conn);
                     await cmd.ExecuteNonQueryAsync();
                     Console.WriteLine($"Created index {fileIndex.IndexName} on table {tableName}.");
@@ -136,10 +138,11 @@ public class IndexUpdater
             }
 
             // Remove indexes that are not in the file
+            var droppedIndexes = new HashSet<string>();
             foreach (DataRow dbRow in dbIndexes.Rows)
             {
                 string dbIndexName = dbRow["Key_name"].ToString();
-                if (!fileIndexes.Any(fi => fi.IndexName == dbIndexName))
+                if (!fileIndexes.Any(fi => fi.IndexName == dbIndexName) && droppedIndexes.Add(dbIndexName))
                 {
                     string dropIndexQuery = $"DROP INDEX {QuoteName(dbIndexName)} ON {QuoteName(tableName)};";
                     MySqlCommand cmd = new MySqlCommand(dropIndexQuery, conn);
