@@ -110,6 +110,10 @@ namespace PharMS.QpharMS
                     qremain = false;
                 }
             }
+            else
+            {
+                qremain = false;
+            }
            
 
         }
