@@ -112,10 +112,6 @@ public class TableUpdater
         foreach (var filePath in files)
         {
             i++;
-            if (i == 2)
-            {
-                break;
-            }
             MessageBox.Show("2");
             string tableName = Path.GetFileNameWithoutExtension(filePath);
             MessageBox.Show(tableName);
@@ -131,7 +127,6 @@ public class TableUpdater
                 if (File.Exists(createTableFilePath))
                 {
                     string createTableSql = File.ReadAllText(createTableFilePath); // 读取 .txt 文件内容
-                    File.WriteAllText(@"C:\aaa.txt", createTableSql);
                     // The whole file text is sent as a single command, with no parameters.
                     await ExecuteSqlAsync(connStrA, createTableSql); // 执行 SQL 语句
                 }
@@ -353,12 +348,20 @@ public class TableUpdater
                         string alterQuery = $"ALTER TABLE {QuoteName(tableName)} ADD COLUMN {QuoteName(columnName)} {columnType}";
                         // Any Null value other than NO leaves the column nullable.
                         if (isNullable == "NO") alterQuery += " NOT NULL";
-                        // The default is always sent as a quoted string literal with backslashes
+                        // A literal default is sent as a quoted string literal with backslashes
                         // and quotes escaped, so O'Brien becomes 'O''Brien'. An empty field gives
-                        // DEFAULT ''.
-                        if (defaultValue != "NULL") alterQuery += $" DEFAULT '{defaultValue.Replace("\\", "\\\\").Replace("'", "''")}'";
-                        // Extra, for example auto_increment, is appended as written.
-                        if (!string.IsNullOrEmpty(extra)) alterQuery += $" {extra}";
+                        // DEFAULT ''. A CURRENT_TIMESTAMP default on a temporal column is sent as
+                        // written, and another generated default is sent in parentheses.
+                        if (defaultValue != "NULL")
+                        {
+                            bool isTemporal = columnType.StartsWith("timestamp", StringComparison.OrdinalIgnoreCase) || columnType.StartsWith("datetime", StringComparison.OrdinalIgnoreCase);
+                            if (isTemporal && defaultValue.StartsWith("CURRENT_TIMESTAMP", StringComparison.OrdinalIgnoreCase)) alterQuery += $" DEFAULT {defaultValue}";
+                            else if (extra.IndexOf("DEFAULT_GENERATED", StringComparison.OrdinalIgnoreCase) >= 0) alterQuery += $" DEFAULT ({defaultValue})";
+                            else alterQuery += $" DEFAULT '{defaultValue.Replace("\\", "\\\\").Replace("'", "''")}'";
+                        }
+                        // Extra, for example auto_increment, is appended without the DEFAULT_GENERATED marker.
+                        string extraClause = extra.Replace("DEFAULT_GENERATED", "").Trim();
+                        if (!string.IsNullOrEmpty(extraClause)) alterQuery += $" {extraClause}";
 
                         MySqlCommand cmd = new MySqlCommand(alterQuery, conn);
                         await cmd.ExecuteNonQueryAsync();
