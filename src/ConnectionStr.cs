@@ -670,8 +670,8 @@ public class ConnectionStr
     }
 
     /// <summary>
-    /// The parameters argument is never applied to the command. The reader is opened without
-    /// CloseConnection, so closing it leaves this connection open.
+    /// The parameters argument is never applied to the command. The reader is opened with
+    /// CloseConnection, so closing it also closes this connection.
     /// </summary>
     public static MySqlDataReader HosxpReader(string sql, MySqlParameter[] parameters = null)
     {
@@ -679,7 +679,7 @@ public class ConnectionStr
         MySqlConnection conn = new MySqlConnection(ConnectionStr.strcon);
         MySqlCommand cmd = new MySqlCommand(sql, conn);
         conn.Open();
-        MySqlDataReader datareader = cmd.ExecuteReader();
+        MySqlDataReader datareader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
         return datareader;
     }
     /// <summary>

@@ -65,6 +65,7 @@ namespace PharMS
                     }
                 }
             }
+            dt.Dispose();
 
             // Ingredient (column 4) is looked up only for rows that have a code.
             if (dataGridView1.Rows.Count > 0)
