@@ -25,7 +25,7 @@ namespace PharMS
                     DataTable dt_h = ConnectionStr.executsql("select name FROM hospcode where hospcode = '" + sqlEsc(hospcode) + "'");
                     String dt_name = dtaoh.Rows[i]["dname"].ToString();
                     String dt_date = Convert.ToDateTime(dtaoh.Rows[i]["daterecord"].ToString()).ToString("dd/MM/yyyy");
-                    String dt_user = dt_h.Rows[0]["name"].ToString();
+                    String dt_user = dt_h.Rows.Count > 0 ? dt_h.Rows[0]["name"].ToString() : "";
                     dgv_allergy_other.Rows.Add(dt_name, dt_date, dt_user);
                     dgv_allergy_other.ClearSelection();
                 }
