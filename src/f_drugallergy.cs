@@ -83,9 +83,7 @@ namespace PharMS
                     for (int i = 0; i < dt5.Rows.Count; i++)
                     {
                         DataTable r = ConnectionStr.executsql("select * from hospcode where hospcode = '" + sqlstr(dt5.Rows[i]["hospcode"].ToString()) + "'");
-                        // Throws when the code has no hospcode row. The catch then stops adding
-                        // rows and keeps those already added.
-                        string hosp = r.Rows[0]["name"].ToString();
+                        string hosp = r.Rows.Count > 0 ? r.Rows[0]["name"].ToString() : "";
 
                         dgv_allergy.Rows.Add(dt5.Rows[i]["report_date"].ToString(), dt5.Rows[i]["agent"].ToString(), dt5.Rows[i]["symptom"].ToString(),
                             dt5.Rows[i]["symptom"].ToString(), "", dt5.Rows[i]["relation"].ToString(), hosp);
@@ -163,6 +161,7 @@ namespace PharMS
             if(f_main.hospcode != "10709")
             {
                 this.Close();
+                return;
             }
 
             //กรณีไม่พบประวัติแพ้ยา
