@@ -116,6 +116,10 @@ namespace PharMS {
                 if (namept.Text == "") {
                     MessageBox.Show("HN ไม่ถูกต้อง");
                 }
+                if (oi.ipd.dtiptan_hn(hn.Text).Rows.Count == 0) {
+                    MessageBox.Show("โปรดตรวจสอบสถานะการ Admit ");
+                    return;
+                }
                 if (an != "") {
                     // Uses the same icode filter as the record query, so this warning matches what
                     // would print. The check runs only when an was set by Enter in hn or by the
@@ -306,17 +310,6 @@ and o.icode like '1%' group by concat(d.name,' ',d.strength,' ',d.units)   ,if(o
                     e.Graphics.DrawLine(pb, 10, y_start, 790, y_start);
                     y_start += 5;
 
-                    // The overflow test runs after the row is drawn. The return comes before ii++,
-                    // so the row that crossed the bottom margin is drawn again at the top of the
-                    // next page.
-                    if (!(y_start < e.MarginBounds.Bottom)) {
-                        e.HasMorePages = true;
-                        // The next PrintPage call redraws the header and sets y_start to 60, so
-                        // every page repeats the title, patient rows and column heads.
-                        y_start = 0;
-                        return;
-                    }
-
                     // The vertical rules run from the column-head line down to the current row, so
                     // the last pass covers the whole table. Their x values sit 5 left of the
                     // heading text x values (400, 480, 560, 640, 720), so the two must change
@@ -329,6 +322,17 @@ and o.icode like '1%' group by concat(d.name,' ',d.strength,' ',d.units)   ,if(o
                     e.Graphics.DrawLine(pb, 635, store_y_row, 635, y_start);
                     e.Graphics.DrawLine(pb, 715, store_y_row, 715, y_start);
                     e.Graphics.DrawLine(pb, 790, store_y_row, 790, y_start);
+
+                    // The overflow test runs after the row and its rules are drawn. ii is advanced
+                    // before the return, so the next page starts with the following row.
+                    if (!(y_start < e.MarginBounds.Bottom) && ii + 1 < (dt_ipt.Rows.Count + 4)) {
+                        e.HasMorePages = true;
+                        // The next PrintPage call redraws the header and sets y_start to 60, so
+                        // every page repeats the title, patient rows and column heads.
+                        y_start = 0;
+                        ii++;
+                        return;
+                    }
                     // This is set on every row that fits, so after the last row it is false and
                     // the job ends. Only an overflow return leaves it true.
                     e.HasMorePages = false;
