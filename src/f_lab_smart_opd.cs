@@ -180,7 +180,11 @@ namespace PharMS
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
 
-            seechart(dataGridView1.CurrentCell.ColumnIndex);
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
+            seechart(e.ColumnIndex);
         }
 
         /// <summary>
@@ -222,7 +226,7 @@ namespace PharMS
             {
                 if (dataGridView1.Rows[i].Cells[co_lumn].Value != null)
                 {
-                    if (dataGridView1.Rows[i].Cells[co_lumn].Value.ToString() != "")
+                    if (dataGridView1.Rows[i].Cells[co_lumn].Value.ToString() != "" && dataGridView1.Rows[i].Cells[co_lumn].Value.ToString() != "รอ")
                     {
                         count_r += 1;
                         // A cell may hold several comma-separated values, and each becomes its own
