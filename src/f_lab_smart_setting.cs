@@ -68,7 +68,7 @@ namespace PharMS
 
         private void b_add_Click(object sender, EventArgs e)
         {
-            if (c_lab_items.Text=="")
+            if (c_lab_items.Text=="" || c_lab_items.SelectedValue == null)
             {
                 MessageBox.Show("กรูณาเลือกรายการ lab");
                 return;
