@@ -18,11 +18,12 @@ namespace PharMS
             // the previous admission left there.
             if (!f_function_set.use_function("เปิดใช้งานระบบ MR")) return;
             // Reset the label on every call so the previous admission's status never carries over.
-            // Line 242 compares against this exact text, so both must change together.
+            // This text marks an admission that has no MR yet.
             status_mr.Text = "ยังไม่ทำ MR";
             status_mr.BackColor = Color.Transparent;
             string sql = "select * from mr_head where an = '" + sql_text(an_st) + "'";
             DataTable dt = ConnectionStr.executsql_intra(sql);
+            bool has_mr = dt.Rows.Count > 0;
             if (dt.Rows.Count > 0)
             {
                 // Only the first mr_head row for the AN is read. Any further rows for the same AN
@@ -220,14 +221,13 @@ VALUES
 , NULL, 'Y', NULL,'Y');";
                             ConnectionStr.ins_phar(sql);
 
-                            // Unlike the other source, items are fetched by AN across all
-                            // reconciliations. Items from older reconciliations are attached to
-                            // the same new header.
+                            // As with the other source, items are fetched for the latest
+                            // reconciliation only, the first row of the list above.
                             sql = @"SELECT *,DATE_FORMAT(receive_date,'%Y-%m-%d') as receive_date_c
 FROM
 ipd_med_reconciliation r
 JOIN ipd_med_reconciliation_item i on i.med_reconciliation_id=r.med_reconciliation_id
-where r.an = '" + sql_text(an_st) + "'";
+where r.an = '" + sql_text(an_st) + "' and r.med_reconciliation_id = '" + sql_text(dtmr.Rows[0]["med_reconciliation_id"].ToString()) + "'";
 
                             DataTable dtmrd = ConnectionStr.execut_kph(sql);
                             if (dtmrd.Rows.Count > 0)
@@ -281,10 +281,10 @@ VALUES
                     }
                 }
             }
-            // Line 22 set this text before the lookup, so it is unchanged only when no mr_head row
-            // existed for the admission. An import just done above inserts rows but does not
-            // update the label, so this branch still runs after an import.
-            if (status_mr.Text == "ยังไม่ทำ MR")
+            // This runs only when no mr_head row existed for the admission at the lookup. An
+            // import just done above inserts rows but does not update the label, so this branch
+            // still runs after an import.
+            if (!has_mr)
             {
                 status_mr.BackColor = Color.FromArgb(241, 148, 138);
                 sql = @"SELECT COUNT(*)
@@ -394,7 +394,7 @@ and o.icode like '1%';";
                 if (!oi.lab.chk_number_lab(eGFR)) return;
 
                 string sql = "select * from t_drug_lab";
-                MySqlConnector.MySqlDataReader dr = ConnectionStr.PharReader(sql, null);
+                using (MySqlConnector.MySqlDataReader dr = ConnectionStr.PharReader(sql, null))
                 while (dr.Read())
                 {
                     string ICODE = dr["icode"].ToString();
@@ -741,12 +741,6 @@ where ipd = 'Y'";
             }
 
 
-            // The allergy timer is started from the text still showing from the previous patient,
-            // because txt_allergy is only refreshed below.
-            if (txt_allergy.Text.Length > 4)
-            {
-                timer2.Enabled = true;
-            }
             tabControlcentor.SelectedTab = tabPagemain;
             // The date value is computed but not used in this method.
             string dt = oi.opdipd.dt_server().Substring(0, 10);
@@ -760,6 +754,10 @@ where ipd = 'Y'";
                 hn.Text = dt1.Rows[0]["hn"].ToString();
                 age.Text = dt1.Rows[0]["age_y"].ToString() + " ปี " + dt1.Rows[0]["age_m"].ToString() + " เดือน " + dt1.Rows[0]["age_d"].ToString() + " วัน ";
                 txt_allergy.Text = dt1.Rows[0]["drugallergy"].ToString();
+                if (txt_allergy.Text.Length > 4)
+                {
+                    timer2.Enabled = true;
+                }
                 ptname.Text = dt1.Rows[0]["ptname"].ToString();
                 regdate.Text = dt1.Rows[0]["regdate"].ToString();
                 dchdate.Text = dt1.Rows[0]["dchdate"].ToString();
