@@ -105,10 +105,8 @@ ORDER BY last_update DESC";
 
             if (dtmedplancon.Rows.Count > 0) {
                 for (int i = 0; i < dtmedplancon.Rows.Count; i++) {
-                    // The values skip the interval column, so from qty onward each value lands one
-                    // column to the left of its header: the order date shows under interval, and
-                    // so on.
-                    dgv_conall.Rows.Add(dtmedplancon.Rows.Count - i, dtmedplancon.Rows[i]["drug"].ToString(), dtmedplancon.Rows[i]["usage_text"].ToString(), dtmedplancon.Rows[i]["qty"].ToString(), dtmedplancon.Rows[i]["dateorder"].ToString(), dtmedplancon.Rows[i]["dateoff"].ToString(), dtmedplancon.Rows[i]["frequency"].ToString(), dtmedplancon.Rows[i]["week_day_check"].ToString(), "", "", dtmedplancon.Rows[i]["med_plan_number"].ToString());
+                    // The interval is given too, so each value lands under its own header.
+                    dgv_conall.Rows.Add(dtmedplancon.Rows.Count - i, dtmedplancon.Rows[i]["drug"].ToString(), dtmedplancon.Rows[i]["usage_text"].ToString(), dtmedplancon.Rows[i]["qty"].ToString(), dtmedplancon.Rows[i]["med_interval_type_id"].ToString(), dtmedplancon.Rows[i]["dateorder"].ToString(), dtmedplancon.Rows[i]["dateoff"].ToString(), dtmedplancon.Rows[i]["frequency"].ToString(), dtmedplancon.Rows[i]["week_day_check"].ToString(), "", "", dtmedplancon.Rows[i]["med_plan_number"].ToString());
                 }
             }
             dgv_conall.Columns["weekday"].Visible = false;
@@ -316,25 +314,25 @@ and i.order_type = 'Hme'");
                 // end.
                 if (dt_hme.Rows.Count < 8) {
                     istart = 0; istop = dt_hme.Rows.Count;
-                    printDocument1.Print(); printDocument1.Print();
+                    printDocument1.Print(); istart = 0; printDocument1.Print();
                 }
                 if (dt_hme.Rows.Count > 7 && dt_hme.Rows.Count < 14) {
                     istart = 0; istop = 7;
-                    printDocument1.Print(); printDocument1.Print();
+                    printDocument1.Print(); istart = 0; printDocument1.Print();
                     istart = 7; istop = dt_hme.Rows.Count;
-                    printDocument1.Print(); printDocument1.Print();
+                    printDocument1.Print(); istart = 7; printDocument1.Print();
                 } if (dt_hme.Rows.Count >= 14) {
-                    // With 14 or more rows the range starts at 14, so rows 0 to 13 are not printed
-                    // in this branch.
-                    istart = 14; istop = dt_hme.Rows.Count;
-                    printDocument1.Print(); printDocument1.Print();
+                    // With 14 or more rows the whole list is printed from row 0, with pages
+                    // breaking as they fill.
+                    istart = 0; istop = dt_hme.Rows.Count;
+                    printDocument1.Print(); istart = 0; printDocument1.Print();
                 }
             }
         }
 
         /// <summary>
         /// Draws one page of take-home labels: a header with HN, name, ward and allergy, then items
-        /// from istart onward. istop is not read here; the loop runs to the end of the rows.
+        /// from istart onward. The loop stops at istop or at the end of the rows.
         /// </summary>
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
             string ichk;
@@ -392,7 +390,7 @@ and i.order_type = 'Hme'");
                 // istart is a form field shared with printhme, so each printed page resumes where
                 // the previous page stopped. The loop advances it past the last drawn row before
                 // asking for another page.
-                for (; istart < dt_hme.Rows.Count; istart++) {
+                for (; istart < istop && istart < dt_hme.Rows.Count; istart++) {
 
                     drug = dt_hme.Rows[istart]["drug"].ToString();
                     qty = dt_hme.Rows[istart]["qty"].ToString();
@@ -567,19 +565,19 @@ and i.order_type = 'Hme'");
                         foreach (DataGridViewRow r1 in dgv_detail.Rows) {
                             if (r1.Cells["genname"].Value.ToString().Contains(pmed1)) {
 
-                                a_chk += 1;
+                                a_chk |= 1;
                             }
                             if (r1.Cells["genname"].Value.ToString().Contains(pmed2)) {
 
-                                a_chk += 1;
+                                a_chk |= 2;
                             }
 
 
                         }
 
-                        // Both premedications must be present. a_chk counts matching rows, so two
-                        // paracetamol rows also reach 2 and pass.
-                        if (a_chk < 2) {
+                        // Both premedications must be present. a_chk sets one bit for each
+                        // premedication found.
+                        if (a_chk != 3) {
                             MessageBox.Show("ผู้ป่วยได้รับ Amphotericin INJ. แต่ไม่มี Premed Para/CPM ");
                             // The warning is shown once, even when several amphotericin rows are
                             // found.
