@@ -33,7 +33,8 @@ namespace PharMS
 
         private void Usage_KeyDown(object sender, KeyEventArgs e)
         {
-            qty_mr.Focus();
+            if (e.KeyCode == Keys.Enter)
+                qty_mr.Focus();
         }
 
 
@@ -582,7 +583,8 @@ namespace PharMS
             }
 
             f.Show();
-            f.hadchk(dgv_detail.CurrentCell.Value.ToString());
+            if (dgv_detail.Rows.Count > 0)
+                f.hadchk(dgv_detail.CurrentCell.Value.ToString());
         }
 
         private void ptadmin_Click(object sender, EventArgs e)
