@@ -459,6 +459,7 @@ VALUES ( ";
                         if (i > 1)
                         {
                             string a = "'" + MySqlHelper.EscapeString(dr[dc].ToString()) + "'";
+                            if (dr[dc] is DateTime dtv) a = "'" + dtv.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             // An empty value, including a database NULL, is written as SQL NULL
                             // rather than an empty string.
                             if (dr[dc].ToString() == "") a = "NULL";
