@@ -57,7 +57,7 @@ GROUP BY lab";
 
                     if (dr["lab"].ToString() == "Crcl")
                     {
-                        lab_now = double.Parse(oi.lab.crcl(bw_st, age_st, dt_lab_result.Rows[0]["lab_order_result"].ToString(), sex_st));
+                        lab_now = double.Parse(oi.lab.crcl(bw_st, age_st, lab_text, sex_st));
                         col_crcl = lab_now.ToString();
                     }
                     sql = @"SELECT generic_name,lab_min,lab_max,id,lab,trigger_st
@@ -248,7 +248,7 @@ and drug = '" + dr_word["generic_name"].ToString() + @"'
 
             string sql = @"select img_pharms from lab_drug where id = '" + id + @"'";
             DataTable dt = ConnectionStr.executsql_intra(sql);
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value)
             {
                 f_image_drug f_f = new f_image_drug();
                 f_manage_lab_drug.an_event = an_st;
@@ -634,12 +634,12 @@ and drug = '" + dr_word["generic_name"].ToString() + @"'
                 {
 
                     sql = @"update rx_dispens_ipd set
-d_dispens = " + d_dispens_sql + @"
-,t_dispens = " + t_dispens_sql + @" 
+d_dispens = COALESCE(" + d_dispens_sql + @", d_dispens)
+,t_dispens = COALESCE(" + t_dispens_sql + @", t_dispens) 
 ,rx_dispens = '" + rx_dispens + @"'
 ,dep_code = '" + f_login.depcode_st + @"'
 ,ot = '" + f_login.ot_st + @"'
-,dispens_replace = '" + dispens_replace_st + "',position_disp = " + cb_position_disp.SelectedIndex.ToString() + " ,position_time = '" + d_dispens + " " + t_dispens + "' ,itemcount = " + qtyorder.ToString() + @"  ,check1 = '" + checkuser + @"'  ,check2 = '" + check2user + @"'  ,checktime1 = " + checktime + @"  ,checktime2 = " + checktime2 + @"  ,typeorderipd = '" + orderipd + "' ,check_waittime = '" + cal_wt + "' where order_no =  '" + MySqlConnector.MySqlHelper.EscapeString(order_no.Text) + "' ";
+,dispens_replace = '" + dispens_replace_st + "',position_disp = " + cb_position_disp.SelectedIndex.ToString() + " ,position_time = '" + d_dispens + " " + t_dispens + "' ,itemcount = " + qtyorder.ToString() + @"  ,check1 = '" + checkuser + @"'  ,check2 = '" + check2user + @"'  ,checktime1 = COALESCE(" + checktime + @", checktime1)  ,checktime2 = COALESCE(" + checktime2 + @", checktime2)  ,typeorderipd = '" + orderipd + "' ,check_waittime = '" + cal_wt + "' ,rx_dispens_1 = COALESCE(NULLIF('" + txtchkpres + "', ''), rx_dispens_1) ,dispens_1_datetime = COALESCE(" + txtchkpres2 + ", dispens_1_datetime) ,rx_dispens_2 = COALESCE(NULLIF('" + txtchkpres3 + "', ''), rx_dispens_2) ,dispens_2_datetime = COALESCE(" + txtchkpres4 + ", dispens_2_datetime) where order_no =  '" + MySqlConnector.MySqlHelper.EscapeString(order_no.Text) + "' ";
                     if (dgv_orderno.CurrentRow.Cells[2].Value.ToString() != "")
                     {
                         DialogResult dr = MessageBox.Show("มีการบันทึกจ่ายยาแล้วโดย " + dgv_orderno.CurrentRow.Cells[2].Value.ToString(), "", MessageBoxButtons.YesNo);
