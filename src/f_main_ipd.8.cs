@@ -172,7 +172,7 @@ namespace PharMS
                                 sqlc = "select icode \n" +
                                     "from \n" +
                                     "opitemrece\n" +
-                                    "where hn = '" + hn.Text + "'\n" +
+                                    "where hn = '" + EscapeSqlText(hn.Text) + "'\n" +
                                     "and icode in("+ dr[0].ToString() + ") \n" +
                                     "ORDER BY rxdate desc,rxtime DESC\n" +
                                     "limit 2";
@@ -817,13 +817,18 @@ where drug_group_id = 9 ";
 
         }
         #region getdrugcont drug order
+        private static string EscapeSqlText(string value)
+        {
+            return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value);
+        }
+
         private void getdrugcontandordernow()
         {
             dt_drugcontandorderno = null;
             string sql = @"SELECT icode
 FROM
 medplan_ipd 
-where an = '" + an.Text + @"'
+where an = '" + EscapeSqlText(an.Text) + @"'
 and (offdate > CURDATE() or offdate is NULL)
 and orderstatus = 'C'";
             DataTable dt = ConnectionStr.executsql(sql);
@@ -850,7 +855,7 @@ and orderstatus = 'C'";
                 }
             }
 
-            sql = "select icode from opitemrece where an = '"+an_st+"' and order_no = '"+order_no.Text+"'";
+            sql = "select icode from opitemrece where an = '"+an_st+"' and order_no = '"+EscapeSqlText(order_no.Text)+"'";
             DataTable dt2 = ConnectionStr.executsql_intra(sql);
             if (dt2.Rows.Count > 0)
             {
