@@ -479,10 +479,18 @@ left OUTER join sp_use sp on sp.sp_use=o.sp_use
                     f_find_an_admit w = new f_find_an_admit();
 
                     w.dt = dt2;
+                    string an_prev = an_st;
+                    an_st = "";
                     w.ShowDialog();
                     
                     // After the picker dialog closes, the admission number is read from the static
-                    // an_st. start_ipd then runs with whatever an_st holds at that moment.
+                    // an_st. If no admission was chosen, nothing is opened.
+                    if (string.IsNullOrEmpty(an_st))
+                    {
+                        an_st = an_prev;
+                        clear_data();
+                        return;
+                    }
                     an.Text = an_st;
                     an_st = an.Text;
                     // The order number is cleared before start_ipd so an order from the previous
