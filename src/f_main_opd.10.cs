@@ -320,7 +320,7 @@ LIMIT 2";
 
         private void button16_Click(object sender, EventArgs e)
         {
-            ConnectionStr.executsql_intra("delete \r\nFROM\r\nmy_tbl_on_warfarin\r\nwhere hn = '" + hn.Text + "'");
+            ConnectionStr.executsql_intra("delete \r\nFROM\r\nmy_tbl_on_warfarin\r\nwhere hn = '" + sql_text(hn.Text) + "'");
             MessageBox.Show("ลบข้อมูลสถานะการใช้ Warfarin แล้ว");
         }
 
@@ -329,14 +329,14 @@ LIMIT 2";
         {
           
 
-            string sql = " insert into rxsystem (hn,rxdate,rxsystem) values ('"+hn.Text+"', '"+opdipd.dt_server() +"','post') ";
+            string sql = " insert into rxsystem (hn,rxdate,rxsystem) values ('"+sql_text(hn.Text)+"', '"+opdipd.dt_server() +"','post') ";
             ConnectionStr.executsql_intra(sql);
             MessageBox.Show("บันทึกเรียบร้อย");
         }
 
         private void mndelnote_Click(object sender, EventArgs e)
         {
-            string sql = "SELECT * FROM t_rx_operator  where vn = '" + vn.Text + "' and loginname = '" + f_login.loginname_st + "'";
+            string sql = "SELECT * FROM t_rx_operator  where vn = '" + sql_text(vn.Text) + "' and loginname = '" + f_login.loginname_st + "'";
             DataTable dt2 = ConnectionStr.executsql_intra(sql);
 
             if (dt2.Rows.Count > 0)
@@ -367,7 +367,7 @@ LIMIT 2";
                 }
                 else
                 {
-                    string sql = "select hn\r\nFROM\r\novst\r\nwhere vstdate = '" + dtstart.Value.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-US")) + "'\r\nand oqueue = '"+ QN.Text + "'";
+                    string sql = "select hn\r\nFROM\r\novst\r\nwhere vstdate = '" + dtstart.Value.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-US")) + "'\r\nand oqueue = '"+ sql_text(QN.Text) + "'";
                     DataTable dt3 = ConnectionStr.executsql(sql);
                     if (dt3.Rows.Count > 0)
                     {
@@ -397,7 +397,7 @@ LIMIT 2";
                 }
                 else
                 {
-                    string sql = "select hn\r\nFROM\r\novst\r\nwhere vn = '" + vn.Text + "'\r\n ";
+                    string sql = "select hn\r\nFROM\r\novst\r\nwhere vn = '" + sql_text(vn.Text) + "'\r\n ";
                     DataTable dt4 = ConnectionStr.executsql(sql);
                     if (dt4.Rows.Count > 0)
                     {
