@@ -587,7 +587,7 @@ join lab_order o on o.lab_order_number=h.lab_order_number
 join 	lab_items i on i.lab_items_code=o.lab_items_code  
 where  h.hn = '" + sqlsafe(hn) + @"'  
 and o.lab_items_code in (" + labin + @")
-and (lab_order_result is not null or lab_order_result <> '')
+and (lab_order_result is not null and lab_order_result <> '')
 ORDER BY h.lab_order_number DESC limit 2";
                     DataTable dt2 = ConnectionStr.executsql(sql);
                     string l = "";
