@@ -286,6 +286,7 @@ where g.id_allert = 7";
                         bool ic = false;
                         foreach(DataRow dr in dt.Rows)
                         {
+                            ic = false;
                             sql = @"SELECT *
 FROM
 t_allert_drug
@@ -302,9 +303,9 @@ where id_allert_items = "+dr["id_items_allert"].ToString();
                                             if (dr2["icode"].ToString() == dr1["icode"].ToString())
                                             {
                                                 ic = true;
-                                                // Finding any listed drug leaves the whole method,
-                                                // so no later alert group is checked either.
-                                                return;
+                                                // Finding any listed drug ends the search for this
+                                                // item; later items are still checked.
+                                                break;
                                             }
                                         }
                                     }
@@ -313,12 +314,12 @@ where id_allert_items = "+dr["id_items_allert"].ToString();
                             }
                             else
                             {
-                                // An item with no drug list also ends the method, and alerts for
-                                // the items after it are never shown.
-                                return;
+                                // An item with no drug list shows no alert, and the next item is
+                                // checked.
+                                continue;
                             }
-                            // ic is never reset between items, but it is only true just before the
-                            // return, so here it is always false.
+                            // ic is reset for each item and is true only when one of its listed
+                            // drugs was found.
                             if (!ic)
                             {
                                 // This shows when the current item has drugs listed and none of
