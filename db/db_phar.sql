@@ -164,7 +164,6 @@ CREATE TABLE IF NOT EXISTS drug_exp (
   date_alert date DEFAULT NULL,
   exp_count varchar(10) DEFAULT NULL,
   save_user varchar(50) DEFAULT NULL,
-  depcode varchar(10) DEFAULT NULL,
   dep_code varchar(10) DEFAULT NULL,
   PRIMARY KEY (id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

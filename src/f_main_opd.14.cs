@@ -302,7 +302,7 @@ where date_alert = '" + C_time.datesever + @"'
                                 txtmsg += "\n ยา : " + opdipd.Get_drugname(dr["icode"].ToString()) +
                    "\n Lot : " + dr["lot"].ToString() +
                    "\n จำนวนรับเข้า : " + dr["qty"].ToString() +
-                   "\n แผนก : " + opdipd.depart_name(dr["depcode"].ToString()) +
+                   "\n แผนก : " + opdipd.depart_name(dr["dep_code"].ToString()) +
                    "\n Exp. : " + dr["exp_c"].ToString() +
                    "\n ผู้รับผิดชอบ : " + dr["save_user"].ToString() + "  \n\n"
                    ;
@@ -503,7 +503,7 @@ where lab_group like 'HLA-B5801%';";
 FROM
 lab_head h
 JOIN lab_order o on o.lab_order_number=h.lab_order_number
-where lab_items_code = " + dt1.Rows[0][0].ToString() + @" and hn = '" + hn + "'";
+where lab_items_code in (" + dt1.Rows[0][0].ToString() + @") and hn = '" + hn + "'";
                             DataTable dt2 = ConnectionStr.executsql(sql);
                             if (dt2.Rows.Count == 0)
                             {                               
@@ -552,7 +552,7 @@ where lab_group like 'HLA-B1502%';";
 FROM
 lab_head h
 JOIN lab_order o on o.lab_order_number=h.lab_order_number
-where lab_items_code = " + dt1.Rows[0][0].ToString() + @" and hn = '" + hn + "'";
+where lab_items_code in (" + dt1.Rows[0][0].ToString() + @") and hn = '" + hn + "'";
                             DataTable dt2 = ConnectionStr.executsql(sql);
                             if (dt2.Rows.Count == 0)
                             {
@@ -602,7 +602,7 @@ where lab_group like 'HLA-B5701%';";
 FROM
 lab_head h
 JOIN lab_order o on o.lab_order_number=h.lab_order_number
-where lab_items_code = " + dt1.Rows[0][0].ToString() + @" and hn = '" + hn + "'";
+where lab_items_code in (" + dt1.Rows[0][0].ToString() + @") and hn = '" + hn + "'";
                             DataTable dt2 = ConnectionStr.executsql(sql);
                             if (dt2.Rows.Count == 0)
                             {
