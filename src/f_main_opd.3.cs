@@ -236,10 +236,12 @@ left outer join doctor d on d.code=v.dx_doctor
                 }
                 else if (dvlldt.Rows.Count > 1)
                 {
+                    string local_dx = "";
                     for (int i = 0; i < dvlldt.Rows.Count; i++)
                     {
                         local_spl = "";
                         local_spl = dvlldt.Rows[i]["txt_spclty"].ToString() + " >> ";
+                        local_dx += dvlldt.Rows[i]["txt_diag"].ToString() + " ";
                         bw.Text = dvlldt.Rows[0]["bw"].ToString();
                         height.Text = dvlldt.Rows[0]["height"].ToString();
                         bp.Text = dvlldt.Rows[0]["bp"].ToString();
@@ -250,6 +252,8 @@ left outer join doctor d on d.code=v.dx_doctor
                         doctorname.Text = dvlldt.Rows[0]["doctorname"].ToString();
                         cid = dvlldt.Rows[0]["cid"].ToString();
                     }
+                    dx.Text = local_dx + "( ICD10 = " + dvlldt.Rows[0]["dx_icd"] + ")";
+                    sex = dvlldt.Rows[0]["sex"].ToString();
                 }
             }
             else
