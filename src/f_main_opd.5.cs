@@ -436,13 +436,13 @@ namespace PharMS
             {
                 f5 = "2";
             }
-            else if (rd3_3.Checked)
+            else if (rd5_3.Checked)
             {
                 f5 = "3";
             }
             try
             {
-                ConnectionStr.executsql_intra("insert into my_tbl_as_asthma (date_as, time_as, vn, hn, user_as, dep_code, ot, f1,f2,f3,f4,f5,f1t, f2t,f3t,f4t,f5t)    values ('" + curdateadd + "','" + curtimeadd + "','1234','1234','" + sql_text(txtuser.Text) + "','303', 'P1',   '" + f1 + "' ,  '" + f2 + "' ,  '" + f3 + "'  , '" + f4 + "'  ,  '" + f5 + "'    , '" + sql_text(tf1.Text) + "'  , '" + sql_text(tf2.Text) + "' , '" + sql_text(tf3.Text) + "'  , '" + sql_text(tf4.Text) + "'  , '" + sql_text(tf5.Text) + "'  ) ");
+                ConnectionStr.executsql_intra("insert into my_tbl_as_asthma (date_as, time_as, vn, hn, user_as, dep_code, ot, f1,f2,f3,f4,f5,f1t, f2t,f3t,f4t,f5t)    values ('" + curdateadd + "','" + curtimeadd + "','" + sql_text(vn.Text) + "','" + sql_text(hn.Text) + "','" + sql_text(txtuser.Text) + "','303', 'P1',   '" + f1 + "' ,  '" + f2 + "' ,  '" + f3 + "'  , '" + f4 + "'  ,  '" + f5 + "'    , '" + sql_text(tf1.Text) + "'  , '" + sql_text(tf2.Text) + "' , '" + sql_text(tf3.Text) + "'  , '" + sql_text(tf4.Text) + "'  , '" + sql_text(tf5.Text) + "'  ) ");
                 MessageBox.Show("บันทึกข้อมูลเรียบร้อย");
             }
             catch (Exception)
@@ -571,7 +571,7 @@ namespace PharMS
 
             try
             {
-                ConnectionStr.executsql_intra("INSERT INTO my_tbl_as_warfarin ( hn, vn, savedate, inr, targetinr, q1a1,q1a2,q1a3,q2a1,q2a2 ,q2a3, q3a1,q3a2, q4a1,q4a2,q5a1,q5a2,q5a3,q6a1,q6a2, twd_old, twd_new, chang , user)  values ('" + sql_text(hn.Text) + "','" + sql_text(vn.Text) + "','" + curdateadd + "', " + inr.Text + " ," + Target_INR.Text + " ,   '" + a1 + "','" + sql_text(q1a2.Text) + "','" + sql_text(q1a3.Text) + "',  '" + b1 + "','" + sql_text(q2a2.Text) + "','" + sql_text(q2a3.Text) + "',  '" + c1 + "', '" + sql_text(q3a2.Text) + "',    '" + d1 + "', '" + sql_text(q4a2.Text) + "',  '" + e1 + "', '" + sql_text(q5a2.Text) + "', '" + sql_text(q5a3.Text) + "',   '" + f1 + "', '" + sql_text(q6a2.Text) + "',   " + twd_old.Text + ", " + twd_new.Text + ", '" + g1 + "','" + sql_text(txtuser.Text) + "' ) ");
+                ConnectionStr.executsql_intra("INSERT INTO my_tbl_as_warfarin ( hn, vn, savedate, inr, targetinr, q1a1,q1a2,q1a3,q2a1,q2a2 ,q2a3, q3a1,q3a2, q4a1,q4a2,q5a1,q5a2,q5a3,q6a1,q6a2, twd_old, twd_new, chang , user)  values ('" + sql_text(hn.Text) + "','" + sql_text(vn.Text) + "','" + curdateadd + "', '" + sql_text(inr.Text) + "' ,'" + sql_text(Target_INR.Text) + "' ,   '" + a1 + "','" + sql_text(q1a2.Text) + "','" + sql_text(q1a3.Text) + "',  '" + b1 + "','" + sql_text(q2a2.Text) + "','" + sql_text(q2a3.Text) + "',  '" + c1 + "', '" + sql_text(q3a2.Text) + "',    '" + d1 + "', '" + sql_text(q4a2.Text) + "',  '" + e1 + "', '" + sql_text(q5a2.Text) + "', '" + sql_text(q5a3.Text) + "',   '" + f1 + "', '" + sql_text(q6a2.Text) + "',   '" + sql_text(twd_old.Text) + "', '" + sql_text(twd_new.Text) + "', '" + g1 + "','" + sql_text(txtuser.Text) + "' ) ");
                 MessageBox.Show("บันทึกข้อมูลเรียบร้อย");
                 clear_rb_tab5();
             }
@@ -639,9 +639,9 @@ namespace PharMS
 
                 DataTable dt_icode = ConnectionStr.executsql_intra("select GROUP_CONCAT( '''',icode,'''' ) as concat_icode from t_allert_drug where id_allert_items = " + id.ToString() + " GROUP BY id_allert_items ");
                 if (dt_icode.Rows.Count == 0)
-                    return;
+                    continue;
                 if (dt_icode.Rows[0][0].ToString() == "")
-                    return;
+                    continue;
 
                 string concat_icode = dt_icode.Rows[0][0].ToString();
 
@@ -677,7 +677,7 @@ namespace PharMS
             hn.Clear();
             closeform();
 
-            DataTable dt = ConnectionStr.executsql_intra("select hn,screen,user_rx_precheck from rx_dispensing_101  where q = " + q_updown.Text + "  and rx_date = '" + dtstart.Value.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-US")) + "'   and dep_code = '" + depcode + "'  ");
+            DataTable dt = ConnectionStr.executsql_intra("select hn,screen,user_rx_precheck from rx_dispensing_101  where q = '" + sql_text(q_updown.Text) + "'  and rx_date = '" + dtstart.Value.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-US")) + "'   and dep_code = '" + depcode + "'  ");
             if (dt.Rows.Count > 0)
             {
                 txt_hn.Text = dt.Rows[0][0].ToString();
