@@ -41,7 +41,7 @@ namespace PharMS
                 if (DateTime.Now.DayOfWeek != DayOfWeek.Monday)
                 {
                     string sql_warfarin;
-                    sql_warfarin = "select *  FROM my_tbl_on_warfarin t1  join my_tbl_warfarin_type t2 on t1.idwarfarin = t2.idwarfarin  where hn = '" + hn.Text + "'  ";
+                    sql_warfarin = "select *  FROM my_tbl_on_warfarin t1  join my_tbl_warfarin_type t2 on t1.idwarfarin = t2.idwarfarin  where hn = '" + sql_esc(hn.Text) + "'  ";
 
                     DataTable check_warfarin;
                     check_warfarin = ConnectionStr.executsql_intra(sql_warfarin);
@@ -111,7 +111,7 @@ namespace PharMS
                     }
                     else if (result1 == DialogResult.Yes)
                     {
-                        ConnectionStr.executsql_intra("update rx_dispensing_101 set rx_dispens = '" + time + "'   ,user_rx_dispens = '" + doctorcode + "' ,ot = '" + ot + "'  ,pay = 'Y' ,rx_dispens_icode = '"+ dt_vn.Rows[0]["rx_dispens_icode"].ToString() +  rxicode+"',orderdoctor = "+ f_non_doctororder.orderdoctortype .ToString()+ " ,itemcount = " + txt_item.Text + "   where id = '" + dt_vn.Rows[0]["id"].ToString() + "'  ");
+                        ConnectionStr.executsql_intra("update rx_dispensing_101 set rx_dispens = '" + time + "'   ,user_rx_dispens = '" + doctorcode + "' ,ot = '" + ot + "'  ,pay = 'Y' ,rx_dispens_icode = '"+ dt_vn.Rows[0]["rx_dispens_icode"].ToString() +  rxicode+"',orderdoctor = "+ f_non_doctororder.orderdoctortype .ToString()+ " ,itemcount = '" + sql_esc(txt_item.Text) + "'   where id = '" + dt_vn.Rows[0]["id"].ToString() + "'  ");
                         rx_operator_action(vn.Text, txt_prepare.Text, txt_check.Text,txt_stickynote_opd.Text);
                         update_servicetime(vn.Text);
                         opitempay(vn.Text);
@@ -124,7 +124,7 @@ namespace PharMS
                 }
                 else
                 {
-                    ConnectionStr.executsql_intra("update rx_dispensing_101 set rx_dispens = '" + time + "'   ,user_rx_dispens = '" + doctorcode + "' ,ot = '" + ot + "'  ,pay = 'Y',rx_dispens_icode =  '" + rxicode + "' ,orderdoctor = " + f_non_doctororder.orderdoctortype.ToString() + " ,itemcount = " + txt_item.Text + "   where id  = '" + dt_vn.Rows[0]["id"].ToString() + "'  ");
+                    ConnectionStr.executsql_intra("update rx_dispensing_101 set rx_dispens = '" + time + "'   ,user_rx_dispens = '" + doctorcode + "' ,ot = '" + ot + "'  ,pay = 'Y',rx_dispens_icode =  '" + rxicode + "' ,orderdoctor = " + f_non_doctororder.orderdoctortype.ToString() + " ,itemcount = '" + sql_esc(txt_item.Text) + "'   where id  = '" + dt_vn.Rows[0]["id"].ToString() + "'  ");
                     rx_operator_action(vn.Text, txt_prepare.Text, txt_check.Text, txt_stickynote_opd.Text);
                     update_servicetime(vn.Text);
                     opitempay(vn.Text);
@@ -145,7 +145,7 @@ namespace PharMS
             }
             else
             {
-                ConnectionStr.executsql_intra("insert into rx_dispensing_101 (vn,hn, q ,rx_date,line,dep_code,rx_dispens,user_rx_dispens,ot,pay,rx_start,rx_dispens_icode,orderdoctor,doctorcommand,itemcount )  values ('" + vn.Text + "','" + hn.Text + "', 0 , '" + dot + "','1','" + depcode + "' ,'" + time + "','" + doctorcode + "','" + ot + "', 'Y', '" + time + "','" + rxicode + "'," + f_non_doctororder.orderdoctortype.ToString() + " , '"+ doctorname.Text+"'," + txt_item.Text +"  )  ");
+                ConnectionStr.executsql_intra("insert into rx_dispensing_101 (vn,hn, q ,rx_date,line,dep_code,rx_dispens,user_rx_dispens,ot,pay,rx_start,rx_dispens_icode,orderdoctor,doctorcommand,itemcount )  values ('" + sql_esc(vn.Text) + "','" + sql_esc(hn.Text) + "', 0 , '" + dot + "','1','" + depcode + "' ,'" + time + "','" + doctorcode + "','" + ot + "', 'Y', '" + time + "','" + rxicode + "'," + f_non_doctororder.orderdoctortype.ToString() + " , '"+ sql_esc(doctorname.Text)+"','" + sql_esc(txt_item.Text) +"'  )  ");
                 rx_operator_action(vn.Text, txt_prepare.Text, txt_check.Text, txt_stickynote_opd.Text);
                 update_prepare(vn.Text);
                 update_servicetime(vn.Text);
@@ -398,8 +398,8 @@ namespace PharMS
                         ",pay_staff,print_count,confirm_staff,note,prepare_rx,order_date\n" +
                         ",prepare_staff,prepare_date_time,print_rcpt,allow_rx_edit,rx_depcode,pay_depcode\n" +
                         ",print_depcode,call_time,call_pay,hos_guid)" +
-                        " VALUES (" + get_serial_no().ToString() + ",'" + vn + "','Y','" + f_login.loginname_st + "','"+oi.opdipd.time_server()+"','Y',NULL,'" + prepare + "'\n" +
-                        ",'"+ f_login.doctorcode_st + "',NULL,'"+ check + "','"+ note + "',NULL,NULL,NULL,NULL,NULL,NULL,NULL,'"+f_login.depcode_st+"',NULL,NULL,NULL,NULL)";
+                        " VALUES (" + get_serial_no().ToString() + ",'" + vn + "','Y','" + f_login.loginname_st + "','"+oi.opdipd.time_server()+"','Y',NULL,'" + sql_esc(prepare) + "'\n" +
+                        ",'"+ f_login.doctorcode_st + "',NULL,'"+ sql_esc(check) + "','"+ sql_esc(note) + "',NULL,NULL,NULL,NULL,NULL,NULL,NULL,'"+f_login.depcode_st+"',NULL,NULL,NULL,NULL)";
                     ConnectionStr.executsql_edit(sql);
                     //end lock order
                     string check2 = "New";
@@ -418,8 +418,8 @@ namespace PharMS
                         ",pay_staff,print_count,confirm_staff,note,prepare_rx,order_date\n" +
                         ",prepare_staff,prepare_date_time,print_rcpt,allow_rx_edit,rx_depcode,pay_depcode\n" +
                         ",print_depcode,call_time,call_pay,hos_guid)" +
-                        " VALUES (" + get_serial_no().ToString() + ",'" + vn + "','N','" + f_login.loginname_st + "','" + oi.opdipd.time_server() + "','Y',NULL,'" + prepare + "'\n" +
-                        ",'" + f_login.doctorcode_st + "',NULL,'" + check + "','" + note + "',NULL,NULL,NULL,NULL,NULL,NULL,NULL,'" + f_login.depcode_st + "',NULL,NULL,NULL,NULL)";
+                        " VALUES (" + get_serial_no().ToString() + ",'" + vn + "','N','" + f_login.loginname_st + "','" + oi.opdipd.time_server() + "','Y',NULL,'" + sql_esc(prepare) + "'\n" +
+                        ",'" + f_login.doctorcode_st + "',NULL,'" + sql_esc(check) + "','" + sql_esc(note) + "',NULL,NULL,NULL,NULL,NULL,NULL,NULL,'" + f_login.depcode_st + "',NULL,NULL,NULL,NULL)";
                     PharMS.oi.opdipd.sqllist(sql);
                     ConnectionStr.executsql_edit(sql);
                     string check2 = "New";
@@ -439,7 +439,7 @@ namespace PharMS
                 string id = dt.Rows[0]["rx_operator_id"].ToString();
 
                 ConnectionStr.executsql_edit("UPDATE rx_operator \n" +
-                    "SET rx_time='" + oi.opdipd.time_server() + "',pay='Y',check_staff='" + prepare + "',pay_staff='" + f_login.doctorcode_st + "',confirm_staff='" + check + "',pay_depcode='" + f_login.depcode_st + "'  ,note = '" + note + "'  \n" +
+                    "SET rx_time='" + oi.opdipd.time_server() + "',pay='Y',check_staff='" + sql_esc(prepare) + "',pay_staff='" + f_login.doctorcode_st + "',confirm_staff='" + sql_esc(check) + "',pay_depcode='" + f_login.depcode_st + "'  ,note = '" + sql_esc(note) + "'  \n" +
                     "WHERE rx_operator_id=" + id);
 
                 string check2 = "New";
@@ -472,7 +472,7 @@ namespace PharMS
                 "(rx_operator_log_id,log_datetime,vn,log_staff,check_staff,pay_staff\n" +
                 ",confirm_staff,prepare_staff,log_type,entry_staff) \n" +
                 "VALUES \n" +
-                "(" + rx_operator_log_id().ToString() + ",'" + oi.date_time.datetimestring() + "','" + vn + "',NULL,'" + prepare + "','" + f_login.doctorcode_st + "','" + check + "',NULL\n" +
+                "(" + rx_operator_log_id().ToString() + ",'" + oi.date_time.datetimestring() + "','" + vn + "',NULL,'" + sql_esc(prepare) + "','" + f_login.doctorcode_st + "','" + sql_esc(check) + "',NULL\n" +
                 ",'" + s + "','" + f_login.loginname_st + "')";
             ConnectionStr.executsql_edit(sql);
         }
@@ -498,7 +498,7 @@ namespace PharMS
                 "serial\n" +
                 "where name = 'rx_operator_id'");
 
-                string new_id = (int.Parse(new_dt_id.Rows[0][0].ToString()) + 1).ToString();
+                string new_id = get_serial_no().ToString();
                 try
                 {
                     ConnectionStr.executsql_edit("INSERT INTO rx_operator " +
@@ -560,7 +560,7 @@ namespace PharMS
             {
                 DataTable warn;
                 warn = ConnectionStr.executsql_intra("select * FROM rx_dispensing_101 " +
-                    " where vn = '" + vn.Text + "' and user_rx_dispens is NULL and user_rx_dispens_c is NULL ");
+                    " where vn = '" + sql_esc(vn.Text) + "' and user_rx_dispens is NULL and user_rx_dispens_c is NULL ");
                 if (warn.Rows.Count > 0)
                 {
                     DialogResult result1 = MessageBox.Show("ยังไม่มีการบันทึกการจ่ายยา " + ptname.Text + Environment.NewLine + Environment.NewLine + "คุณต้องการบันทึกการจ่ายยาหรือไม่", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
