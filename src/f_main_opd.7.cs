@@ -20,15 +20,14 @@ namespace PharMS
                 string syns5 = "update rx_dispensing_101 set money_room = 'Y'  where hn = '" + sql_quote_esc(hn_st) + "' and dep_code = '" + f_login.depcode_st + "'  and rx_date = '" + C_time.datesever + "' ";
                 ConnectionStr.ins_phar_ok(syns5);
             }
-            // Returning here when the summary text is empty also skips the detail stickers below,
-            // so nothing at all prints for this click.
+            // An empty summary text skips only the summary sticker; the detail stickers below
+            // still print.
             if (chk_stk_rdu.Checked == true)
             {
-                if(qrrdutxt == "")
+                if(qrrdutxt != "")
                 {
-                    return;
+                    print_stk_sum_rdu();
                 }
-                print_stk_sum_rdu();
             }
             
             if (chk_stk_detail.Checked == true)
@@ -93,9 +92,9 @@ namespace PharMS
 
 
                     Zen.Barcode.Code128BarcodeDraw barcode = BarcodeDrawFactory.Code128WithChecksum;
-                    // This image is created once and passed to ImageToByte2_flip90 for every label
-                    // row, and that call rotates it in place, so the hn_flip column does not hold
-                    // the same picture on every row.
+                    // This image is created once and a copy of it is passed to ImageToByte2_flip90
+                    // for every label row, since that call rotates its argument in place, so the
+                    // hn_flip column holds the same picture on every row.
                     Image imgbcode = barcode.Draw(hn.Text, 20);
 
                     string drugaccount = "";
@@ -400,7 +399,7 @@ namespace PharMS
                                 drug_cat,
                                 "",
                                 dvg_mr.Rows[i].Cells["oqueue"].Value.ToString(),
-                                ImageToByte2_flip90(imgbcode),
+                                ImageToByte2_flip90((Image)imgbcode.Clone()),
                                 pregna,
                                 gfmiscode,
                                 lbl_allergy.Text,
@@ -597,9 +596,7 @@ namespace PharMS
                 byteArray = stream.ToArray();
             }
             // Rotates the caller's image in place before encoding, so the same Image object ends
-            // up turned 90 degrees after the call. Every caller that passes the one shared barcode
-            // image gets a further quarter turn each time, so labels in one batch can alternate
-            // orientation.
+            // up turned 90 degrees after the call; callers that reuse an image pass a copy.
             return byteArray;
 
         }
