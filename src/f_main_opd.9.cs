@@ -828,7 +828,7 @@ namespace PharMS
                         i_start = 12;
                         if (drugsum.Rows.Count > 16)
                         {
-                            i_end = 12;
+                            i_end = 16;
                         }
                         else
                         {
