@@ -75,8 +75,9 @@ namespace PharMS
             if (r_me.Checked) { sql_me = " and m.me = '1'  "; }
             else if (r_not_me.Checked) { sql_me = " and m.me = '0' "; }
             else if (r_all.Checked) { sql_me = "  "; }
-            // At least one department must be checked. With none, cd stays empty and Substring(0,
-            // -1) throws. With "A" and "B" checked, cd becomes 'A','B'.
+            // At least one department must be checked. With none, the click returns here. With
+            // "A" and "B" checked, cd becomes 'A','B'.
+            if (chl_depart.CheckedItems.Count == 0) { return; }
             string cd="",cd1 = "";
             foreach (string itemChecked in chl_depart.CheckedItems) { cd = cd + "'" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(itemChecked) + "',"; } cd=cd.Substring(0,cd.Length-1);
             // The query maps department names to depart codes. GROUP_CONCAT(QUOTE(...)) returns
@@ -226,10 +227,10 @@ namespace PharMS
             dg_rp.ColumnCount = 7;
             dg_rp.Columns[0].HeaderText = "ประเภท";
             dg_rp.Columns[1].HeaderText = "ชื่อประเภท";
-            dg_rp.Columns[2].HeaderText = "ความคลาดเคลื่อน";
-            dg_rp.Columns[3].HeaderText = "สาเหตุ";
-            dg_rp.Columns[4].HeaderText = "ยาที่ถูก";
-            dg_rp.Columns[5].HeaderText = "ยาที่ผิด";
+            dg_rp.Columns[2].HeaderText = "สาเหตุ";
+            dg_rp.Columns[3].HeaderText = "ความคลาดเคลื่อน";
+            dg_rp.Columns[4].HeaderText = "ยาที่ผิด";
+            dg_rp.Columns[5].HeaderText = "ยาที่ถูก";
             dg_rp.Columns[6].HeaderText = "รวม";
             dg_rp.Columns[0].Width = 120;
             dg_rp.Columns[1].Width = 160;
@@ -362,7 +363,7 @@ namespace PharMS
                 for (int a = 1; a < dg_rp.Rows.Count; a++)
                 {
                     int t, t1, t2; t = 0; t1 = 0; t2 = 0;
-                    for (int i = 6; i < dg_rp.Columns.Count - 6; i += 3)
+                    for (int i = 6; i < dg_rp.Columns.Count; i += 3)
                     {
                         // The three cells of a group are always set together, so checking the
                         // first is enough to parse all three.
@@ -380,10 +381,10 @@ namespace PharMS
                 // This appends the column-total row. Row 0 is the sub-header and is skipped when
                 // summing.
                 dg_rp.Rows.Add(new object[] { "" });
-                for (int a = 3; a < dg_rp.Columns.Count-3; a++)
+                for (int a = 3; a < dg_rp.Columns.Count; a++)
                 {
                     int t3 = 0;
-                    for (int i = 1; i < dg_rp.Rows.Count-2; i++)
+                    for (int i = 1; i < dg_rp.Rows.Count-1; i++)
                     {
                         if (dg_rp.Rows[i].Cells[a].Value != null)
                         {
@@ -474,7 +475,7 @@ namespace PharMS
                 for (int a = 1; a < dg_rp.Rows.Count; a++)
                 {
                     int t = 0, t1 = 0, t2 = 0;
-                    for (int i = 6; i < dg_rp.Columns.Count - 6; i += 3)
+                    for (int i = 6; i < dg_rp.Columns.Count; i += 3)
                     {
                         if (dg_rp.Rows[a].Cells[i].Value != null)
                         {
@@ -489,10 +490,10 @@ namespace PharMS
                 }
                 // This appends the column-total row under the department rows.
                 dg_rp.Rows.Add(new object[] { "" });
-                for (int a = 3; a < dg_rp.Columns.Count-3; a++)
+                for (int a = 3; a < dg_rp.Columns.Count; a++)
                 {
                     int t3 = 0;
-                    for (int i = 1; i < dg_rp.Rows.Count-2; i++)
+                    for (int i = 1; i < dg_rp.Rows.Count-1; i++)
                     {
                         if (dg_rp.Rows[i].Cells[a].Value != null)
                         {
@@ -581,7 +582,7 @@ namespace PharMS
                 for(int a = 1;a<dg_rp.Rows.Count;a++)
                 {
                     int t, t1, t2; t = 0;t1 = 0;t2 = 0;
-                    for (int i = 6; i < dg_rp.Columns.Count - 6; i += 3)
+                    for (int i = 6; i < dg_rp.Columns.Count; i += 3)
                     {
                         if(dg_rp.Rows[a].Cells[i].Value != null)
                         {
@@ -596,10 +597,10 @@ namespace PharMS
                 }
                 // This appends the column-total row for the department-by-error-type grid.
                 dg_rp.Rows.Add(new object[] { "" });
-                for (int a = 3; a < dg_rp.Columns.Count-3; a++)
+                for (int a = 3; a < dg_rp.Columns.Count; a++)
                 {
                     int t3 = 0;
-                    for (int i = 1; i < dg_rp.Rows.Count-2; i++)
+                    for (int i = 1; i < dg_rp.Rows.Count-1; i++)
                     {
                         if (dg_rp.Rows[i].Cells[a].Value != null)
                         {
