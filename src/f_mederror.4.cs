@@ -36,8 +36,8 @@ namespace PharMS
             dg_rp.ColumnCount = 7;
             dg_rp.Columns[0].HeaderText = "ประเภท";
             dg_rp.Columns[1].HeaderText = "ชื่อประเภท";
-            dg_rp.Columns[2].HeaderText = "ความคลาดเคลื่อน";
-            dg_rp.Columns[3].HeaderText = "สาเหตุ";
+            dg_rp.Columns[2].HeaderText = "สาเหตุ";
+            dg_rp.Columns[3].HeaderText = "ความคลาดเคลื่อน";
             dg_rp.Columns[4].HeaderText = "ทั่วไป";
             dg_rp.Columns[5].HeaderText = "HAD";
             dg_rp.Columns[6].HeaderText = "รวม";
@@ -469,7 +469,7 @@ namespace PharMS
 
                     // The deadline is the save date plus seven calendar days, with month and year
                     // rollover handled by DateTime.
-                    DateTime d1t = Convert.ToDateTime(datesave);
+                    DateTime d1t = Convert.ToDateTime(datesave, new CultureInfo("en-US"));
                     d1t = d1t.AddDays(7);
                     string limit_date = d1t.ToString("yyyy-MM-dd", new CultureInfo("en-US"));
 
