@@ -67,7 +67,7 @@ namespace PharMS
                     lblout.Visible = true;
                 }
                 cid = dt2.Rows[0]["cid"].ToString();
-                lblpttype.Text = dt1.Rows[0]["name"].ToString();
+                if (dt1.Rows.Count > 0) lblpttype.Text = dt1.Rows[0]["name"].ToString();
             }
             if (dt1.Rows.Count > 0)
             {
