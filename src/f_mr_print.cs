@@ -1037,7 +1037,7 @@ namespace PharMS
             for (int rowi = 0; rowi < dataGridView1.Rows.Count; rowi++)
             {
                 int qty_ = 0;
-                if (dataGridView1.Rows[rowi].Cells[6].Value != null && Convert.ToBoolean(dataGridView1.Rows[rowi].Cells[7].Value))
+                if (dataGridView1.Rows[rowi].Cells[6].Value != null && dataGridView1.Rows[rowi].Cells[8].Value != null && Convert.ToBoolean(dataGridView1.Rows[rowi].Cells[7].Value))
                 {
 
                     string namedrug = dataGridView1.Rows[rowi].Cells[3].Value.ToString();
@@ -1174,7 +1174,7 @@ namespace PharMS
                 for (int rowi = 0; rowi < dataGridView1.Rows.Count; rowi++)
                 {
                     int qty_ = 0;
-                    if (dataGridView1.Rows[rowi].Cells[6].Value != null && Convert.ToBoolean(dataGridView1.Rows[rowi].Cells[7].Value))
+                    if (dataGridView1.Rows[rowi].Cells[6].Value != null && dataGridView1.Rows[rowi].Cells[8].Value != null && Convert.ToBoolean(dataGridView1.Rows[rowi].Cells[7].Value))
                     {
 
                         string namedrug = dataGridView1.Rows[rowi].Cells[3].Value.ToString();
