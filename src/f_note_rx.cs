@@ -198,7 +198,7 @@ ORDER BY idnote desc");
                 if (j == 1) break;
             }
             f_rx_note_edit_head.idnote = id_note;
-            if (user_manager.Text != "")
+            if (user_manager.Text != "" && user_manager.SelectedValue != null)
             {
                 f_rx_note_edit_head.manager_user = user_manager.SelectedValue.ToString();
             }
