@@ -89,7 +89,8 @@ namespace PharMS
                 + "join patient p on p.hn=v.hn\n"
                 + "left OUTER join  pttype pt on pt.pttype=v.pttype\n"
                 + "where v.hn = '" + MySqlHelper.EscapeString(hn.Text) + "'\n"
-                + "and v.vstdate = '" + PharMS.oi.opdipd.date_server() + "'  ");
+                + "and v.vstdate = '" + PharMS.oi.opdipd.date_server() + "'\n"
+                + "group by v.hn, p.pname, p.fname, p.lname, v.age_y, p.cid ");
             if (dt.Rows.Count > 0)
             {
                 // Columns 1 and 2 are read by position, so the select list must keep ptname second
@@ -107,6 +108,10 @@ namespace PharMS
                 // hn_ is set only here, so the printed HN is the one that was looked up, not
                 // whatever was typed into the box afterwards.
                 hn_ = hn.Text;
+            }
+            else
+            {
+                ptname.Text = ""; ptname_ = ""; pttypename.Text = ""; age.Text = ""; age_ = ""; cid.Text = ""; cid_ = ""; hn_ = "";
             }
         }
 
