@@ -83,7 +83,7 @@ namespace PharMS
                             {
                                 for (int x = 0; x < icds.Length; x++)
                                 {
-                                    if (icds[x].Contains(rt[i].ToString()))
+                                    if (icds[x].Contains("'" + rt[i].ToString() + "'"))
                                     {
                                         string dxname = "";
                                         sqlq1 = "SELECT `name`" + Environment.NewLine +
@@ -131,7 +131,7 @@ namespace PharMS
                             {
                                 for (int x = 0; x < icds.Length; x++)
                                 {
-                                    if (icds[x].Contains(rt[i].ToString()))
+                                    if (icds[x].Contains("'" + rt[i].ToString() + "'"))
                                     {
                                         string dxname = "";
                                         sql1 = "SELECT `name`" + Environment.NewLine +
