@@ -371,6 +371,10 @@ namespace PharMS {
         /// its drp_regist row stays and can still show as a blank row in loaddata.
         /// </summary>
         private void medel_Click(object sender, EventArgs e) {
+			if (dataGridView1.CurrentRow == null)
+			{
+				return;
+			}
 			string str = "DELETE \n" +
 				"FROM\n" +
 				"drp_problem_list\n" +
@@ -381,6 +385,10 @@ namespace PharMS {
 		}
 
         private void mnunfol_Click(object sender, EventArgs e) {
+			if (dataGridView1.CurrentRow == null)
+			{
+				return;
+			}
 			// Writes 'N', the same value an unchecked follow-up box saves.
 			string str = "update\n" +
 				"drp_problem_list\n" +
@@ -392,6 +400,10 @@ namespace PharMS {
 		}
 
         private void mnfol_Click(object sender, EventArgs e) {
+			if (dataGridView1.CurrentRow == null)
+			{
+				return;
+			}
 			// Writes 'Y', the same value a checked follow-up box saves.
 			string str = "update\n" +
 				"drp_problem_list\n" +
