@@ -84,9 +84,9 @@ namespace PharMS
 		{
 			string sqlst = "select i.hn,i.an\n,CONCAT(p.pname,p.fname,' ',p.lname) as ptname\n,w.name ,id.bedno,DATE_FORMAT(i.regdate,'%d-%m-%Y') as reg_date\nFROM ipt i \nLEFT OUTER JOIN iptadm id on id.an=i.an\nleft OUTER JOIN patient p on p.hn=i.hn\nleft OUTER JOIN ward w on w.ward=i.ward\nwhere i.dchdate is NULL\n" + sql_ward + " order by i.ward, p.fname,p.lname  asc ";
 			DataTable dataTable = ConnectionStr.executsql(sqlst);
+			dataGridView1.Rows.Clear();
 			if (dataTable.Rows.Count > 0)
 			{
-				dataGridView1.Rows.Clear();
 				foreach (DataRow row in dataTable.Rows)
 				{
 					dataGridView1.Rows.Add(true, row["hn"], row["an"], row["ptname"], row["name"], row["bedno"]);
@@ -330,15 +330,20 @@ namespace PharMS
 				int num2 = 0;
 				foreach (DataRow row2 in dataTable.Rows)
 				{
+					bool rowSkipped = false;
 					if (row2["week_day_check"].ToString() == "Y")
 					{
 						DataTable dataTable2 = ConnectionStr.executsql("SELECT  WEEKDAY('" + d1.Value.ToString("yyyy-MM-dd", new CultureInfo("en-US")) + "') ");
 						if (!row2["wd"].ToString().Contains(dataTable2.Rows[0][0].ToString()))
 						{
-							num2++;
+							rowSkipped = true;
 						}
 					}
 					if (row2["f"].ToString() != "0")
+					{
+						rowSkipped = true;
+					}
+					if (rowSkipped)
 					{
 						num2++;
 					}
@@ -375,7 +380,7 @@ namespace PharMS
 			{
 				foreach (DataRow row in dataTable.Rows)
 				{
-					text = row["report_date"]?.ToString() + "ยาที่แพ้ " + row["agent"]?.ToString() + Environment.NewLine + row["symptom"]?.ToString() + " " + row["note"]?.ToString() + " " + row["symptom"]?.ToString() + " บันทึกโดบ " + row["reporter"]?.ToString();
+					text = text + row["report_date"]?.ToString() + "ยาที่แพ้ " + row["agent"]?.ToString() + Environment.NewLine + row["symptom"]?.ToString() + " " + row["note"]?.ToString() + " " + row["relation_name"]?.ToString() + " บันทึกโดบ " + row["reporter"]?.ToString() + Environment.NewLine;
 				}
 				return text;
 			}
