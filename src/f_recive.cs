@@ -232,6 +232,8 @@ namespace PharMS
                         else
                         {
                             MessageBox.Show("ไม่พบ Hn");
+                            cleartext();
+                            return;
                         }
                         #endregion
                     }
@@ -239,6 +241,7 @@ namespace PharMS
                     {
                         #region vn
                         callfromvn();
+                        if (vn.Text == "") { return; }
                         count_item_special();
                         #endregion
                     }
@@ -286,7 +289,7 @@ namespace PharMS
                         }
 
                         else
-                        { MessageBox.Show("ไม่พบ Hn"); }
+                        { MessageBox.Show("ไม่พบ Hn"); cleartext(); return; }
                         #endregion
                     }
                     #region ตรวจสอบ จ่ายยาไปแล้วหรือยัง
@@ -333,6 +336,7 @@ namespace PharMS
         {
 
             Boolean a = false;
+            int n;
 
             if (chk_auto.Checked)
             {
@@ -345,7 +349,7 @@ namespace PharMS
                     {
                         if (item["dep_code"].ToString() == main_dep)
                         {
-                            if (int.Parse(itemcount) >= int.Parse(item["item_min"].ToString()) && int.Parse(itemcount) <= int.Parse(item["item_max"].ToString()))
+                            if (int.TryParse(itemcount, out n) && n >= int.Parse(item["item_min"].ToString()) && n <= int.Parse(item["item_max"].ToString()))
                             {
                                 rubq(item["group_q"].ToString());
                                 return;
@@ -374,7 +378,7 @@ namespace PharMS
                 {
                     foreach (DataRow item in dt.Rows)
                     {
-                        if (int.Parse(itemcount) >= int.Parse(item["item_min"].ToString()) && int.Parse(itemcount) <= int.Parse(item["item_max"].ToString()))
+                        if (int.TryParse(itemcount, out n) && n >= int.Parse(item["item_min"].ToString()) && n <= int.Parse(item["item_max"].ToString()))
                         {
                             rubq(item["group_q"].ToString());
                             return;
@@ -385,7 +389,7 @@ namespace PharMS
                 dt = ConnectionStr.executsql_intra(sql);
                 if (dt.Rows.Count > 0)
                 {
-                    sql = "SELECT paidst\nFROM\nopitemrece\nwhere paidst in ('01','03')\nand hn = '" + sql_text(_hn.Text) + "'";
+                    sql = "SELECT paidst\nFROM\nopitemrece\nwhere paidst in ('01','03')\nand hn = '" + sql_text(_hn.Text) + "'\nand vn = '" + sql_text(vn.Text) + "'";
                     DataTable dt1 = ConnectionStr.executsql(sql);
                     if (dt1.Rows.Count > 0)
                     {
@@ -548,7 +552,7 @@ namespace PharMS
             }
 
             else
-            { MessageBox.Show("ไม่พบ Hn"); }
+            { MessageBox.Show("ไม่พบ Hn"); cleartext(); }
             #endregion
         }
 
@@ -1263,6 +1267,10 @@ namespace PharMS
                         {
                             rpt.Load(fileName + "\\cr_opd\\cr_but_q.rpt");
                         }
+                        else
+                        {
+                            rpt.Load(fileName + "\\cr_opd_design\\cr_but_q.rpt");
+                        }
                         rpt.SetDataSource(dataTable);
                         CrystalDecisions.Shared.PageMargins pageMargins1 = new CrystalDecisions.Shared.PageMargins(1, 1, 1, 1);
                         rpt.PrintOptions.ApplyPageMargins(pageMargins1);
@@ -1797,6 +1805,7 @@ namespace PharMS
 
                 txtq.Text = qq;
                 lineclick = line_q_click;
+                lineq = line_q_click;
                 sql = "SELECT id,q\nFROM\nrx_dispensing_101\nwhere rx_date = '" + q_date + "'\nand dep_code = '" + f_login.depcode_st + "'  \nand pay = 'N'\nand hn = '" + sql_text(_hn.Text) + "'";
                 DataTable dt0 = ConnectionStr.executsql_intra(sql);
                 if (dt0.Rows.Count > 0)
