@@ -228,7 +228,7 @@ namespace PharMS
             if (databinddata.HasRows)
             {
                 int i = 0;
-            dataGridView1.ColumnCount = 9;
+            dataGridView1.ColumnCount = 10;
 
 
                 while (databinddata.Read())
