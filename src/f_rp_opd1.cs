@@ -342,6 +342,7 @@ namespace PharMS
                 {
                     MessageBox.Show("ไม่พบข้อมูล");
                 }
+                z.Close();
             }
             // ข้อมูลสรุปเวลารอคอยการจ่ายยา
             else if (rpname.Text == "ข้อมูลสรุปเวลารอคอยการจ่ายยา")
@@ -729,7 +730,7 @@ where nextdate  between  '" + this.dt1.Value.ToString("yyyy-MM-dd", new CultureI
                     }
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {                        
-                        dgv_rp.Rows.Add(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString(), dt.Rows[i][2].ToString(), dt.Rows[i][3].ToString(), dt.Rows[i][4].ToString(), dt.Rows[i][5].ToString(), dt.Rows[i][6].ToString(), dt.Rows[i][7].ToString(), dt.Rows[i][8].ToString(), dt.Rows[i][9].ToString(), dt.Rows[i][10].ToString(), dt.Rows[i][11].ToString(), dt.Rows[i][12].ToString(), dt.Rows[i][13].ToString(), dt.Rows[i][14].ToString(), dt.Rows[i][15].ToString(), dt.Rows[i][16].ToString(), dt.Rows[i][17].ToString(), dt.Rows[i][18].ToString(), dt.Rows[i][19].ToString());
+                        dgv_rp.Rows.Add(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString(), dt.Rows[i][2].ToString(), dt.Rows[i][3].ToString(), dt.Rows[i][4].ToString(), dt.Rows[i][5].ToString(), dt.Rows[i][6].ToString(), dt.Rows[i][7].ToString(), dt.Rows[i][8].ToString(), dt.Rows[i][9].ToString(), dt.Rows[i][10].ToString(), dt.Rows[i][11].ToString(), dt.Rows[i][12].ToString(), dt.Rows[i][13].ToString(), dt.Rows[i][14].ToString(), dt.Rows[i][15].ToString(), dt.Rows[i][16].ToString(), dt.Rows[i][17].ToString(), dt.Rows[i][18].ToString(), dt.Rows[i][19].ToString(), dt.Rows[i][20].ToString(), dt.Rows[i][21].ToString());
                     }
                     string sql2 = "select   count(*) as 'ALL'  , sum(case when pay = 'Y' then 1 else 0 end) as 'จ่าย'   , format(avg(TIMESTAMPDIFF(MINUTE, rx_start, rx_call)), 2) as 'ค่าเฉลี่ยรวม'    , sum(case when line = '1' then 1 else null end) as 'ใบสั่ง line1'   , format((avg(case when line = '1' then TIMESTAMPDIFF(SECOND, rx_start, rx_call) else null end)/60), 2) as 'avg_line1'    , sum(case when line = '2' then 1 else null end) as 'ใบสั่ง line2'    , format(avg(case when line = '2' then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line2'   , sum(case when line = '3' then 1 else null end) as 'ใบสั่ง line3'   , format(avg(case when line = '3' then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line3'    , sum(case when line = '4' then 1 else null end) as 'ใบสั่ง line4'    , format(avg(case when line = '4' then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line4'    , sum(case when line = '5' then 1 else null end) as 'ใบสั่ง line5'    , format(avg(case when line = '5' then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line5'    , sum(case when line = '6' then 1 else null end) as 'ใบสั่ง line6'    , format(avg(case when line = '6' then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line6'    , sum(case when line is null then 1 else null end) as 'ใบสั่งไม่มีคิว'    , format(avg(case when line is null then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_ไม่มีคิว'    , (sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 60   then 1 else 0 end) /   sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 0   then 1 else 0 end)) * 100   , (sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) < 30   then 1 else 0 end) /   sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 0   then 1 else 0 end)) * 100   , (sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) < 20   then 1 else 0 end) /   sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 0   then 1 else 0 end)) * 100   , (sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 25   then 1 else 0 end) /   sum(case when(TIMESTAMPDIFF(SECOND, rx_start, rx_call) / 60) > 0   then 1 else 0 end)) * 100    from rx_dispensing_101   where rx_date between  '" + dt1.Value.ToString("yyyy-MM-dd", new CultureInfo("en-US")) + "' and   '" + dt2.Value.ToString("yyyy-MM-dd", new CultureInfo("en-US")) + "' " + qword4 + qword1 + qword2 + qword7 + "  ";
                     DataTable dt_total = ConnectionStr.executsql_intra(sql2);
@@ -738,7 +739,7 @@ where nextdate  between  '" + this.dt1.Value.ToString("yyyy-MM-dd", new CultureI
                     dgv_rp.Rows.Add("รวม", dt_total.Rows[0][0].ToString(), dt_total.Rows[0][1].ToString(), dt_total.Rows[0][2].ToString(), dt_total.Rows[0][3].ToString(), dt_total.Rows[0][4].ToString(),
                         dt_total.Rows[0][5].ToString(), dt_total.Rows[0][6].ToString(), dt_total.Rows[0][7].ToString(), dt_total.Rows[0][8].ToString(), dt_total.Rows[0][9].ToString(),
                         dt_total.Rows[0][10].ToString(), dt_total.Rows[0][11].ToString(), dt_total.Rows[0][12].ToString(), dt_total.Rows[0][13].ToString(), dt_total.Rows[0][14].ToString(),
-                        dt_total.Rows[0][15].ToString(), dt_total.Rows[0][16].ToString(), dt_total.Rows[0][17].ToString(), dt_total.Rows[0][18].ToString());
+                        dt_total.Rows[0][15].ToString(), dt_total.Rows[0][16].ToString(), dt_total.Rows[0][17].ToString(), dt_total.Rows[0][18].ToString(), dt_total.Rows[0][19].ToString(), dt_total.Rows[0][20].ToString());
 
                     string sql3 = "select  format((avg(case when line in( '1','2' ) then TIMESTAMPDIFF(SECOND, rx_start, rx_call) else null end)/60), 2) as 'avg_line1'    , format(avg(case when line in( '3','4','5' ) then TIMESTAMPDIFF(MINUTE, rx_start, rx_call) else null end), 2) as 'avg_line2'    from rx_dispensing_101   where rx_date between  '" + dt1.Value.ToString("yyyy-MM-dd", new CultureInfo("en-US")) + "' and   '" + dt2.Value.ToString("yyyy-MM-dd", new CultureInfo("en-US")) + "' " + qword4 + qword1 + qword2 + qword7 + "  ";
                     DataTable dt3 = ConnectionStr.executsql_intra(sql3);
@@ -830,7 +831,7 @@ from rx_dispensing_101  where rx_date between  '" + dt1.Value.ToString("yyyy-MM-
                         string q4 = rsqlq2.Rows[i][6].ToString();
                         string q5 = rsqlq2.Rows[i][7].ToString();
                         string q6 = rsqlq2.Rows[i][8].ToString();
-                        dgv_rp.Rows.Add(date, code, opdipd.doctorname(rsqlq2.Rows[i][1].ToString()), all, q1, q2, q3, q4, q5, q6, rsqlq2.Rows[i][9].ToString(), rsqlq2.Rows[i][10].ToString(), rsqlq2.Rows[i][11].ToString(), rsqlq2.Rows[i][12].ToString(), rsqlq2.Rows[i][13].ToString(), rsqlq2.Rows[i][14].ToString(), rsqlq2.Rows[i][15].ToString(), rsqlq2.Rows[i][16].ToString());
+                        dgv_rp.Rows.Add(date, code, opdipd.doctorname(rsqlq2.Rows[i][1].ToString()), all, q1, q2, q3, q4, q5, q6, rsqlq2.Rows[i][9].ToString(), rsqlq2.Rows[i][10].ToString(), rsqlq2.Rows[i][11].ToString(), rsqlq2.Rows[i][12].ToString(), rsqlq2.Rows[i][13].ToString(), rsqlq2.Rows[i][14].ToString(), rsqlq2.Rows[i][15].ToString(), rsqlq2.Rows[i][16].ToString(), rsqlq2.Rows[i][17].ToString());
 
                     }
                 }
@@ -954,7 +955,7 @@ from rx_dispensing_101  where rx_date between  '" + dt1.Value.ToString("yyyy-MM-
                         string q4 = rsqlq2.Rows[i][6].ToString();
                         string q5 = rsqlq2.Rows[i][7].ToString();
                         string q6 = rsqlq2.Rows[i][8].ToString();
-                        dgv_rp.Rows.Add(date, code, opdipd.doctorname(rsqlq2.Rows[i][1].ToString()), all, q1, q2, q3, q4, q5, q6, rsqlq2.Rows[i][9].ToString(), rsqlq2.Rows[i][10].ToString(), rsqlq2.Rows[i][11].ToString(), rsqlq2.Rows[i][12].ToString(), rsqlq2.Rows[i][13].ToString(), rsqlq2.Rows[i][14].ToString(), rsqlq2.Rows[i][15].ToString(), rsqlq2.Rows[i][16].ToString());
+                        dgv_rp.Rows.Add(date, code, opdipd.doctorname(rsqlq2.Rows[i][1].ToString()), all, q1, q2, q3, q4, q5, q6, rsqlq2.Rows[i][9].ToString(), rsqlq2.Rows[i][10].ToString(), rsqlq2.Rows[i][11].ToString(), rsqlq2.Rows[i][12].ToString(), rsqlq2.Rows[i][13].ToString(), rsqlq2.Rows[i][14].ToString(), rsqlq2.Rows[i][15].ToString(), rsqlq2.Rows[i][16].ToString(), rsqlq2.Rows[i][17].ToString());
 
                     }
                 }
@@ -1268,22 +1269,22 @@ GROUP BY date_dispens";
 ,format((count(if(user_rx_precheck is not null,1,NULL))/count(*))*100,2) as percent_all
 , count(if (line = 1,1,NULL)) as line1_all
 , count(if(line = 1 and user_rx_precheck is not null,1,NULL)) as line1_prechk
-,format((count(if(line = 1 and user_rx_precheck is not null,1,NULL))/ count(if (line = 1,1,NULL))),2) as percent_line1
+,format((count(if(line = 1 and user_rx_precheck is not null,1,NULL))/ count(if (line = 1,1,NULL)))*100,2) as percent_line1
 ,count(if(line = 2,1,NULL)) as line2_all
 , count(if(line = 2 and user_rx_precheck is not null,1,NULL)) as line2_prechk
-,format((count(if(line = 2 and user_rx_precheck is not null,1,NULL))/ count(if (line = 2,1,NULL))),2) as percent_line2
+,format((count(if(line = 2 and user_rx_precheck is not null,1,NULL))/ count(if (line = 2,1,NULL)))*100,2) as percent_line2
 ,count(if(line = 3,1,NULL)) as line3_all
 , count(if(line = 3 and user_rx_precheck is not null,1,NULL)) as line3_prechk
-,format((count(if(line = 3 and user_rx_precheck is not null,1,NULL))/ count(if (line = 3,1,NULL))),2) as percent_line3
+,format((count(if(line = 3 and user_rx_precheck is not null,1,NULL))/ count(if (line = 3,1,NULL)))*100,2) as percent_line3
 ,count(if(line = 4,1,NULL)) as line4_all
 , count(if(line = 4 and user_rx_precheck is not null,1,NULL)) as line4_prechk
-,format((count(if(line = 4 and rx_precheck is not null,1,NULL))/ count(if (line = 4,1,NULL))),2) as percent_line4
+,format((count(if(line = 4 and rx_precheck is not null,1,NULL))/ count(if (line = 4,1,NULL)))*100,2) as percent_line4
 ,count(if(line = 5,1,NULL)) as line5_all
 , count(if(line = 5 and user_rx_precheck is not null,1,NULL)) as line5_prechk
-,format((count(if(line = 5 and user_rx_precheck is not null,1,NULL))/ count(if (line = 5,1,NULL))),2) as percent_line5
+,format((count(if(line = 5 and user_rx_precheck is not null,1,NULL))/ count(if (line = 5,1,NULL)))*100,2) as percent_line5
 ,count(if(line is null,1,NULL)) as line0_all
 , count(if(line is null and user_rx_precheck is not null,1,NULL)) as line0_prechk
-,format((count(if(line is null and user_rx_precheck is not null,1,NULL))/ count(if (line is null,1,NULL))),2) as percent_line0
+,format((count(if(line is null and user_rx_precheck is not null,1,NULL))/ count(if (line is null,1,NULL)))*100,2) as percent_line0
 FROM
 rx_dispensing_101
 where rx_date between '" + d1 + "' and '" + d2 + "' " + "" + dep_code + ot + @"group by  rx_date";
@@ -1313,22 +1314,22 @@ where rx_date between '" + d1 + "' and '" + d2 + "' " + "" + dep_code + ot + @"g
 ,format((count(if(screen is not null,1,NULL))/count(*))*100,2) as percent_all
 , count(if (line = 1,1,NULL)) as line1_all
 , count(if(line = 1 and screen is not null,1,NULL)) as line1_prechk
-,format((count(if(line = 1 and screen is not null,1,NULL))/ count(if (line = 1,1,NULL))),2) as percent_line1
+,format((count(if(line = 1 and screen is not null,1,NULL))/ count(if (line = 1,1,NULL)))*100,2) as percent_line1
 ,count(if(line = 2,1,NULL)) as line2_all
 , count(if(line = 2 and screen is not null,1,NULL)) as line2_prechk
-,format((count(if(line = 2 and screen is not null,1,NULL))/ count(if (line = 2,1,NULL))),2) as percent_line2
+,format((count(if(line = 2 and screen is not null,1,NULL))/ count(if (line = 2,1,NULL)))*100,2) as percent_line2
 ,count(if(line = 3,1,NULL)) as line3_all
 , count(if(line = 3 and screen is not null,1,NULL)) as line3_prechk
-,format((count(if(line = 3 and screen is not null,1,NULL))/ count(if (line = 3,1,NULL))),2) as percent_line3
+,format((count(if(line = 3 and screen is not null,1,NULL))/ count(if (line = 3,1,NULL)))*100,2) as percent_line3
 ,count(if(line = 4,1,NULL)) as line4_all
 , count(if(line = 4 and screen is not null,1,NULL)) as line4_prechk
-,format((count(if(line = 4 and screen is not null,1,NULL))/ count(if (line = 4,1,NULL))),2) as percent_line4
+,format((count(if(line = 4 and screen is not null,1,NULL))/ count(if (line = 4,1,NULL)))*100,2) as percent_line4
 ,count(if(line = 5,1,NULL)) as line5_all
 , count(if(line = 5 and screen is not null,1,NULL)) as line5_prechk
-,format((count(if(line = 5 and screen is not null,1,NULL))/ count(if (line = 5,1,NULL))),2) as percent_line5
+,format((count(if(line = 5 and screen is not null,1,NULL))/ count(if (line = 5,1,NULL)))*100,2) as percent_line5
 ,count(if(line is null,1,NULL)) as line0_all
 , count(if(line is null and screen is not null,1,NULL)) as line0_prechk
-,format((count(if(line is null and screen is not null,1,NULL))/ count(if (line is null,1,NULL))),2) as percent_line0
+,format((count(if(line is null and screen is not null,1,NULL))/ count(if (line is null,1,NULL)))*100,2) as percent_line0
 FROM
 rx_dispensing_101
 where rx_date between '" + d1 + "' and '" + d2 + "' " + "" + dep_code + ot + screen + @"group by  rx_date";
