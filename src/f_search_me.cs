@@ -381,7 +381,7 @@ namespace PharMS
             // The detail list opens only when rows exist. It is then shown inside this form's
             // parent MDI container and this search form closes. With no rows, nothing opens and
             // the search stays open.
-            if (rs.Rows.Count > 0)
+            if (rs != null && rs.Rows.Count > 0)
             {
                 f_me_rp_dg frm = new f_me_rp_dg();
                 frm.dt = rs;
