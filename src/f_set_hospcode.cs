@@ -51,10 +51,10 @@ namespace PharMS
 
                 if (hospcode == "")
                 {
-                    // With no hospcode line found, the file is rewritten to hold only the new
-                    // hospcode line, so every other entry is dropped.
-                    File.WriteAllText(@"c:\ConfigPharMS\Config.txt", "");
-                    File.WriteAllText(@"c:\ConfigPharMS\Config.txt", "hospcode=" + textBox1.Text + Environment.NewLine);
+                    // With no hospcode line found, the new hospcode line is written ahead of
+                    // the existing entries, which are kept.
+                    content = File.ReadAllText(@"c:\ConfigPharMS\Config.txt");
+                    File.WriteAllText(@"c:\ConfigPharMS\Config.txt", "hospcode=" + textBox1.Text + Environment.NewLine + content);
                 }
                 else
                 {
