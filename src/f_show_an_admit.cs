@@ -368,6 +368,10 @@ namespace PharMS
         /// </summary>
         private void menu_disp_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
            
             // Counts open forms named "f_main_ipd". When there are none, open_main_ipd must create
             // one before it can be fetched by name below.
