@@ -334,7 +334,7 @@ and id_stock_cut is null";
             foreach (DataGridViewRow dr in dataGridView1.Rows)
             {
                 i++;
-                dt.Rows.Add(i.ToString(),dr.Cells[2].Value.ToString(), dr.Cells[3].Value.ToString(), dr.Cells[4].Value.ToString(), dr.Cells[5].Value.ToString(), dr.Cells[6].Value.ToString(), dr.Cells[7].Value.ToString(), f_login.loginname_st, f_login.namedepcode_st, txtdate_pre.Text + " " + txttime_pre.Text, txtdate_cut.Text + " " + txttime_cut.Text, cb_id_cut.SelectedValue.ToString(), dr.Cells[9].Value.ToString());
+                dt.Rows.Add(i.ToString(),dr.Cells[2].Value.ToString(), dr.Cells[3].Value.ToString(), dr.Cells[4].Value.ToString(), dr.Cells[5].Value.ToString(), dr.Cells[6].Value.ToString(), dr.Cells[7].Value.ToString(), f_login.loginname_st, f_login.namedepcode_st, ((DataRowView)cb_id_cut.SelectedItem)["date_pre"].ToString() + " " + ((DataRowView)cb_id_cut.SelectedItem)["time_pre"].ToString(), ((DataRowView)cb_id_cut.SelectedItem)["datetime_cut_c"].ToString(), cb_id_cut.SelectedValue.ToString(), dr.Cells[9].Value.ToString());
             }
             if (dt.Rows.Count > 0)
             {
@@ -470,7 +470,7 @@ and ( rxdate = '" + datenow + @"' and  rxtime <= '" + timenow + @"')";
                                 }
                             }
                             j++;
-                            dt.Rows.Add(j.ToString(), dr1["hn"].ToString(),oi.opdipd.namept(dr1["hn"].ToString()), oi.opdipd.Get_drugname(dr1["icode"].ToString()), dr1["qty"].ToString(), wardname, dr1["usersave"].ToString(), txtdate_pre.Text + " " + txttime_pre.Text, txtdate_cut.Text + " " + txttime_cut.Text, f_login.namedepcode_st,dr1["rxtime_c"].ToString());
+                            dt.Rows.Add(j.ToString(), dr1["hn"].ToString(),oi.opdipd.namept(dr1["hn"].ToString()), oi.opdipd.Get_drugname(dr1["icode"].ToString()), dr1["qty"].ToString(), wardname, dr1["usersave"].ToString(), datebfr + " " + timebfr, datenow + " " + timenow, f_login.namedepcode_st,dr1["rxtime_c"].ToString());
                         }
                     }
 
