@@ -15,9 +15,8 @@ namespace PharMS.oi
         {
             AutoCompleteStringCollection allowedValues = new AutoCompleteStringCollection();
 
-            // The bare "and name" keeps only rows whose name MySQL treats as true, so names that
-            // evaluate to zero are left out.
-            string sql = "select concat(name,' ',strength,' ',units) as c from drugitems where istatus = 'Y'  and name  order by name asc ";
+            // The name filter keeps only rows whose name is not empty.
+            string sql = "select concat(name,' ',strength,' ',units) as c from drugitems where istatus = 'Y'  and name <> ''  order by name asc ";
             DataTable tb = ConnectionStr.executsql(sql);
             foreach (DataRow r in tb.Rows)
             {
