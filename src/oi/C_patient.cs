@@ -50,11 +50,11 @@ namespace PharMS.oi
         public static string antohn(string an) 
         {
            
-            string sql = "select an from ovst where an = '" + C_tool.sqlquote(an) + "'";
+            string sql = "select hn from ovst where an = '" + C_tool.sqlquote(an) + "'";
             DataTable dt = ConnectionStr.executsql(sql);
             if (dt.Rows.Count > 0)
             {
-                // Returns the an column of the first matching row, or an empty string when no row
+                // Returns the hn column of the first matching row, or an empty string when no row
                 // matches.
                 return dt.Rows[0][0].ToString();
             }
@@ -65,12 +65,11 @@ namespace PharMS.oi
         public static string vntohn(string vn)
         {
 
-            string sql = "select vn from ovst where an = '" + C_tool.sqlquote(vn) + "'";
+            string sql = "select hn from ovst where vn = '" + C_tool.sqlquote(vn) + "'";
             DataTable dt = ConnectionStr.executsql(sql);
             if (dt.Rows.Count > 0)
             {
-                // The filter is on the an column while the vn column is read, so only a row whose
-                // an equals the argument is found.
+                // Returns the hn column of the row whose vn equals the argument.
                 return dt.Rows[0][0].ToString();
             }
             else { return ""; }
