@@ -11,6 +11,7 @@ namespace PharMS.oi
             CommonDialogClass open = new CommonDialogClass();
             // Asks the user to pick a scanner, then opens the acquisition wizard for that device.
             Device device = open.ShowSelectDevice(WIA.WiaDeviceType.ScannerDeviceType);
+            if (device == null) return;
             CommonDialogClass wizard = new CommonDialogClass();           
             wizard.ShowAcquisitionWizard(device);
 
@@ -18,6 +19,7 @@ namespace PharMS.oi
         public static void openscan() {
             var dialog = new WIA.CommonDialogClass();
             var device = dialog.ShowSelectDevice(WIA.WiaDeviceType.ScannerDeviceType);
+            if (device == null) return;
             dialog.ShowAcquisitionWizard(device);
             var message = "is it done?";
             // Shown only after the wizard returns.
