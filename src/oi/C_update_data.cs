@@ -282,7 +282,7 @@ INSERT INTO `t_dose_tb` VALUES ('6', 'isoniazid', '81', '200', 'isoniazid(100) 3
 INSERT INTO `t_dose_tb` VALUES ('13', 'rifampicin', '0', '37', 'rifampicin(300)  1 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  1 X hs');
 INSERT INTO `t_dose_tb` VALUES ('14', 'rifampicin', '38', '49', 'rifampicin(450)  1 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(450)  1 X hs');
 INSERT INTO `t_dose_tb` VALUES ('15', 'rifampicin', '50', '59', 'rifampicin(300)  2 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  2 X hs');
-INSERT INTO `t_dose_tb` VALUES ('16', 'rifampicin', '60', '59', 'rifampicin(300)  2 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  2 X hs');
+INSERT INTO `t_dose_tb` VALUES ('16', 'rifampicin', '60', '69', 'rifampicin(300)  2 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  2 X hs');
 INSERT INTO `t_dose_tb` VALUES ('17', 'rifampicin', '70', '80', 'rifampicin(300)  2 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  2 X hs');
 INSERT INTO `t_dose_tb` VALUES ('18', 'rifampicin', '81', '200', 'rifampicin(300)  2 X hs(Dose 8-12 mg/kg/day)', 'rifampicin(300)  2 X hs');
 INSERT INTO `t_dose_tb` VALUES ('37', 'pyrazinamide', '0', '37', 'pyrazinamide(500) 2x1(Dose 20-30 mg/kg/day)', 'pyrazinamide(500) 2x1 วันเว้นวัน');
