@@ -141,13 +141,15 @@ namespace PharMS.oi
   
         /// <summary>
         /// Reads the first worksheet of filePath. Row 1 supplies the column names and each later
-        /// row becomes one DataRow. Errors only reach the console, so a partly filled table can
+        /// row becomes one DataRow. Errors are shown to the user, and a partly filled table can
         /// come back.
         /// </summary>
         public static DataTable GetSheetDataAsDataTable(string filePath)
         {
 
             DataTable dt = new DataTable();
+            xlApp = null;
+            xlBook = null;
 
          
 
@@ -187,7 +189,7 @@ namespace PharMS.oi
                         {
                             // A repeated header name makes Columns.Add throw, which ends the
                             // import through the catch.
-                            dt.Columns.Add(xlRange.Cells[i, j].value);
+                            dt.Columns.Add(Convert.ToString((object)xlRange.Cells[i, j].value));
                         }
                         else
                         {
@@ -207,13 +209,15 @@ namespace PharMS.oi
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show("เกิดข้อผิดพลาด: " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return dt;
 
             }
             finally
             {
                 // Runs whether or not reading succeeded, so Excel is closed and quit either way.
-                xlBook.Close();
-                xlApp.Quit();
+                if (xlBook != null) xlBook.Close();
+                if (xlApp != null) xlApp.Quit();
 
             }
 
@@ -273,6 +277,7 @@ namespace PharMS.oi
             catch (Exception ex)
             {
                 Console.WriteLine("Error while saving the Excel file: " + ex.Message);
+                MessageBox.Show("เกิดข้อผิดพลาด: " + ex.Message, "ข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
