@@ -5,6 +5,10 @@ namespace PharMS.oi
 {
     public class data_table
     {
+        private static string Esc(string s)
+        {
+            return s == null ? s : s.Replace("\\", "\\\\").Replace("'", "''");
+        }
         public static DataTable kskdepartment()
         {
             DataTable dt = ConnectionStr.executsql(@"select * from kskdepartment order by  department asc");
@@ -20,10 +24,10 @@ namespace PharMS.oi
         public static DataTable drugitems(string icode, string istatus)
         {
             string icode1 = " ";
-            if (icode != "") { icode1 = " and  icode = '" + icode + "' "; }
+            if (icode != "") { icode1 = " and  icode = '" + Esc(icode) + "' "; }
             
             
-            DataTable dt = ConnectionStr.executsql(@"select * ,concat(name,' ',strength,' ',units) as drug   from s_drugitems where   istatus = '"+istatus+"' "+ icode1 + " order by name asc  ");
+            DataTable dt = ConnectionStr.executsql(@"select * ,concat(name,' ',strength,' ',units) as drug   from s_drugitems where   istatus = '"+Esc(istatus)+"' "+ icode1 + " order by name asc  ");
             return dt;
          }
         public static DataTable itemlist(string icode, string istatus)
@@ -31,9 +35,9 @@ namespace PharMS.oi
                 string icode1 = " ";
                 string istatus1 = " ";
             
-                if (icode != "") { icode1 = " where s.icode = '" + icode + "' "; }
-                if(icode == "" && istatus != "") { istatus1 = " where s.istatus = '"+istatus+"'"; }
-                else if (icode != "" && istatus != "") { istatus1 = " and s.istatus = '" + istatus + "'"; }
+                if (icode != "") { icode1 = " where s.icode = '" + Esc(icode) + "' "; }
+                if(icode == "" && istatus != "") { istatus1 = " where s.istatus = '"+Esc(istatus)+"'"; }
+                else if (icode != "" && istatus != "") { istatus1 = " and s.istatus = '" + Esc(istatus) + "'"; }
 
                 string sql = @"select *
 FROM
@@ -49,7 +53,7 @@ left OUTER join drughint h on h.hc=d.hintcode
         }
         public static string Get_name_pttype(string pttype)
         {
-            string sql = "select name from pttype where pttype = '"+pttype+"'";
+            string sql = "select name from pttype where pttype = '"+Esc(pttype)+"'";
            DataTable dt = ConnectionStr.executsql(sql);
             if (dt.Rows.Count > 0)
             {
@@ -62,7 +66,7 @@ left OUTER join drughint h on h.hc=d.hintcode
         }
         public static string Get_pt_pttype(string hn)
         {
-            string sql = "select pttype from patient where hn = '" + hn + "' ";
+            string sql = "select pttype from patient where hn = '" + Esc(hn) + "' ";
             DataTable dt = ConnectionStr.executsql(sql);
             if (dt.Rows.Count > 0)
             {
