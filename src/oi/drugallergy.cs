@@ -269,7 +269,7 @@ FROM
 group_drug_alg a
 join group_drug_alg_genericname g
 on g.groupdrugid=a.groupdrugid
-where (genericname like ' " + dttable.sqlvalue(algname[myalg].Trim()) +"%'  or genericname = '"+ dttable.sqlvalue(algname[myalg].Trim()) + "' ) group by groupdrugname ";
+where (genericname like '" + dttable.sqlvalue(algname[myalg].Trim()) +"%'  or genericname = '"+ dttable.sqlvalue(algname[myalg].Trim()) + "' ) group by groupdrugname ";
                     DataTable dtgroup1 = ConnectionStr.executsql_intra(sql);
 
                     if (dtgroup1.Rows.Count > 0)
