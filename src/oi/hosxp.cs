@@ -200,8 +200,9 @@ where sp_use  = '" + sqlsafe(sp_use) + "' ");
 
                             // แปลง BLOB ให้เป็น Image
                             using (System.IO.MemoryStream ms = new System.IO.MemoryStream(imageData))
+                            using (Image img = Image.FromStream(ms))
                             {
-                                return Image.FromStream(ms);
+                                return new Bitmap(img);
                             }
                         }
                     }
@@ -234,8 +235,9 @@ where sp_use  = '" + sqlsafe(sp_use) + "' ");
 
                 // Convert byte[] to Image
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(imageData))
+                using (Image img = Image.FromStream(ms))
                 {
-                    return Image.FromStream(ms);
+                    return new Bitmap(img);
                 }
             }
             else
