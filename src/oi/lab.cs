@@ -26,6 +26,7 @@ where l.lab_group = '" + labgroup + "'";
                 }
                 labcode = labcode.Substring(0, labcode.Length - 1);
             }
+            r.Close();
             return labcode;
         }
         public static string crcl(string bw, string age, string cr, string sex)
@@ -33,6 +34,7 @@ where l.lab_group = '" + labgroup + "'";
             if(bw == ""){return "";}
             if (age == ""){return "";}
             if (cr == "") { return ""; }
+            if (!chk_number_lab(cr)) { return ""; }
             if (sex == ""){return "";}
             double gen = 1;if (sex != "1") { gen = 0.85;}
             double d_bw = double.Parse(bw);
