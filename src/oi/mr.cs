@@ -14,7 +14,7 @@ namespace PharMS.oi
 ovst o
 left OUTER JOIN spclty s on s.spclty=o.spclty
 where  
-  o.hn = '" + hn + @"'    
+  o.hn = '" + (hn ?? "").Replace("\\", "\\\\").Replace("'", "''") + @"'    
 order by vn desc");
             return dt;
         }
