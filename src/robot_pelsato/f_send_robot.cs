@@ -194,7 +194,7 @@ namespace PharMS.robot_pelsato
                     {
                         path = System.Configuration.ConfigurationManager.AppSettings["robot_order_test"] + item["order_no"].ToString() + ".json"; //test
                     }
-                    // A failed write is only logged to the console. The loop goes on with the next
+                    // A failed write is reported to the user. The loop goes on with the next
                     // order, and the user still sees the finish message.
                     try
                     {
@@ -202,7 +202,7 @@ namespace PharMS.robot_pelsato
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine("Error writing JSON file: " + ex.Message);
+                        MessageBox.Show("Error writing JSON file: " + item["order_no"].ToString() + " " + ex.Message);
                     }
 
 
@@ -941,7 +941,14 @@ namespace PharMS.robot_pelsato
                             string counttext = commonname.Substring(first + 1, end - (first + 1)).Trim();
                             // An empty count means once a day. For example, "2 x hs" gives
                             // TakeTimes 1.
-                            TakeTimes = counttext == "" ? 1 : int.Parse(counttext);
+                            if (counttext == "")
+                            {
+                                TakeTimes = 1;
+                            }
+                            else if (!int.TryParse(counttext, out TakeTimes))
+                            {
+                                continue;
+                            }
                             if (!int.TryParse(dosetext, out int amount))
                             {
                                 continue;
@@ -1041,6 +1048,10 @@ namespace PharMS.robot_pelsato
                         // senddata uses to decide whether to write a file.
                         havedrug++;
                     }
+                    else
+                    {
+                        continue;
+                    }
                     JObject direction = new JObject
                     {
                         ["Code"] = codez,
@@ -1094,7 +1105,13 @@ namespace PharMS.robot_pelsato
                 }
 
                 json = JsonConvert.SerializeObject(rss, Newtonsoft.Json.Formatting.Indented);
-                File.WriteAllText("C:\\ff.txt", json);
+                try
+                {
+                    File.WriteAllText("C:\\ff.txt", json);
+                }
+                catch (Exception)
+                {
+                }
 
                 // xx is replaced only when the order has drug rows. It is "[]" when every row was
                 // filtered out, in which case havedrug is 0.
@@ -1350,7 +1367,13 @@ namespace PharMS.robot_pelsato
                 "    '" + pgtext(dtOrderTable_ipd.Rows[0]["internal_que"].ToString()) + "',\n" +
                 "    '" + pgtext(dtOrderTable_ipd.Rows[0]["rx_que"].ToString()) + "'\n" +
                 "  );";
-            File.WriteAllText("c:\\a.txt", sql);
+            try
+            {
+                File.WriteAllText("c:\\a.txt", sql);
+            }
+            catch (Exception)
+            {
+            }
             string connectionString = System.Configuration.ConfigurationManager.AppSettings["robot_pg"];
             using (NpgsqlConnection conn = new NpgsqlConnection(connectionString))
             {
