@@ -277,6 +277,26 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void ACheckSavedOnADispensedOrderKeepsItsDispenseDateAndTime()
+        {
+            Admission();
+            Ui.WhenShown<f_save_chk_presc>(d => Ui.Click(d, "bt_chk_stat"));
+            using (var box = new MsgBoxes { Answer = DialogResult.Yes })
+            {
+                f_main_ipd f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Pick(f, Irx);
+                C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
+                Ui.Click(f, "bt_save");
+                C<CheckBox>(f, "chk_drug_presc").Checked = true;
+                Ui.Click(f, "bt_save");
+            }
+            Assert.Equal("pharm10|pharm10|1|1", Scalar("connect_phar",
+                "select concat_ws('|', rx_dispens, check1, d_dispens is not null, t_dispens is not null) from rx_dispens_ipd where order_no = @p0", Irx));
+        }
+
+        [Fact]
         public void ADrugTriggerOnAContinuingPlanDrugIsRecordedWithThePlansUsageAndStopsTheSave()
         {
             Admission();

@@ -156,11 +156,14 @@ namespace PharMS.Tests
         {
             Db.Hos("delete from patient where hn = '000001299'");
             Db.Hos("delete from vn_stat where hn = '000001299'");
+            Visit("000001298", "670600001298", "ก่อนหน้า", "001", "1000001");
             var f = OpenRecive();
             try
             {
                 using (var boxes = new MsgBoxes())
                 {
+                    // the patient looked up before is not kept
+                    Enter(f, "000001298");
                     Enter(f, "000001299");
                     Assert.Contains("ไม่พบ Hn", boxes.Texts);
                     Ui.Click(f, "bt_q1");

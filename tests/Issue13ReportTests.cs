@@ -64,6 +64,12 @@ namespace PharMS.Tests
                 Assert.Equal("10.00", r.Cells[10].Value); // shortest wait
                 Assert.Equal("20.00", r.Cells[11].Value); // longest wait
                 Assert.Equal("15.00", r.Cells[12].Value); // average wait
+
+                // The precheck workload gives each line's share as a percentage, as the whole day's.
+                Db.Phar("update rx_dispensing_101 set user_rx_precheck = 'T13' where vn = 'T13V1'");
+                C<ComboBox>(f, "rpname").Text = "ภาระงาน Precheck";
+                Ui.Click(f, "bt_search");
+                Assert.Equal("33.33|50.00", g.Rows[0].Cells[3].Value + "|" + g.Rows[0].Cells[6].Value);
             }
         }
 

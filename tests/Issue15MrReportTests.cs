@@ -436,6 +436,11 @@ namespace PharMS.Tests
             Assert.Equal("นายสมชาย ไม่มียา|ศัลยกรรมชาย|ไม่มียาเรื้อรัง", string.Join("|", new[] { 3, 5, 7 }.Select(i => Cell(Row(g, 1, An2), i))));
             Assert.Equal("W15", Rows("connect_phar", "select ward from my_tbl_mr_consult where an = @p0", An).Rows[0][0]);
             Assert.Empty(box.Texts);
+
+            // With every ward unticked the report is not limited to a ward.
+            C<CheckBox>(f, "chk_ward").Checked = false;
+            Ui.Click(f, "button1");
+            Assert.NotNull(Row(C<DataGridView>(f, "dg"), 1, An2));
         }
 
         /// <summary>A consult about the admission today, answered and confirmed.</summary>

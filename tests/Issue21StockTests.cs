@@ -270,9 +270,15 @@ values ('', '', 0, 500, 500, curdate(), '08:00:00', 1, 'x', @p0, 'ยกยอ�
                 f = OpenWard(m);
                 ClickOrder(f);
                 Ui.Click(f, "bt_qty_eq");
+                C<DataGridView>(f, "dgv_detail").Rows[0].Cells[7].Value = "ขาด 2 ถุง";
                 Ui.Click(f, "bt_disp");
                 Assert.Equal("เบิกเรียบร้อย", box.Texts.Last());
                 Assert.Equal("จ่ายแล้ว", Status(m));
+
+                // the order opened again shows the quantity given and the note under their heads
+                ClickOrder(f);
+                d = C<DataGridView>(f, "dgv_detail");
+                Assert.Equal("6|ขาด 2 ถุง", d.Rows[0].Cells[6].Value + "|" + d.Rows[0].Cells[7].Value);
             }
             Assert.Equal("nurse21 stock21", Scalar("select concat(iv_user, ' ', iv_user_recieve) from iv_order where ward = @p0", Ward));
             Assert.Equal("IV211 S1 4 10 6 6,IV212 S2  20 0 0", Scalar(@"select group_concat(concat_ws(' ', d.icode, d.code_stock, d.qty_remain, d.qty_max, d.qty_disp, d.qty_disp_true) order by d.icode)

@@ -98,7 +98,8 @@ namespace PharMS.Tests
             Db.Phar("delete from group_drug_alg_genericname where groupdrugid = 501");
             Db.Phar("delete from group_drug_alg where groupdrugid = 501");
             Db.Phar("insert into group_drug_alg (groupdrugid, groupdrugname) values (501, 'Penicillins')");
-            Db.Phar("insert into group_drug_alg_genericname (groupdrugid, genericname) values (501, 'penicillin'), (501, 'amoxicillin')");
+            // the allergy's ingredient begins a member's generic name
+            Db.Phar("insert into group_drug_alg_genericname (groupdrugid, genericname) values (501, 'penicillin g'), (501, 'amoxicillin')");
             // a TP code (category 2), mapped to its TPU code by tptotpu
             Drug("1500002", "TP504", 2, "TPU504", "amoxicillin");
             Db.Phar("delete from tptotpu where tp = 'TP504'");

@@ -234,6 +234,20 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void SaveWithoutAQueueRowWritesOneWithTheDoctorAndTheNoteAsTyped()
+        {
+            Open();
+            LookUp(Hn);
+            Find<TextBox>(screen, "doctorname").Text = "Dr. O'Brien";
+            Find<RichTextBox>(screen, "txt_stickynote_opd").Text = "Mrs. O'Neil's note";
+            Find<CheckBox>(screen, "checkBox1").Checked = true;
+            Ui.Click(screen, "bt_save_disp");
+
+            Assert.Equal("Dr. O'Brien", Scalar("connect_phar", "select doctorcommand from rx_dispensing_101 where vn = @p0", Vn));
+            Assert.Equal("Mrs. O'Neil's note", Scalar("connect_hosxp", "select note from rx_operator where vn = @p0", Vn));
+        }
+
+        [Fact]
         public void SaveWithTwoQueueRowsTodayLetsTheUserPickTheRow()
         {
             Db.Phar("insert into rx_dispensing_101 (vn, hn, q, rx_date, line, dep_code) values (@p0, @p1, 7, @p2, 1, '010'), (@p0, @p1, 8, @p2, 1, '010')", Vn, Hn, Today);
