@@ -14,9 +14,9 @@ namespace PharMS.Tests
     /// per-user admin flags and the system settings (hos_config, SQL list, table export, update
     /// from the update source).
     /// </summary>
-    public class Issue4SettingsTests
+    public class SettingsTests
     {
-        public Issue4SettingsTests()
+        public SettingsTests()
         {
             Db.Connect();
         }

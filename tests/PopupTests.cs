@@ -10,11 +10,11 @@ namespace PharMS.Tests
     /// callers: the allergy checks of oi.drugallergy, the serial eGFR alert of oi.lab, the finance
     /// check of class_main and the drug picture of oi.hosxp.
     /// </summary>
-    public class Issue5PopupTests
+    public class PopupTests
     {
         const string Hn = "000005001";
 
-        public Issue5PopupTests()
+        public PopupTests()
         {
             Db.Connect();
             oi.c_value.cancel_dispens = true;

@@ -16,13 +16,13 @@ namespace PharMS.Tests
     /// opened by oi.opdipd.drugallergy), the allergy history from other hospitals (f_allergy_other)
     /// and the mapping of allergen names to TMT codes (f_agent_allergy with f_search_tmt).
     /// </summary>
-    public class Issue18AllergyTests
+    public class AllergyTests
     {
         const string Hn = "000018001";
         const string Cid = "1180000000001";
         const string Vn = "670301180001";
 
-        public Issue18AllergyTests()
+        public AllergyTests()
         {
             Db.Connect();
             f_main.hospcode = "10709";

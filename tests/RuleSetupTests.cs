@@ -13,9 +13,9 @@ namespace PharMS.Tests
     /// Rule set-up: alert rules with their drugs and labs (f_allert_setting) and drug-group
     /// combination check lists (f_druggroupcombine with its names dialog).
     /// </summary>
-    public class Issue19RuleSetupTests : IDisposable
+    public class RuleSetupTests : IDisposable
     {
-        public Issue19RuleSetupTests()
+        public RuleSetupTests()
         {
             Db.Connect();
             f_login.loginname_st = "t19_user";

@@ -16,7 +16,7 @@ namespace PharMS.Tests
     /// and the pop-ups of the look-up and the save that need the screen (f_c_vn, f_c_oapp,
     /// f_search_pt, f_save_by_q).
     /// </summary>
-    public class Issue8OpdTests : IDisposable
+    public class OpdTests : IDisposable
     {
         const string Hn = "000008101";
         static readonly CultureInfo En = new CultureInfo("en-US");
@@ -29,7 +29,7 @@ namespace PharMS.Tests
         Func<Form, bool> answer = f => false;
         readonly EventHandler idle;
 
-        public Issue8OpdTests()
+        public OpdTests()
         {
             Db.Connect();
             f_login.loginname_st = "admin"; f_login.depcode_st = "010"; f_login.ot_st = "1"; f_login.doctorcode_st = "001";

@@ -11,9 +11,9 @@ namespace PharMS.Tests
     /// reading the internet database's stand-in) and the screening of HT patients for referral
     /// (f_rp_screen_drugstroe).
     /// </summary>
-    public class Issue14DrugStoreTests : IDisposable
+    public class DrugStoreTests : IDisposable
     {
-        public Issue14DrugStoreTests()
+        public DrugStoreTests()
         {
             Db.Connect();
         }

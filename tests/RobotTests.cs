@@ -14,13 +14,13 @@ namespace PharMS.Tests
     /// Sending the day's continuation orders to the robot's conveyor database (robot_pelsato.f_send_robot,
     /// the local PostgreSQL dms_dispensing of setting robot_pg).
     /// </summary>
-    public class Issue16RobotTests : IDisposable
+    public class RobotTests : IDisposable
     {
         const string An = "670016001";
         const string Order = "OR16001";
         static readonly DateTime Day = new DateTime(2024, 3, 15);
 
-        public Issue16RobotTests()
+        public RobotTests()
         {
             Db.Connect();
             f_login.loginname_st = "pharm16";

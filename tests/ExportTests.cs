@@ -13,9 +13,9 @@ namespace PharMS.Tests
     /// <summary>
     /// Results a user gets from the Excel and barcode stand-ins and f_hos_config's patch zip (issue 26).
     /// </summary>
-    public class Issue26ExportTests
+    public class ExportTests
     {
-        public Issue26ExportTests()
+        public ExportTests()
         {
             Db.Connect();
         }

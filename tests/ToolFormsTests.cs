@@ -11,9 +11,9 @@ namespace PharMS.Tests
     /// The forms that the OPD dispensing screen's buttons and menus open (issue 7), each driven
     /// through its own controls the way the screen hands it its values.
     /// </summary>
-    public class Issue7ToolFormsTests
+    public class ToolFormsTests
     {
-        public Issue7ToolFormsTests()
+        public ToolFormsTests()
         {
             Db.Connect();
             f_login.loginname_st = "tester";

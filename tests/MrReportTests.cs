@@ -20,7 +20,7 @@ namespace PharMS.Tests
     /// discharge-drug comparison (f_mr_nonchronic), the MR/AMR reports (f_rp_ipd_new), the IPD
     /// reports (f_ipd_rp) and the consult reports (consult.C_consult).
     /// </summary>
-    public class Issue15MrReportTests : IDisposable
+    public class MrReportTests : IDisposable
     {
         const string Hn = "000015001";
         const string An = "670015001";
@@ -32,7 +32,7 @@ namespace PharMS.Tests
         readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         readonly MsgBoxes box = new MsgBoxes();
 
-        public Issue15MrReportTests()
+        public MrReportTests()
         {
             Db.Connect();
             f_login.loginname_st = "pharm15";

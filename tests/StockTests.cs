@@ -14,12 +14,12 @@ namespace PharMS.Tests
     /// Favipiravir stock (f_stock_drug), controlled-drug stock (f_stock_summary) and the ward
     /// IV-fluid requisition (IVstockWard.f_monitor / f_main).
     /// </summary>
-    public class Issue21StockTests : IDisposable
+    public class StockTests : IDisposable
     {
         const string Dep = "T21";
         const string Ward = "W21";
 
-        public Issue21StockTests()
+        public StockTests()
         {
             Db.Connect();
             f_login.loginname_st = "pharm21";

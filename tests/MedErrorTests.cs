@@ -15,9 +15,9 @@ namespace PharMS.Tests
     /// Medication errors: recording and editing through f_mederror, sending to the risk
     /// database, and the counts per error type in f_search_me.
     /// </summary>
-    public class Issue11MedErrorTests : IDisposable
+    public class MedErrorTests : IDisposable
     {
-        public Issue11MedErrorTests()
+        public MedErrorTests()
         {
             Db.Connect();
             f_main.hospcode = "";

@@ -15,11 +15,11 @@ namespace PharMS.Tests
     /// Issue 25: the OPD look-up by VN before a save, the IPD home-medication summary of an AN, the
     /// HN of an Rx note, and f_manage_lab_drug's consult and follow-up grid.
     /// </summary>
-    public class Issue25ScreenTests : IDisposable
+    public class ScreenTests : IDisposable
     {
         static string Today { get { return DateTime.Now.ToString("yyyy-MM-dd", new CultureInfo("en-US")); } }
 
-        public Issue25ScreenTests()
+        public ScreenTests()
         {
             Db.Connect();
             f_login.loginname_st = "t25"; f_login.depcode_st = "010"; f_login.ot_st = "1"; f_login.doctorcode_st = "001";

@@ -9,7 +9,7 @@ namespace PharMS.Tests
     /// f_drugstroe's NHSO e-prescription and LINE send, through the web stand-in on 127.0.0.1:8099 that
     /// scripts/test.sh starts (stubs/web_standin.py).
     /// </summary>
-    public class Issue24WebStandInTests
+    public class WebStandInTests
     {
         [Fact]
         public void SendToNhsoStoresTheAnswerAndTheSummaryGoesToLine()

@@ -11,7 +11,7 @@ namespace PharMS.Tests
     /// The OPD look-up reads db_phar rows by name and by position: drugsetting (chk_pregnancy,
     /// strength) and nonfatal_di (columns 1 to 3 as interaction, effect and advice).
     /// </summary>
-    public class Issue24SchemaTests
+    public class SchemaTests
     {
         const string Hn = "000024101";
 

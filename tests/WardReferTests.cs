@@ -17,7 +17,7 @@ namespace PharMS.Tests
     /// (f_refer: pulled from the hospital database, saved to the internet database's ordersale,
     /// printed through the Crystal stand-in, exported through the Excel stand-in).
     /// </summary>
-    public class Issue17WardReferTests : IDisposable
+    public class WardReferTests : IDisposable
     {
         const string Group = "ALL ทดสอบ17";
         const string Hn = "000017001";
@@ -25,7 +25,7 @@ namespace PharMS.Tests
         const string Hn2 = "000017002";
         const string An2 = "670017002";
 
-        public Issue17WardReferTests()
+        public WardReferTests()
         {
             Db.Connect();
             f_login.loginname_st = "pharm17";

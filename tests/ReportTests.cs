@@ -9,9 +9,9 @@ namespace PharMS.Tests
     /// OPD statistics (f_rp_opd1), patients by diagnosis (f_patient_dx) and drug price changes
     /// (f_drugcatalog): each form's main query through its own button.
     /// </summary>
-    public class Issue13ReportTests : IDisposable
+    public class ReportTests : IDisposable
     {
-        public Issue13ReportTests()
+        public ReportTests()
         {
             Db.Connect();
         }

@@ -14,11 +14,11 @@ namespace PharMS.Tests
     /// build with f_main_opd (hn_st), oi.ipd (openformipd) and f_main_ipd (hn_ipd_st,
     /// trigger_id, open_rxnote, dtopduser).
     /// </summary>
-    public class Issue19CaseTests : IDisposable
+    public class CaseTests : IDisposable
     {
         int alert;
 
-        public Issue19CaseTests()
+        public CaseTests()
         {
             Db.Connect();
             f_login.loginname_st = "t19_user";

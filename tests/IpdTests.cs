@@ -13,14 +13,14 @@ namespace PharMS.Tests
     /// The IPD dispensing screen (f_main_ipd) as the main menu opens it (f_main.open_main_ipd): the
     /// look-up of an admission by AN and by HN, and the save of a dispense.
     /// </summary>
-    public class Issue10IpdTests : IDisposable
+    public class IpdTests : IDisposable
     {
         const string Hn = "000010001";
         const string An = "670010001";
         const string Irx = "6700010001";
         const string Hme = "6700010002";
 
-        public Issue10IpdTests()
+        public IpdTests()
         {
             Db.Connect();
             f_login.loginname_st = "pharm10";

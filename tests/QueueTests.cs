@@ -16,9 +16,9 @@ namespace PharMS.Tests
     /// Receiving prescriptions with queue tickets (f_recive) and the queue announcer
     /// (QpharMS.f_q_control with its display f_show) (issue 12).
     /// </summary>
-    public class Issue12QueueTests
+    public class QueueTests
     {
-        public Issue12QueueTests()
+        public QueueTests()
         {
             Db.Connect();
             f_login.loginname_st = "tester";

@@ -1,5 +1,3 @@
-// Waits for f_profile_print to come into the build (it needs f_main_opd.gen_barcode): rename to
-// Issue17ProfilePrintTests.cs then. Run and passing in a throwaway build with f_main_opd in place.
 using System;
 using System.Data;
 using System.Linq;
@@ -13,11 +11,11 @@ namespace PharMS.Tests
     /// IPD drug profiles and stickers per ward group (f_profile_print), for the groups that
     /// f_group_ward keeps in group_ward_profile.
     /// </summary>
-    public class Issue17ProfilePrintTests : IDisposable
+    public class ProfilePrintTests : IDisposable
     {
         const string Group = "ALL ทดสอบ17";
 
-        public Issue17ProfilePrintTests()
+        public ProfilePrintTests()
         {
             Db.Connect();
             f_login.nameuser_st = "เภสัชกร สิบเจ็ด";

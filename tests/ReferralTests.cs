@@ -12,10 +12,10 @@ namespace PharMS.Tests
 {
     /// <summary>
     /// Refills at a community drug store: a visit looked up on the OPD screen (as in
-    /// Issue8OpdTests) is referred with the screen's send_drugstroe, and f_drugstroe's save writes
+    /// OpdTests) is referred with the screen's send_drugstroe, and f_drugstroe's save writes
     /// the rounds, their drugs and the patient's history to the internet database's stand-in.
     /// </summary>
-    public class Issue14ReferralTests : IDisposable
+    public class ReferralTests : IDisposable
     {
         const string Hn = "000014101";
         static readonly CultureInfo En = new CultureInfo("en-US");
@@ -25,7 +25,7 @@ namespace PharMS.Tests
         f_main_opd screen;
         readonly EventHandler idle;
 
-        public Issue14ReferralTests()
+        public ReferralTests()
         {
             Db.Connect();
             f_login.loginname_st = "admin"; f_login.depcode_st = "010"; f_login.ot_st = "1"; f_login.doctorcode_st = "001";
@@ -36,7 +36,7 @@ namespace PharMS.Tests
             f_main.loadconfig();
             Db.Phar("delete from t_income");
             Db.Phar("insert into t_income (income) values ('03')");
-            // pop-ups of the look-up are closed, as in Issue8OpdTests
+            // pop-ups of the look-up are closed, as in OpdTests
             idle = (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && !(x is f_main_opd) && !(x is f_drugstroe));

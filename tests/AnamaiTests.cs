@@ -16,7 +16,7 @@ namespace PharMS.Tests
     /// appears and what it lists. The internet check that drughis makes is answered by a plain
     /// local HTTP stand-in on the address of the internet_check_url setting.
     /// </summary>
-    public class Issue6AnamaiTests : IClassFixture<Issue6AnamaiTests.InternetStandIn>, IDisposable
+    public class AnamaiTests : IClassFixture<AnamaiTests.InternetStandIn>, IDisposable
     {
         const string Cid = "3100000000061";
 
@@ -62,7 +62,7 @@ namespace PharMS.Tests
             }
         }
 
-        public Issue6AnamaiTests()
+        public AnamaiTests()
         {
             Db.Connect();
             f_main.hospcode = "10709";

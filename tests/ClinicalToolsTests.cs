@@ -10,9 +10,9 @@ namespace PharMS.Tests
     /// The clinical tools opened from the dispensing screens: the warfarin dose calculator, the
     /// drug profile, Lab Smart with its chart and its setting, and DRP (PCNE) recording.
     /// </summary>
-    public class Issue20ClinicalToolsTests
+    public class ClinicalToolsTests
     {
-        public Issue20ClinicalToolsTests()
+        public ClinicalToolsTests()
         {
             Db.Connect();
         }
