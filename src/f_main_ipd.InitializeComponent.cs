@@ -2,7 +2,7 @@ namespace PharMS
 {
     partial class f_main_ipd
     {
-        // used by the code (f_main_ipd.2.cs, .5.cs, .8.cs) but declared in no file
+        // used by the code (f_main_ipd.AdmissionLoad.cs, .PrintsAndPlanCopy.cs, .OrderChecks.cs) but declared in no file
         private System.Windows.Forms.DataGridView dgv_kph_check;
         private System.Windows.Forms.CheckBox chk_open_web_kph;
         // controls for bt_pf_Click, anamai_Click, button4_Click, button7_Click; dgv_con's icode (drug_ls_chk)

@@ -415,7 +415,7 @@ left OUTER join sp_use sp on sp.sp_use=o.sp_use
             InitializeComponent();
         }
 
-        // repeats f_main_ipd.2.cs: built once there
+        // repeats f_main_ipd.AdmissionLoad.cs: built once there
 #if SPLIT_REPEAT
         static string sql_text(string value)
         {

@@ -17,7 +17,7 @@ namespace PharMS
 {
     public partial class f_main_opd : Form
     {
-        // repeats f_main_opd.15.cs: built once there
+        // repeats f_main_opd.SharedFields.cs: built once there
 #if SPLIT_REPEAT
         public static string sex;
 #endif

@@ -621,7 +621,7 @@ namespace PharMS
             f_drugoapp.ShowDialog();
         }
 
-        // repeats f_main_opd.15.cs: built once there
+        // repeats f_main_opd.SharedFields.cs: built once there
 #if SPLIT_REPEAT
         public static string vn_in_day;
 #endif

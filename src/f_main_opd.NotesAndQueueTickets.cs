@@ -60,7 +60,7 @@ namespace PharMS
         private string orderdoctortype;
         private int c_drugliquid;
 #endif
-        // repeats f_main_opd.15.cs: built once there
+        // repeats f_main_opd.SharedFields.cs: built once there
 #if SPLIT_REPEAT
         public static string sex;
 #endif

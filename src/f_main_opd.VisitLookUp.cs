@@ -131,7 +131,7 @@ namespace PharMS
 
         }//จบ function ค้นหา
 
-        // repeats f_main_opd.15.cs: built once there
+        // repeats f_main_opd.SharedFields.cs: built once there
 #if SPLIT_REPEAT
         public static string vn_in_day;
 #endif
@@ -187,7 +187,7 @@ namespace PharMS
 
 
 
-        // repeats f_main_opd.15.cs: built once there
+        // repeats f_main_opd.SharedFields.cs: built once there
 #if SPLIT_REPEAT
         public static string sex;
 #endif
