@@ -605,7 +605,7 @@ CREATE TABLE IF NOT EXISTS iv_order (
   KEY ward (ward)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 note, 8 code_stock)
+-- items of a requisition; read by position (2 icode, 4 qty_remain, 5 qty_max, 6 qty_disp asked, 7 note)
 -- and qty_disp_true (given) by name. qty_remain is left empty for items the ward does not ask for.
 CREATE TABLE IF NOT EXISTS iv_order_detail (
   id int NOT NULL AUTO_INCREMENT,

@@ -493,11 +493,6 @@ namespace PharMS
             }
             if (PharMS.oi.opdipd.hoscode() == "10708")
             {
-                DataTable new_dt_id = ConnectionStr.executsql("select serial_no\n" +
-                "FROM\n" +
-                "serial\n" +
-                "where name = 'rx_operator_id'");
-
                 string new_id = get_serial_no().ToString();
                 try
                 {

@@ -362,7 +362,6 @@ namespace IVstockWard
                 String max_qty = dt.Rows[i][5].ToString();
                 String disp_qty = dt.Rows[i][6].ToString();
                 String note = dt.Rows[i][7].ToString();
-                String code_stock = dt.Rows[i][8].ToString();
                 String disp_true = dt.Rows[i]["qty_disp_true"].ToString();
                 DataTable dt3 = ConnectionStr.executsql("select concat(name,' ',strength,' ',units) as ivitems, a  from drugitems where icode = '" + escape_sql(icode) + "' ");
                 if (dt3.Rows.Count > 0)
