@@ -110,6 +110,7 @@ public class ConnectionStr
         {
             PharMS.oi.opdipd.sqlprofile(sql, "N");
         }
+        conn.Close();
         return val_out;
     }
 
@@ -670,7 +671,7 @@ public class ConnectionStr
     }
 
     /// <summary>
-    /// The parameters argument is never applied to the command. The reader is opened with
+    /// The parameters, when given, are added to the command. The reader is opened with
     /// CloseConnection, so closing it also closes this connection.
     /// </summary>
     public static MySqlDataReader HosxpReader(string sql, MySqlParameter[] parameters = null)
@@ -678,13 +679,13 @@ public class ConnectionStr
         ConnectionStr.addsql(sql);
         MySqlConnection conn = new MySqlConnection(ConnectionStr.strcon);
         MySqlCommand cmd = new MySqlCommand(sql, conn);
+        if (parameters != null) cmd.Parameters.AddRange(parameters);
         conn.Open();
         MySqlDataReader datareader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
         return datareader;
     }
     /// <summary>
-    /// Same as HosxpReader without the parameters argument. The connection stays open after the
-    /// reader is closed.
+    /// Same as HosxpReader without the parameters argument.
     /// </summary>
     public static MySqlDataReader HosxpReadernew(string sql)
     {
@@ -693,7 +694,7 @@ public class ConnectionStr
         MySqlCommand cmd = new MySqlCommand(sql, conn);
 
         conn.Open();
-        MySqlDataReader datareader = cmd.ExecuteReader();
+        MySqlDataReader datareader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
         return datareader;
     }
 

@@ -25,7 +25,7 @@ public class checkvalue
     public static bool chk_rxdiag(string an)
     {
         string sql = @"select * from  rx_diag r " +
-            " join diag d on d. where an = '" + an?.Replace("\\", "\\\\").Replace("'", "''") + "' ";
+            " join diag d on d.id_rx_diag = r.id_rx_diag where an = '" + an?.Replace("\\", "\\\\").Replace("'", "''") + "' ";
         DataTable dt = ConnectionStr.executsql_intra(sql);
         if (dt.Rows.Count > 0)
         {

@@ -284,7 +284,7 @@ namespace PharMS
 
         private void bt_del_dgv_drug_Click(object sender, EventArgs e)
         {
-            ConnectionStr.executsql_intra("delete  from t_allert_drug where icode = '" + sql_text(dgv_drug.CurrentRow.Cells[0].Value?.ToString()) + "' ");
+            ConnectionStr.executsql_intra("delete  from t_allert_drug where icode = '" + sql_text(dgv_drug.CurrentRow.Cells[0].Value?.ToString()) + "' and id_allert_items = " + id_items_allert.ToString() + " ");
             dgv_drug.Rows.Remove(dgv_drug.CurrentRow);
         }
 
@@ -314,7 +314,7 @@ namespace PharMS
 
         private void bt_del_dgv_lab_Click(object sender, EventArgs e)
         {
-            ConnectionStr.executsql_intra("delete  from t_allert_lab where lab_items_code = '" + sql_text(dgv_lab.CurrentRow.Cells[0].Value?.ToString()) + "' ");
+            ConnectionStr.executsql_intra("delete  from t_allert_lab where lab_items_code = '" + sql_text(dgv_lab.CurrentRow.Cells[0].Value?.ToString()) + "' and id_allert_items = " + id_items_allert.ToString() + " ");
             dgv_lab.Rows.Remove(dgv_lab.CurrentRow);
         }
 

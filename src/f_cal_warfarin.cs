@@ -98,8 +98,8 @@ namespace PharMS
         }
 
         /// <summary>
-        /// Choosing a strength for the old row also overwrites every new-row strength. Only the old
-        /// total is recomputed, and it is compared against whatever new total is already shown.
+        /// Choosing a strength for the old row also overwrites every new-row strength, so both
+        /// totals are recomputed before they are compared.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -120,6 +120,7 @@ namespace PharMS
             n_mg7.Text = comboBox1.Text;
 
             cal_warfarin_old();
+            cal_warfarin_new();
         }
 
         private void txt_tab_TextChanged(object sender, EventArgs e)

@@ -129,8 +129,8 @@ drug_group_combine_name";
             }
             string sql = "";
             sql = @"INSERT INTO `db_phar`.`drug_group_combind` 
-( `drug_group_id`, `drug_group_combine_id`) 
-VALUES ( '" + sqltext(cbgropdrug.SelectedValue?.ToString()) + @"', '" + sqltext(cbnamecombine.SelectedValue?.ToString())+@"');";
+( `drug_group_id`, `drug_group_combine_id`, `day_check`) 
+VALUES ( '" + sqltext(cbgropdrug.SelectedValue?.ToString()) + @"', '" + sqltext(cbnamecombine.SelectedValue?.ToString())+@"', NULLIF('" + sqltext(textBox1.Text.Trim()) + @"', ''));";
             ConnectionStr.ins_phar_ok(sql);
             loaddata();
         }

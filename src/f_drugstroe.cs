@@ -682,7 +682,7 @@ namespace PharMS
             if (dataGridView1.Rows.Count > 0)
             {
                 ConnectionStr.execut_internet("delete from drugstroe_order  where id = '" + sqlText(dataGridView1.CurrentRow.Cells["id"].Value.ToString()) + "' ");
-                ConnectionStr.execut_internet("delete from drugstroe_detail  where vn = '" + sqlText(vn.Text) + "' ");
+                ConnectionStr.execut_internet("delete from drugstroe_detail  where vn = '" + sqlText(vn.Text) + "' and seq = '" + sqlText(dataGridView1.CurrentRow.Cells["seq"].Value.ToString()) + "' ");
             }
             load_dgv();
             load_dgv_2();
@@ -848,6 +848,8 @@ namespace PharMS
         }
         public void create_prescrip(string vn)
         {
+            prescripjason = "";
+            prescripdetailjason = "";
             string strsql = " select *,d.pharmcode as drugstroe\n" +
                          " FROM\n" +
                          " drugstroe_order o\n" +

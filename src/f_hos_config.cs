@@ -841,7 +841,7 @@ namespace PharMS
         {
             PharMS.f_criteria.f_text frm = new PharMS.f_criteria.f_text();
             frm.ShowDialog();
-            if (PharMS.f_criteria.f_text.txtsearch == "<ADMIN_PASSWORD>")
+            if (PharMS.f_criteria.f_text.txtsearch == System.Configuration.ConfigurationManager.AppSettings["admin_password"])
             {
                 PharMS.Connection.C_updatedata.uptabletorxlink();
             }
@@ -892,8 +892,8 @@ namespace PharMS
         {
             string zipFilePath = @"C:\ConfigPharMS\pacth.zip";
             string ftpUrl = System.Configuration.ConfigurationManager.AppSettings["patch_ftp_url"];
-            string ftpUser = "ftpuser";
-            string ftpPass = "<FTP_PASSWORD>";
+            string ftpUser = System.Configuration.ConfigurationManager.AppSettings["patch_ftp_user"];
+            string ftpPass = System.Configuration.ConfigurationManager.AppSettings["patch_ftp_password"];
 
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ftpUrl);
             request.Method = WebRequestMethods.Ftp.UploadFile;

@@ -669,7 +669,7 @@ where ipd = 'Y'";
         }
         private void closeform()
         {
-            string sql = "select formname where ipd = 'Y' ";
+            string sql = "select form_close as formname from t_form_close where ipd = 'Y' ";
             DataTable dtsql = ConnectionStr.executsql_intra(sql);
             if (dtsql.Rows.Count > 0)
             {

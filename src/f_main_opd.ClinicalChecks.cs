@@ -250,6 +250,7 @@ namespace PharMS
                     if (f_login.loginname_st != "103013")
                     {
                         MessageBox.Show("เฉพาะ Admin");
+                        tabControl1.SelectedTab = tabPage1;
                         return;
                     }
 

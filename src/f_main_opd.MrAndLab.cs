@@ -100,6 +100,17 @@ namespace PharMS
             bool flag3 = dgv_main.Rows.Count > 0;
             if (flag3)
             {
+                tbx_cc_old.Text = "";
+                tbx_hpi_old.Text = "";
+                tbx_pe_old.Text = "";
+                height_old.Text = "";
+                bw_old.Text = "";
+                bp_old.Text = "";
+                an = "";
+                st = "";
+                vn_old = "";
+                date_mr.Text = "";
+                dx_old.Text = "";
                 vn_last = dgv_main.CurrentRow.Cells[4].Value.ToString();
                 an = dgv_main.CurrentRow.Cells[5].Value.ToString();
                 st = dgv_main.CurrentRow.Cells[1].Value.ToString();
@@ -109,17 +120,6 @@ namespace PharMS
                 int num2 = 0;
                 while (num2 < dataTable.Rows.Count)
                 {
-                    tbx_cc_old.Text = "";
-                    tbx_hpi_old.Text = "";
-                    tbx_pe_old.Text = "";
-                    height_old.Text = "";
-                    bw_old.Text = "";
-                    bp_old.Text = "";
-                    an = "";
-                    st = "";
-                    vn_old = "";
-                    date_mr.Text = "";
-                    dx_old.Text = "";
                     bool flag4 = num2 > 0;
                     if (flag4)
                     {
@@ -475,8 +475,8 @@ namespace PharMS
                 {
                     txt_paid.Text = dataTable8.Rows[0]["paid_money"].ToString();
                     txt_toltal.Text = dataTable8.Rows[0]["income"].ToString();
+                    txt_nondrug.Text = (double.Parse(txt_toltal.Text) - (double.Parse(txt_ed.Text) + double.Parse(txt_ned.Text))).ToString();
                 }
-                txt_nondrug.Text = (double.Parse(txt_toltal.Text) - (double.Parse(txt_ed.Text) + double.Parse(txt_ned.Text))).ToString();
             }
             bool flag48 = hospitalcode == "10904";
             if (flag48)

@@ -68,8 +68,8 @@ where  dep_code = '" + MySqlHelper.EscapeString(f_login.depcode_st ?? "") + "'";
                 try
                 {
                     WebClient wclient = new WebClient();
-                    wclient.Credentials = new NetworkCredential("ftpuser", "<FTP_PASSWORD>");
-                    string uploadpath = "ftp://ftpuser@203.0.113.10/domains/queue-host.example/public_html/PharMS/" + f_main.hospcode + "q.txt";
+                    wclient.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["queue_ftp_user"], System.Configuration.ConfigurationManager.AppSettings["queue_ftp_password"]);
+                    string uploadpath = System.Configuration.ConfigurationManager.AppSettings["queue_ftp_url"] + f_main.hospcode + "q.txt";
                     wclient.UploadFile(uploadpath, @"C:\ConfigPharMS\" + f_main.hospcode + "q.txt");
                 }
                 catch

@@ -695,10 +695,10 @@ namespace PharMS
         {
             using (WebClient client = new WebClient())
             {
-                client.Credentials = new NetworkCredential("ftp_user", "FTP_PASSWORD");
+                client.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["queue_ftp_user"], System.Configuration.ConfigurationManager.AppSettings["queue_ftp_password"]);
                 // The remote name matches the local name, so each hospital overwrites only its own
                 // queue file on the server.
-                client.UploadFile("ftp://ftp_user@203.0.113.10/domains/queue-host.example/public_html/PharMS/" + f_main.hospcode + "q.txt", WebRequestMethods.Ftp.UploadFile, (f_main.hospcode + "q.txt"));
+                client.UploadFile(System.Configuration.ConfigurationManager.AppSettings["queue_ftp_url"] + f_main.hospcode + "q.txt", WebRequestMethods.Ftp.UploadFile, (f_main.hospcode + "q.txt"));
 
             }
         }

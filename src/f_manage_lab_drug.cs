@@ -1335,7 +1335,7 @@ set status_follow = 'N' , manage_user = '" + esc(f_login.loginname_st) + "' , ma
         {
             PharMS.f_criteria.f_text ff = new PharMS.f_criteria.f_text();
             ff.ShowDialog();
-            if (PharMS.f_criteria.f_text.txtsearch == "asdf1234")
+            if (PharMS.f_criteria.f_text.txtsearch == System.Configuration.ConfigurationManager.AppSettings["lab_drug_delete_password"])
             {
                 string sql_ins = @"delete from lab_drug_result where id = '" + esc(dataGridView1.CurrentRow.Cells["g_id"].Value.ToString()) + "'";
                 ConnectionStr.ins_phar_ok(sql_ins);
@@ -1447,14 +1447,14 @@ set status_follow = 'N' , manage_user = '" + esc(f_login.loginname_st) + "' , ma
         }
 
         /// <summary>
-        /// The delete runs only when the text entered in f_text equals the constant compared here.
+        /// The delete runs only when the text entered in f_text equals the lab_drug_delete_password setting.
         /// Any other entry shows the refusal message and nothing is deleted.
         /// </summary>
         private void button23_Click(object sender, EventArgs e)
         {
             PharMS.f_criteria.f_text ff = new PharMS.f_criteria.f_text();
             ff.ShowDialog();
-            if (PharMS.f_criteria.f_text.txtsearch == "asdf1234")
+            if (PharMS.f_criteria.f_text.txtsearch == System.Configuration.ConfigurationManager.AppSettings["lab_drug_delete_password"])
             {
                 string sql_ins = @"delete from lab_drug_result  where id = '" + esc(dgv_manage.CurrentRow.Cells["g_id_alert"].Value.ToString()) + "'";
                 ConnectionStr.ins_phar_ok(sql_ins);

@@ -8,6 +8,10 @@ namespace PharMS
 {
     public partial class f_stock_summary : Form
     {
+        // The last stock_inout and stock_drug ids when the grid was refreshed: the cut marks only
+        // the rows that the grid counted.
+        string id_inout_last, id_drug_last;
+
         public f_stock_summary()
         {
             InitializeComponent();
@@ -55,6 +59,8 @@ stock_cut where depcode = '"+ f_login.depcode_st + @"' order by id_stock_cut des
         }
         private void loaddg()
         {
+            id_inout_last = ConnectionStr.phar_scalar("select COALESCE(max(id), 0) from stock_inout");
+            id_drug_last = ConnectionStr.phar_scalar("select COALESCE(max(id), 0) from stock_drug");
             loadtimecut();
             loadsicode();
             getstockremain();
@@ -295,13 +301,13 @@ VALUES (  '" + dr.Cells[1].Value.ToString() + @"', '" + f_login.depcode_st + @"'
 VALUES 
 ('" + id_stock_cut.ToString() + @"', '" + txtdate_cut.Text + @" "+ txttime_cut.Text + @"', '" + oi.C_time.datetimesever + @"','"+ f_login.depcode_st + @"','" + f_login.loginname_st + @"');";
                 ConnectionStr.executsql_intra(sqlx);
-                sqlx = @"update stock_inout  set remark_cut = 'Y'  ,id_stock_cut = " + id_stock_cut.ToString() + @" where depcode = '" + f_login.depcode_st + @"'  and remark_cut = 'N'    ";
+                sqlx = @"update stock_inout  set remark_cut = 'Y'  ,id_stock_cut = " + id_stock_cut.ToString() + @" where depcode = '" + f_login.depcode_st + @"'  and remark_cut = 'N'  and id <= " + id_inout_last + @"  ";
                 ConnectionStr.executsql_intra(sqlx);
                 sqlx = @"UPDATE
 stock_drug
 SET id_stock_cut = '" + id_stock_cut.ToString() + @"'
 where depcode = '" + f_login.depcode_st + @"'
-and id_stock_cut is null";
+and id_stock_cut is null and id <= " + id_drug_last;
                 ConnectionStr.executsql_intra(sqlx);
             }
             loaddg();

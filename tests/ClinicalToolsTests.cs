@@ -56,6 +56,10 @@ namespace PharMS.Tests
                 Assert.Equal("21", C<TextBox>(f, "o_total").Text);
                 Assert.Equal("19.5", C<TextBox>(f, "n_total").Text);
                 Assert.Equal("ขนาดยาลดลง 7.14 %", C<TextBox>(f, "change_").Text);
+                C<ComboBox>(f, "comboBox1").SelectedIndex = 1;   // 2 mg, both rows again
+                Assert.Equal("14", C<TextBox>(f, "o_total").Text);
+                Assert.Equal("13", C<TextBox>(f, "n_total").Text);
+                Assert.Equal("ขนาดยาลดลง 7.14 %", C<TextBox>(f, "change_").Text);
 
                 C<TextBox>(f, "p_twd3").Text = "21";
                 C<TextBox>(f, "downpercen").Text = "10";

@@ -356,6 +356,7 @@ namespace PharMS.Tests
             Db.Phar("insert into mr_head (id_mr, an, hn, follow_drug, mr_type) values (910001, @p0, @p1, 'N', 'N')", An, Hn);
             using (var box = new MsgBoxes())
             {
+                Assert.True(checkvalue.chk_rxdiag(An));
                 f_main_ipd f = Open();
                 C<ComboBox>(f, "cb_position_disp").SelectedIndex = 0;
                 f.an.Text = An;

@@ -144,6 +144,37 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void AFormerDayWithTwoVisitsShowsTheNotesOfBoth()
+        {
+            DateTime day = DateTime.Now.AddDays(-7);
+            foreach (var v in new[] { new[] { "081003", "ปวดหัว" }, new[] { "081004", "ไอ" } })
+            {
+                string vn = day.ToString("yyMMdd", En) + v[0];
+                Db.Hos("insert into ovst (vn, hn, an, vstdate, vsttime) values (@p0, @p1, '', @p2, '08:00:00')", vn, Hn, day.ToString("yyyy-MM-dd", En));
+                Db.Hos("insert into vn_stat (vn, hn, vstdate, age_y) values (@p0, @p1, @p2, 60)", vn, Hn, day.ToString("yyyy-MM-dd", En));
+                Db.Hos("insert into opdscreen (vn, hn, vstdate, cc) values (@p0, @p1, @p2, @p3)", vn, Hn, day.ToString("yyyy-MM-dd", En), v[1]);
+            }
+            Open();
+            LookUp(Hn);
+            string cc = Find<TextBox>(screen, "tbx_cc_old").Text;
+            Assert.Contains("ปวดหัว", cc);
+            Assert.Contains("ไอ", cc);
+            Assert.Equal("O", screen.st);
+        }
+
+        [Fact]
+        public void TheSettingsTabOfHospital10708StaysClosedToOtherUsers()
+        {
+            Db.Hos("delete from opdconfig");
+            f_main.hospcode = "10708";
+            Open();
+            TabControl tabs = Find<TabControl>(screen, "tabControl1");
+            tabs.SelectedTab = Find<TabPage>(screen, "bt_upstructure");
+            Assert.Contains(shown, s => s.Contains("เฉพาะ Admin"));
+            Assert.NotEqual("bt_upstructure", tabs.SelectedTab.Name);
+        }
+
+        [Fact]
         public void VnAndQueueNumberLeadToTheSameVisit()
         {
             Open();

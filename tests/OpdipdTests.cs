@@ -35,6 +35,16 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void HospitalSystemLookUpsGiveTheirConnectionBack()
+        {
+            ConnectionStr.hosxp_scalar("select 1");
+            string open = "select count(*) from information_schema.processlist where user = substring_index(current_user(), '@', 1)";
+            int before = int.Parse(Db.Scalar("connect_hosxp", open));
+            for (int i = 0; i < 20; i++) ConnectionStr.hosxp_scalar("select hospitalname from opdconfig where hospitalcode = 'none'");
+            Assert.InRange(int.Parse(Db.Scalar("connect_hosxp", open)) - before, 0, 2);
+        }
+
+        [Fact]
         public void AutoidGivesANewNumberEachCall()
         {
             int a = oi.opdipd.autoid();

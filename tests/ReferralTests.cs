@@ -116,6 +116,13 @@ namespace PharMS.Tests
             }, Row("select seq, drug_send, qty_send, tmt, icode from drugstroe_detail where vn = @p0 order by seq", Vn));
             Assert.Equal(new object[] { Vn + "|1014101|128|78|60.00|Amlodipine 5 mg tab|30|รับประทานครั้งละ 1 เม็ด" },
                 Row("select vn, icode, bps, bpd, bw, drug, qty, line1 from drugstroe_history where hn = @p0", Hn));
+
+            // deleting the first round leaves the second with its drugs
+            var g = (DataGridView)c("dataGridView1");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["seq"].Value.ToString() == "1").Cells.Cast<DataGridViewCell>().First(x => x.Visible);
+            Ui.Click(f, "btdel");
+            Assert.Equal(new object[] { "2" }, Row("select seq from drugstroe_order where vn = @p0", Vn));
+            Assert.Equal(new object[] { "2" }, Row("select seq from drugstroe_detail where vn = @p0", Vn));
         }
     }
 }

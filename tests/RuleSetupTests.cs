@@ -158,6 +158,26 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void RemovingADrugOrLabFromOneItemKeepsItsLinksToTheOtherItems()
+        {
+            Db.Phar(@"insert into t_allert_items (id_items_allert, id_allert, items_allert, lab_equation, lab_value, message_allert, status_items) values
+                (71, 7, 'K', '>', '5.5', 'K สูง', 'Y'), (72, 7, 'Cr', '>', '2', 'Cr สูง', 'Y')");
+            Db.Phar("insert into t_allert_drug (icode, id_allert_items) values ('1T19001', 71), ('1T19001', 72)");
+            Db.Phar("insert into t_allert_lab (lab_items_code, id_allert_items) values (9191, 71), (9191, 72)");
+            using (var f = new f_allert_setting())
+            {
+                f.Show();
+                var dgv_2 = C<DataGridView>(f, "dgv_2");
+                dgv_2.CurrentCell = dgv_2.Rows[1].Cells[0];
+                dgv_2.CurrentCell = dgv_2.Rows[0].Cells[0];
+                Ui.Click(f, "bt_del_dgv_drug");
+                Ui.Click(f, "bt_del_dgv_lab");
+            }
+            Assert.Equal("72", Phar("select id_allert_items from t_allert_drug").Rows.Cast<DataRow>().Single()[0].ToString());
+            Assert.Equal("72", Phar("select id_allert_items from t_allert_lab").Rows.Cast<DataRow>().Single()[0].ToString());
+        }
+
+        [Fact]
         public void DrugGroupCombineAddsAGroupToTheChosenCheckListAndListsItByName()
         {
             using (var f = new f_druggroupcombine())
@@ -169,9 +189,11 @@ namespace PharMS.Tests
                 Assert.Equal(new[] { "ACEI", "ARB" }, ((DataTable)cbgroup.DataSource).Rows.Cast<DataRow>().Select(x => x["drug_group"].ToString()));
                 cbname.SelectedValue = 1;
                 cbgroup.SelectedValue = 2;
+                C<TextBox>(f, "textBox1").Text = "90";
                 Ui.Click(f, "button1");
                 DataTable dt = Phar("select * from drug_group_combind");
                 Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal(90, Convert.ToInt32(dt.Rows[0]["day_check"]));
                 Assert.Equal(2, Convert.ToInt32(dt.Rows[0]["drug_group_id"]));
                 Assert.Equal(1, Convert.ToInt32(dt.Rows[0]["drug_group_combine_id"]));
                 var grid = C<DataGridView>(f, "dataGridView1");

@@ -162,14 +162,19 @@ values ('', '', 0, 500, 500, curdate(), '08:00:00', 1, 'x', @p0, 'ยกยอ�
                 Ui.Click(f, "button5");
                 var row = C<DataGridView>(f, "dataGridView1").Rows[0];
                 Assert.Equal(new[] { "5", "10", "0", "3", "12" }, new[] { 3, 4, 5, 6, 7 }.Select(i => row.Cells[i].Value.ToString()));
+                // a receipt and a keyed use saved after the refresh, which the grid didn't count
+                Db.Phar("insert into stock_inout (icode, `inout`, qty, group_inout, datetime_save, usersave, depcode, remark_cut) values ('N21', 1, 4, 1, now(), 'x', @p0, 'N')", Dep);
+                Db.Phar("insert into stock_drug (hos_guid, hn, icode, qty, depcode, timekey, usersave) values ('g21b', '000000021', 'N21', 1, @p0, now(), 'x')", Dep);
 
                 box.Answer = DialogResult.Yes;
                 Ui.Click(f, "button2");
                 string cut = Scalar("select max(id_stock_cut) from stock_cut where depcode = @p0", Dep);
                 Assert.NotEqual(last.ToString(), cut);
                 Assert.Equal("12", Scalar("select qty_new from stock_main where id_stock_cut = @p0 and icode = 'N21'", cut));
-                Assert.Equal("Y" + cut, Scalar("select concat(remark_cut, id_stock_cut) from stock_inout where depcode = @p0", Dep));
-                Assert.Equal(cut, Scalar("select id_stock_cut from stock_drug where depcode = @p0", Dep));
+                Assert.Equal("Y" + cut, Scalar("select concat(remark_cut, id_stock_cut) from stock_inout where depcode = @p0 and qty = 10", Dep));
+                Assert.Equal(cut, Scalar("select id_stock_cut from stock_drug where depcode = @p0 and hos_guid = 'g21'", Dep));
+                Assert.Equal("N", Scalar("select concat(remark_cut, coalesce(id_stock_cut, '')) from stock_inout where depcode = @p0 and qty = 4", Dep));
+                Assert.Equal("", Scalar("select id_stock_cut from stock_drug where depcode = @p0 and hos_guid = 'g21b'", Dep));
 
                 C<ComboBox>(f, "cb_id_cut").SelectedIndex = 0;
                 Ui.WhenShown<f_rp_std>(r => { report = (ReportDocument)r.crystalReportViewer1.ReportSource; r.Close(); });

@@ -20,7 +20,8 @@ namespace PharMS.Tests
             Db.Exec("connect_inter", "insert into drugstroe (pharmcode, drugstroename, tel) values ('S24', 'ร้านยาทดสอบ 24', '020000024')");
             Db.Exec("connect_inter", "delete from drugstroe_order");
             Db.Exec("connect_inter", "insert into drugstroe_order (hn, vn, ptname, pttel, drugstroeid, drugstroename, format_send, day_interval, amount, seq, dateprepare, datesend, oapp, cid)"
-                + " values ('H24W1', '010701240001', 'นายทดสอบ ยี่สิบสี่', '0810000024', 'S24', 'ร้านยาทดสอบ 24', 'fill', 30, 1, 1, '2001-07-01', '2001-07-31', '2', '3100000000240')");
+                + " values ('H24W1', '010701240001', 'นายทดสอบ ยี่สิบสี่', '0810000024', 'S24', 'ร้านยาทดสอบ 24', 'fill', 30, 1, 1, '2001-07-01', '2001-07-31', '2', '3100000000240')"
+                + ", ('H24W2', '010701240002', 'นายไม่มี ในระบบ', '0810000025', 'S24', 'ร้านยาทดสอบ 24', 'fill', 30, 1, 1, '2001-07-01', '2001-07-31', '2', '3100000000250')");
             foreach (var t in new[] { "patient", "ovst", "vn_stat", "opitemrece" }) Db.Hos("delete from " + t + " where hn = 'H24W1'");
             Db.Hos("insert into patient (hn, pname, fname, lname, cid, birthday, sex) values ('H24W1', 'นาย', 'ทดสอบ', 'ยี่สิบสี่', '3100000000240', '1960-01-01', '1')");
             Db.Hos("insert into ovst (vn, hn, vstdate) values ('010701240001', 'H24W1', '2001-07-01')");
@@ -45,6 +46,8 @@ namespace PharMS.Tests
             }
 
             Assert.Equal("OK", ConnectionStr.execut_internet("select result_nhso from drugstroe_order where vn = '010701240001'").Rows[0][0]);
+            // a visit the hospital system doesn't have is refused, not sent with the patient before it
+            Assert.StartsWith("invalid JSON", (string)ConnectionStr.execut_internet("select result_nhso from drugstroe_order where vn = '010701240002'").Rows[0][0]);
             string taken;
             using (var s = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
