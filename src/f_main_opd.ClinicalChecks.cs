@@ -250,7 +250,8 @@ namespace PharMS
                     if (f_login.loginname_st != "103013")
                     {
                         MessageBox.Show("เฉพาะ Admin");
-                        tabControl1.SelectedTab = tabPage1;
+                        // Deferred until the tab change that raised this event has ended.
+                        BeginInvoke((Action)(() => tabControl1.SelectedTab = tabPage1));
                         return;
                     }
 

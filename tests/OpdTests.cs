@@ -170,6 +170,7 @@ namespace PharMS.Tests
             Open();
             TabControl tabs = Find<TabControl>(screen, "tabControl1");
             tabs.SelectedTab = Find<TabPage>(screen, "bt_upstructure");
+            Application.DoEvents();
             Assert.Contains(shown, s => s.Contains("เฉพาะ Admin"));
             Assert.NotEqual("bt_upstructure", tabs.SelectedTab.Name);
         }
