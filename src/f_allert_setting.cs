@@ -293,9 +293,9 @@ namespace PharMS
             if (c_lab.Text == "") { MessageBox.Show("กรุณาเลือกค่า LAB"); return; }
             else
             {
-                // The lab code goes in unquoted, so it is sent as a number. Afterwards the
-                // comparison and value boxes are cleared.
-                ConnectionStr.executsql_intra("insert into t_allert_lab  (lab_items_code,id_allert_items)  values (" + c_lab.SelectedValue?.ToString() + " , " + id_items_allert.ToString() + " )    ");
+                // The lab code goes in unquoted, so it is sent as a number. The comparison and
+                // value are stored with the link, then their boxes are cleared.
+                ConnectionStr.executsql_intra("insert into t_allert_lab  (lab_items_code,lab_equation,lab_value,id_allert_items)  values (" + c_lab.SelectedValue?.ToString() + " , '" + sql_text(txt_equation.Text) + "', '" + sql_text(txt_lab_value.Text) + "', " + id_items_allert.ToString() + " )    ");
                 dgv_lab.Rows.Add(new object[] { c_lab.SelectedValue, c_lab.Text });
                 txt_lab_value.Clear();
                 txt_equation.Clear(); ;

@@ -105,6 +105,10 @@ namespace PharMS
             {
                 MessageBox.Show("โปรดระบุจำนวนนัด");
             }
+            else if (!int.TryParse(amount.Text, out _) || !int.TryParse(day_interval.Text, out _))
+            {
+                MessageBox.Show("โปรดระบุจำนวนครั้งและระยะห่างการส่งยา");
+            }
             else
             {
                 string format_send = (fill.Checked) ? "fill" : (refill.Checked) ? "Refill" : "";
@@ -262,7 +266,7 @@ namespace PharMS
             {
                 MessageBox.Show("กรุณาเลือกเครื่องพิมพ์");
             }
-            else if (dataGridView1.CurrentRow.Cells["datesend"].Value.ToString() == "")
+            else if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.Cells["datesend"].Value.ToString() == "")
             {
                 MessageBox.Show("โปรดระบุวันส่งยา");
             }

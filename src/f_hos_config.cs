@@ -603,9 +603,8 @@ namespace PharMS
             Stream oStream = oResponse.GetResponseStream();
             StreamReader oReader = new StreamReader(oStream);
             string readdbtable = "";
-            while (oReader.Peek() >= 0)
+            while ((readdbtable = oReader.ReadLine()) != null)
             {
-                readdbtable = oReader.ReadLine();
                 ConnectionStr.executsql_intra(readdbtable);
             }
         }
@@ -660,7 +659,7 @@ namespace PharMS
                         if (dr[1].ToString() != dbdetail[1])//type
                         {
                             strsql = "ALTER TABLE `" + nametable + "` \n"
-                                + " modify column " + dr[0].ToString() + " " + dbdetail[1]; ;
+                                + " modify column " + dr[0].ToString() + " " + dbdetail[1] + (dbdetail[2] == "NO" ? " NOT NULL " : " NULL ") + (dbdetail[4] != "" ? " DEFAULT '" + dbdetail[4] + "'" : "  "); ;
 
                             dtsql.Rows.Add(new Object[] { true, strsql });
                         }
@@ -673,7 +672,7 @@ namespace PharMS
                                 chkdata = " NOT NULL ";
                             }
                             strsql = "ALTER TABLE `" + nametable + "` \n"
-                               + " modify column " + dr[0].ToString() + " " + dbdetail[1] + " " + chkdata;
+                               + " modify column " + dr[0].ToString() + " " + dbdetail[1] + " " + chkdata + (dbdetail[4] != "" ? " DEFAULT '" + dbdetail[4] + "'" : "  ");
                             dtsql.Rows.Add(new Object[] { true, strsql });
                         }
 
@@ -776,7 +775,7 @@ namespace PharMS
 
                             for (int i = 0; i < reader.FieldCount; i++)
                             {
-                                sqlInserts += $"'{reader.GetValue(i).ToString().Replace("'", "''").Replace("\n","")}'";
+                                sqlInserts += reader.IsDBNull(i) ? "NULL" : $"'{reader.GetValue(i).ToString().Replace("\\", "\\\\").Replace("'", "''").Replace("\r", "\\r").Replace("\n", "\\n")}'";
                                 if (i < reader.FieldCount - 1)
                                     sqlInserts += ", ";
                             }
@@ -823,7 +822,7 @@ namespace PharMS
 
                             for (int i = 0; i < reader.FieldCount; i++)
                             {
-                                sqlInserts += $"'{reader.GetValue(i).ToString().Replace("'", "''").Replace("\n", "")}'";
+                                sqlInserts += reader.IsDBNull(i) ? "NULL" : $"'{reader.GetValue(i).ToString().Replace("\\", "\\\\").Replace("'", "''").Replace("\r", "\\r").Replace("\n", "\\n")}'";
                                 if (i < reader.FieldCount - 1)
                                     sqlInserts += ", ";
                             }

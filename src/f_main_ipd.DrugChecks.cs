@@ -598,7 +598,7 @@ where drug_group_combine_id = '" + r["drug_group_combine_id"].ToString() + @"' "
             if (dgv_detail.Rows.Count > 0)
             {
                 f_txt_insert f = new f_txt_insert();
-                f.ShowDialog();
+                if (f.ShowDialog() != DialogResult.OK) return;
                 PharMS.oi.C_time.Settimefromsever();
                 int id = PharMS.oi.opdipd.autoid();
                 var icode = dgv_detail.CurrentRow.Cells["icode"].Value.ToString();

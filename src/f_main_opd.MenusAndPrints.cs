@@ -220,8 +220,17 @@ namespace PharMS
             // Google translate voice download
             wc.DownloadFile("http://translate.google.com/translate_tts?tl=el&q=%22" + text + "%22", @"D:\audio.mp3");
 
-            System.Media.SoundPlayer player = new System.Media.SoundPlayer(@"c:\audio.mp3");
-            player.Play();
+            // The saved mp3 is played through NAudio, as the queue announcer plays its sound files.
+            using (var audioFile = new NAudio.Wave.AudioFileReader(@"D:\audio.mp3"))
+            using (var player = new NAudio.Wave.WaveOutEvent())
+            {
+                player.Init(audioFile);
+                player.Play();
+                while (player.PlaybackState == NAudio.Wave.PlaybackState.Playing)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
 
         }
         private void menu_note_disp_Click(object sender, EventArgs e)

@@ -655,6 +655,7 @@ where
                         loadmanager(dataGridView1.CurrentRow.Cells["g_an"].Value.ToString());
                     }
                 }
+                an_wardwait.Close();
             }
             else
             {
@@ -1238,9 +1239,17 @@ where
         private void cellclick()
         {
             // loadpic reads the lab from dgv_manage's current row, so loadsend must refill
-            // dgv_manage for the same AN before loadpic runs.
+            // dgv_manage for the same AN, and the clicked alert's row is made current, before
+            // loadpic runs.
             loadsend(dataGridView1.CurrentRow.Cells["g_an"].Value.ToString());
             loadmanager(dataGridView1.CurrentRow.Cells["g_an"].Value.ToString());
+            foreach (DataGridViewRow r in dgv_manage.Rows)
+            {
+                if (r.Cells[0].Value.ToString() == dataGridView1.CurrentRow.Cells["g_id"].Value.ToString())
+                {
+                    dgv_manage.CurrentCell = r.Cells["g2_drug"];
+                }
+            }
             loadpic(dataGridView1.CurrentRow.Cells["g_drug"].Value.ToString());
         }
         private void button11_Click(object sender, EventArgs e)

@@ -148,18 +148,18 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
                                 // An empty FBS counts as met by falling to the last else; only a
-                                // recorded value of 180 or more fails. eGFR and FBS must be
-                                // whole-number text, as for bps.
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                // recorded value of 180 or more fails. eGFR and FBS may have a
+                                // decimal part; bps must be whole-number text.
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okin++;
                                     // Set on DefaultCellStyle so the yellow covers the whole row.
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notin++;
                                 }
@@ -196,13 +196,13 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notout++;
                                 }
@@ -295,14 +295,14 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okin++;
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notin++;
                                 }
@@ -337,13 +337,13 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notout++;
                                 }
@@ -437,14 +437,14 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okin++;
                                     dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notin++;
                                 }
@@ -478,13 +478,13 @@ namespace PharMS
                     {
                         if (rs.Rows[i]["bps"].ToString() != "" && int.Parse(rs.Rows[i]["bps"].ToString()) < 140)
                         {
-                            if (rs.Rows[i]["eGFR"].ToString() != "" && int.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
+                            if (rs.Rows[i]["eGFR"].ToString() != "" && double.Parse(rs.Rows[i]["eGFR"].ToString()) > 60)
                             {
-                                if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
+                                if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) < 180)
                                 {
                                     okout++; dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
                                 }
-                                else if (rs.Rows[i]["FBS"].ToString() != "" && int.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
+                                else if (rs.Rows[i]["FBS"].ToString() != "" && double.Parse(rs.Rows[i]["FBS"].ToString()) >= 180)
                                 {
                                     notout++;
                                 }
@@ -496,11 +496,7 @@ namespace PharMS
                             }
                             else
                             {
-                                // In this out-of-district branch a missing or low eGFR still
-                                // counts as meeting the criteria, unlike the in-district branch
-                                // above.
-                                okout++;
-                                dataGridView1.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+                                notout++;
                             }
                         }
                         else

@@ -148,6 +148,42 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void ClickingAnOlderAlertShowsTheDosingTextOfItsOwnDrugAndLab()
+        {
+            Db.Phar(@"insert into lab_drug_result (hn, an, lab, drug, lab_now, ward, user_alert, date_alert, date_time_alert, drug_event, true_case, trigger_st)
+                values ('T19HN', 'T19AN1', 'Cr', 'metformin', '2.4', 'T19', 't19_user', curdate(), now(), 'Drug-Trigger', 'Y', 'Y')");
+            var png = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(2, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Db.Phar("delete from lab_drug where generic_name in ('spironolactone', 'metformin')");
+            Db.Phar("insert into lab_drug (lab, generic_name, txt_manage, img_pharms) values ('K', 'spironolactone', 'ลดขนาด spironolactone', @p0), ('Cr', 'metformin', 'หยุด metformin', @p0)", png.ToArray());
+            using (var f = new f_manage_lab_drug())
+            {
+                f.Show();
+                var grid = C<DataGridView>(f, "dataGridView1");
+                Assert.Equal("หยุด metformin", C<RichTextBox>(f, "richTextBox1").Text);
+                grid.CurrentCell = grid.Rows[1].Cells["g_drug"];
+                typeof(f_manage_lab_drug).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
+                Assert.Equal("ลดขนาด spironolactone", C<RichTextBox>(f, "richTextBox1").Text);
+            }
+        }
+
+        [Fact]
+        public void ReloadingTheAlertsGivesTheHospitalConnectionBack()
+        {
+            string open = "select count(*) from information_schema.processlist where user = substring_index(current_user(), '@', 1)";
+            using (var f = new f_manage_lab_drug())
+            {
+                f.Show();
+                var refresh = typeof(f_manage_lab_drug).GetMethod("refreshToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                refresh.Invoke(f, new object[] { null, EventArgs.Empty });
+                int before = int.Parse(Db.Scalar("connect_hosxp", open));
+                for (int i = 0; i < 10; i++) refresh.Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.InRange(int.Parse(Db.Scalar("connect_hosxp", open)) - before, 0, 2);
+            }
+        }
+
+        [Fact]
         public void TheReportListsTheAlertsOfTheDaysUnderTheirOwnColumns()
         {
             using (var f = new f_manage_lab_drug())

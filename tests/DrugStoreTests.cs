@@ -187,6 +187,23 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void AsthmaListReadsADecimalEgfrAndCountsALowOneOutOfTheDistrictAsNotMet()
+        {
+            Codes();
+            Db.Hos("delete from drugitems where icode = '1000805'");
+            Db.Hos("insert into drugitems (icode, name, strength, units) values ('1000805', 'Salbutamol', '100 mcg', 'inh')");
+            // in the district eGFR 72.5 (meets); out of the district (08) eGFR 55 (does not meet)
+            Patient("H14A1", "01"); Visit("H14A1", "010316140001", "2001-03-16", "U4", "01", "J459", "1000805", 130); Egfr("H14A1", "010316140001", 140011, "72.5");
+            Patient("H14A2", "08"); Visit("H14A2", "010316140002", "2001-03-16", "U4", "01", "J459", "1000805", 130); Egfr("H14A2", "010316140002", 140012, "55");
+
+            using (var f = Search("หอบหืด", "2001-03-16", false))
+            {
+                Assert.Equal(new[] { "1", "1", "0", "1", "0", "1" },
+                    new[] { "allin", "okin", "notin", "allout", "okout", "notout" }.Select(n => C<TextBox>(f, n).Text));
+            }
+        }
+
+        [Fact]
         public void ScreeningForTheStoreListsUcsVisitsOfTheClinicWithHypertensionFirst()
         {
             Codes();

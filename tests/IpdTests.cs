@@ -474,5 +474,33 @@ namespace PharMS.Tests
             Assert.Equal("1010001,1010002,1010003", Scalar("connect_hosxp", "select group_concat(icode order by icode) from medplan_ipd where an = @p0", An));
             Assert.Equal("1010003", Scalar("connect_hosxp", "select group_concat(icode) from medplan_ipd where an = @p0", OldAn));
         }
+
+        [Fact]
+        public void ADrugReturnIsRecordedWithItsQuantityAndACancelledOneIsNot()
+        {
+            Admission();
+            Db.Phar("delete from drug_return where an = @p0", An);
+            f_main_ipd f;
+            using (new MsgBoxes())
+            {
+                f = Open();
+                f.an.Text = An;
+                f.key_an();
+                Pick(f, Irx);
+                // the quantity dialog is closed without OK
+                typeof(f_main_ipd).GetMethod("drugreturnToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal("0", Scalar("connect_phar", "select count(*) from drug_return where an = @p0", An));
+            Ui.WhenShown<f_txt_insert>(d =>
+            {
+                C<TextBox>(d, "textBox1").Text = "5";
+                Ui.Click(d, "bt_ok");
+            });
+            using (new Tests.MsgBoxes())
+            {
+                typeof(f_main_ipd).GetMethod("drugreturnToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(Irx + "|1010001|5|N", Scalar("connect_phar", "select concat_ws('|', order_no, icode, qty, checkreturn) from drug_return where an = @p0", An));
+        }
     }
 }

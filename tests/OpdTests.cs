@@ -144,6 +144,17 @@ namespace PharMS.Tests
         }
 
         [Fact]
+        public void Hospital10752ShowsEachDrugsCategoryInTheAccountColumn()
+        {
+            Db.Hos("update drugitems set drugcategory = 'ยาความดัน' where icode = '1008101'");
+            f_main.hospcode = "10752";
+            Open();
+            LookUp(Hn);
+            DataGridViewRow row = screen.dvg_mr.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["drug_now"].Value) == "Losartan 50 mg tab");
+            Assert.Equal("ยาความดัน", row.Cells["_drugaccount"].Value);
+        }
+
+        [Fact]
         public void AFormerDayWithTwoVisitsShowsTheNotesOfBoth()
         {
             DateTime day = DateTime.Now.AddDays(-7);

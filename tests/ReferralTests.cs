@@ -99,6 +99,12 @@ namespace PharMS.Tests
             ((ComboBox)c("drugstroe")).SelectedItem = "ร้านยาทดสอบ ส่งต่อ";
             c("c_oapp").Text = "2";
             c("day_interval").Text = "30";
+            // a blank number of rounds is refused; printing before any round asks for the send date
+            c("amount").Text = "";
+            Ui.Click(f, "button1");
+            Assert.Empty(Row("select seq from drugstroe_order where vn = @p0", Vn));
+            c("prt_1").Text = "printer";
+            Ui.Click(f, "bt_prt_sum");
             c("amount").Text = "2";
             ((DateTimePicker)c("dtp_prepare")).Value = DateTime.Today;
             Ui.Click(f, "button1");

@@ -93,10 +93,13 @@ namespace PharMS.Tests
             Assert.Equal("5.5", r["lab_value"]);
             Assert.Equal("ระวัง K สูง", r["message_allert"]);
             Assert.Equal("Y", r["status_items"]);
-            DataTable lab = Phar("select lab_items_code, id_allert_items from t_allert_lab");
+            DataTable lab = Phar("select lab_items_code, id_allert_items, lab_equation, lab_value from t_allert_lab");
             Assert.Equal(1, lab.Rows.Count);
             Assert.Equal(9191, Convert.ToInt32(lab.Rows[0][0]));
             Assert.Equal(item, lab.Rows[0][1].ToString());
+            // the comparison and value in the boxes when the lab was added are kept with it
+            Assert.Equal(">", lab.Rows[0][2]);
+            Assert.Equal("5.5", lab.Rows[0][3]);
             DataTable drug = Phar("select icode, id_allert_items from t_allert_drug");
             Assert.Equal(1, drug.Rows.Count);
             Assert.Equal("1T19001", drug.Rows[0][0]);

@@ -284,7 +284,7 @@ namespace PharMS.Tests
         public void UpdateFromTheUpdateSourceCreatesMissingTablesAddsColumnsAndRunsTheLabDrugScript()
         {
             Db.Phar("drop table if exists upd4_old, upd4_new");
-            Db.Phar("create table upd4_old (id int not null, primary key (id))");
+            Db.Phar("create table upd4_old (id int not null, kind varchar(20) not null default 'x', primary key (id))");
             // the update source is a local folder here (setting update_url): its files as the server has them
             string source = System.Configuration.ConfigurationManager.AppSettings["update_url"].Replace('\\', '/');
             if (Directory.Exists(source)) Directory.Delete(source, true);
@@ -293,7 +293,7 @@ namespace PharMS.Tests
             Directory.CreateDirectory(source + "Updatesystem/createtable");
             File.WriteAllText(source + "lab_drug.sql", "insert into upd4_old (id) values (5)");
             File.WriteAllText(source + "Updatesystem/exporttable/listtable.txt", "upd4_old\nupd4_new\n");
-            File.WriteAllText(source + "Updatesystem/columntable/upd4_old.txt", "id|int(11)|NO|PRI||\nnote|varchar(50)|YES|||\n");
+            File.WriteAllText(source + "Updatesystem/columntable/upd4_old.txt", "id|int(11)|NO|PRI||\nkind|varchar(50)|NO||x|\nnote|varchar(50)|YES|||\n");
             File.WriteAllText(source + "Updatesystem/createtable/upd4_new.txt", "CREATE TABLE `upd4_new` (`id` int NOT NULL, PRIMARY KEY (`id`))");
             var seen = new System.Collections.Generic.List<string>();
             // its button (button4) is hidden in the form's designer, so the update is run as its handler does
@@ -301,9 +301,53 @@ namespace PharMS.Tests
             f_hos_config.startupdate();
             Assert.Equal(new[] { "ต้องการอัพเดทข้อมูล DrugLAB/DrugTrigger หรือไม่" }, seen);
             DataTable cols = ConnectionStr.executsql_intra("show columns from upd4_old");
-            Assert.Equal(new[] { "id", "note" }, cols.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "id", "kind", "note" }, cols.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            // a column whose type alone differs keeps its NOT NULL and its default
+            Assert.Equal("varchar(50)|NO|x", string.Join("|", cols.Rows[1][1], cols.Rows[1][2], cols.Rows[1][4]));
             Assert.Equal("5", ConnectionStr.phar_scalar("select id from upd4_old"));
             Assert.Equal("1", ConnectionStr.phar_scalar("select count(*) from information_schema.tables where table_schema = 'db_phar' and table_name = 'upd4_new'"));
+        }
+
+        [Fact]
+        public void RowsExportedForReInsertComeBackWithTheirNullsAndLinesFromAFileSentInParts()
+        {
+            Db.Phar("drop table if exists upd4_rows");
+            Db.Phar("create table upd4_rows (id int not null, note text, primary key (id))");
+            Db.Phar("insert into upd4_rows (id, note) values (1, @p0), (2, null)", "บรรทัดแรก\r\nบรรทัด 'สอง' C:\\ConfigPharMS");
+            Directory.CreateDirectory(Path.Combine("C:", "PharMSReport", "Updatesystem", "tablereinsert"));
+            using (var f = new f_hos_config())
+            {
+                typeof(f_hos_config).GetMethod("export_insert", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { "upd4_rows" });
+            }
+            // the file as the update server sends it: the first line, then the rest a moment later
+            string[] parts = File.ReadAllText(Path.Combine("C:", "PharMSReport", "Updatesystem", "tablereinsert", "upd4_rows.txt")).Split(new[] { '\n' }, 2);
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:8097/");
+            listener.Start();
+            var serve = System.Threading.Tasks.Task.Run(() =>
+            {
+                var ctx = listener.GetContext();
+                ctx.Response.SendChunked = true;
+                foreach (string part in new[] { parts[0] + "\n", parts[1] })
+                {
+                    byte[] b = System.Text.Encoding.UTF8.GetBytes(part);
+                    ctx.Response.OutputStream.Write(b, 0, b.Length);
+                    ctx.Response.OutputStream.Flush();
+                    Thread.Sleep(500);
+                }
+                ctx.Response.Close();
+            });
+            Db.Phar("delete from upd4_rows");
+            using (new MsgBoxes())
+            {
+                f_hos_config.readtxtfile_and_execute("http://127.0.0.1:8097/tablereinsert/upd4_rows.txt");
+            }
+            serve.Wait();
+            listener.Stop();
+            DataTable rows = ConnectionStr.executsql_intra("select note from upd4_rows order by id");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal("บรรทัดแรก\r\nบรรทัด 'สอง' C:\\ConfigPharMS", rows.Rows[0][0]);
+            Assert.Equal(DBNull.Value, rows.Rows[1][0]);
         }
     }
 }

@@ -323,7 +323,7 @@ INSERT INTO `t_dose_tb` VALUES ('125', '', '70', '80', 'PAS(1g)  6x2 pc เช�
 INSERT INTO `t_dose_tb` VALUES ('126', '', '81', '200', 'PAS(1g)  6x2 pc เช้า-hs', 'PAS 12 gm');
 INSERT INTO `t_dose_tb` VALUES ('145', '', '30', '37', 'Rifafour 2X1', 'ไม่แนะนำให้ใช้ยาสูตรรวมให้ใช้ยาแยกเม็ดตามน้ำหนักจริง');
 INSERT INTO `t_dose_tb` VALUES ('146', '', '38', '54', 'Rifafour 3X1', 'ไม่แนะนำให้ใช้ยาสูตรรวมให้ใช้ยาแยกเม็ดตามน้ำหนักจริง');
-INSERT INTO `t_dose_tb` VALUES ('147', '', '55', '59', 'Rifafour 4X1', 'ไม่แนะนำให้ใช้ยาสูตรรวมให้ใช้ยาแยกเม็ดตามน้ำหนักจริง');
+INSERT INTO `t_dose_tb` VALUES ('147', '', '55', '71', 'Rifafour 4X1', 'ไม่แนะนำให้ใช้ยาสูตรรวมให้ใช้ยาแยกเม็ดตามน้ำหนักจริง');
 INSERT INTO `t_dose_tb` VALUES ('148', '', '72', '200', 'Rifafour 5X1', 'ไม่แนะนำให้ใช้ยาสูตรรวมให้ใช้ยาแยกเม็ดตามน้ำหนักจริง');
 INSERT INTO `t_dose_tb` VALUES ('149', 'streptomycin', '0', '37', 'Streptomycin 500 mg IM OD เฉพาะวันจันทร์-ศุกร์(Dose 15 mg/kg/day)', '15mg/kg/day ทุก 48 ชม. หรือ สัปดาห์ละ 3 ครั้ง');
 INSERT INTO `t_dose_tb` VALUES ('150', 'streptomycin', '38', '49', 'Streptomycin 600-750 mg IM OD เฉพาะวันจันทร์-ศุกร์(Dose 15 mg/kg/day)', '15mg/kg/day ทุก 48 ชม. หรือ สัปดาห์ละ 3 ครั้ง');
