@@ -557,7 +557,7 @@ namespace PharMS
 
         private void bt_line_Click(object sender, EventArgs e)
         {
-            if (dataGridView1.CurrentRow.Cells["datesend"].Value.ToString() == "")
+            if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.Cells["datesend"].Value.ToString() == "")
             {
                 MessageBox.Show("กรุณาระบุวันที่ส่งยา");
             }
@@ -637,6 +637,10 @@ namespace PharMS
             if (prt_2.Text == "")
             {
                 MessageBox.Show("กรุณาเลือกเครื่องพิมพ์");
+            }
+            else if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.Cells["datesend"].Value.ToString() == "")
+            {
+                MessageBox.Show("โปรดระบุวันส่งยา");
             }
             else
             {

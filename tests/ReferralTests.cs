@@ -105,6 +105,8 @@ namespace PharMS.Tests
             Assert.Empty(Row("select seq from drugstroe_order where vn = @p0", Vn));
             c("prt_1").Text = "printer";
             Ui.Click(f, "bt_prt_sum");
+            c("prt_2").Text = "printer";
+            Ui.Click(f, "button6");
             c("amount").Text = "2";
             ((DateTimePicker)c("dtp_prepare")).Value = DateTime.Today;
             Ui.Click(f, "button1");
